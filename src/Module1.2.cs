@@ -1,0 +1,964 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module1
+{
+	
+	/// <summary>
+	/// Every range check below calls this CRT invalid-parameter handler. The code after each call
+	/// still runs if the installed handler returns.
+	/// </summary>
+	[DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "_invalid_parameter_noinfo")]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe extern static void _invalid_parameter_noinfo();
+	
+	/// <summary>
+	/// Callers pass the same byte count as both destination size and copy length, so the size check
+	/// never rejects a call. memmove_s tolerates overlapping ranges.
+	/// </summary>
+	[DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "memmove_s")]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe extern static int memmove_s(void* p0, uint p1, void* p2, uint p3);
+	
+	/// <summary>
+	/// Builds an iterator at the vector's word at +8. The word at +4 must not lie above it.
+	/// </summary>
+	internal static unsafe std.cd* bzn(std.cw* vector, std.cd* iterator)
+	{
+		// Iterator layout used throughout: word 0 is the owning container, word 1 the position.
+		var last = (std.cj*)(*(int*)((byte*)vector + 8));
+		*(int*)iterator = 0;
+		if ((uint)(*(int*)((byte*)vector + 4)) > (uint)last)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)vector;
+		*(int*)((byte*)iterator + 4) = (int)last;
+		return iterator;
+	}
+	/// <summary>
+	/// Counts 4-byte slots from the word at +4 up to the word at +12, not +8, which cbp bounds
+	/// against, so the two limits can differ. Example: +4 = 0x1000 and +12 = 0x1010 give 4.
+	/// </summary>
+	internal static unsafe uint bzq(std.cu* vector)
+	{
+		var num = *(int*)((byte*)vector + 4);
+		uint result;
+		// A null start pointer means no storage, so the result is 0 rather than a difference taken
+		// from null.
+		if (num == 0)
+		{
+			result = 0u;
+		}
+		else
+		{
+			result = (uint)(*(int*)((byte*)vector + 12) - num >> 2);
+		}
+		return result;
+	}
+	/// <summary>
+	/// Writes count copies of *value and returns the address just past them. For count 3 that is
+	/// ptr + 12 bytes. A count of 0 writes nothing and returns ptr.
+	/// </summary>
+	internal static unsafe int* bzr(std.cu* vector, int* ptr, uint count, int* value)
+	{
+		int* current = ptr;
+		uint num = count;
+		while (num > 0u)
+		{
+			*current = *value;
+			num -= 1u;
+			current = (int*)((byte*)current + 4);
+		}
+		// count * 4 is unsigned and wraps for counts above 0x3FFFFFFF.
+		return (int*)((byte*)ptr + (int)(count * 4u));
+	}
+	internal static unsafe uint bzu(std.dy* vector)
+	{
+		var num = *(int*)((byte*)vector + 4);
+		uint result;
+		if (num == 0)
+		{
+			result = 0u;
+		}
+		else
+		{
+			result = (uint)(*(int*)((byte*)vector + 12) - num >> 2);
+		}
+		return result;
+	}
+	internal static unsafe uint* bzw(std.dy* vector, uint* ptr, uint count, uint* value)
+	{
+		uint* current = ptr;
+		uint num = count;
+		while (num > 0u)
+		{
+			*(int*)current = *(int*)value;
+			num -= 1u;
+			current = (uint*)((byte*)current + 4);
+		}
+		return (uint*)((byte*)ptr + (int)(count * 4u));
+	}
+	/// <summary>
+	/// Signed distance in elements. It is negative when iterator lies before right. The byte
+	/// difference is a multiple of 4, so the shift is exact.
+	/// </summary>
+	internal static unsafe int bzy(std.ca* iterator, std.ca* right)
+	{
+		var num = *(int*)iterator;
+		// Both iterators must share the same non-null owner before their positions mean anything
+		// to each other.
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool bzz(std.ca* iterator, std.ca* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
+	}
+	/// <summary>
+	/// Copies both position words (+4 and +8) before setting the owner. A null owner is reported,
+	/// then copied as-is.
+	/// </summary>
+	internal static unsafe std.eb* caa(std.eb* iterator, std.fh* right)
+	{
+		*(int*)iterator = 0;
+		*(int*)((byte*)iterator + 4) = *(int*)((byte*)right + 4);
+		*(int*)((byte*)iterator + 8) = *(int*)((byte*)right + 8);
+		if (*(int*)right == 0)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = *(int*)right;
+		return iterator;
+	}
+	/// <summary>
+	/// Converts a bit iterator to a bit index: whole words from the storage start times 32, plus
+	/// the bit offset. Example: second word, bit 5 gives 1*32 + 5 = 37.
+	/// </summary>
+	internal static unsafe uint cab(std.fh* iterator)
+	{
+		var num = (uint)(*(int*)((byte*)iterator + 8));
+		// The owner pointer plus 4 is read as the word vector holding the bits.
+		var vector = (std.dy*)(*(int*)iterator + 4);
+		var first = (uint*)(*(int*)((byte*)vector + 4));
+		if ((uint)first > (uint)(*(int*)((byte*)vector + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		return (uint)((*(int*)((byte*)iterator + 4) - (int)first >> 2) * 32 + (int)num);
+	}
+	/// <summary>
+	/// Record size here is 980 bytes, so a span of 1960 bytes gives 2.
+	/// </summary>
+	internal static unsafe uint cad(std.ec* vector)
+	{
+		var num = *(int*)((byte*)vector + 4);
+		uint result;
+		if (num == 0)
+		{
+			result = 0u;
+		}
+		else
+		{
+			result = (uint)((*(int*)((byte*)vector + 12) - num) / 980);
+		}
+		return result;
+	}
+	/// <summary>
+	/// The position may equal the container's end word (one past the last element) but must not
+	/// pass it. A null container is rejected.
+	/// </summary>
+	internal static unsafe std.fj* cag(std.fj* iterator, statslogline* ptr, std._Container_base* container)
+	{
+		*(int*)iterator = 0;
+		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)container;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		return iterator;
+	}
+	internal static unsafe int cah(std.fj* iterator, std.fj* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		// C# division truncates toward zero. Spans are whole records, so a negative distance
+		// divides exactly.
+		return (*(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4)) / 980;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool cai(std.fj* iterator, std.fj* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.fk* cak(std.fk* iterator, int* ptr, std._Container_base* container)
+	{
+		*(int*)iterator = 0;
+		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)container;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		return iterator;
+	}
+	internal static unsafe int cal(std.fk* iterator, std.fk* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool cam(std.fk* iterator, std.fk* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.bx* cap(std.bx* iterator, double* ptr, std._Container_base* container)
+	{
+		*(int*)iterator = 0;
+		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)container;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		return iterator;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool car(std.fy* iterator, std.fy* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.bz* cas(std.bz* iterator, std.cv* ptr, std._Container_base* container)
+	{
+		*(int*)iterator = 0;
+		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)container;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		return iterator;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool cau(std.fz* iterator, std.fz* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
+	}
+	/// <summary>
+	/// A fresh bit iterator always starts at bit 0 of the given word.
+	/// </summary>
+	internal static unsafe std.et* bhd(std.et* iterator, uint* ptr, std.ea* boolVector)
+	{
+		*(int*)iterator = 0;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		*(int*)((byte*)iterator + 8) = 0;
+		if (boolVector == null)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)boolVector;
+		return iterator;
+	}
+	internal static unsafe std.et* cav(std.et* iterator, int offset)
+	{
+		cce((std.ew*)iterator, offset);
+		return iterator;
+	}
+	/// <summary>
+	/// Distance in bits, with no owner check. Example: word 2 bit 3 minus word 0 bit 30 is 2*32 -
+	/// 30 + 3 = 37.
+	/// </summary>
+	internal static unsafe int caw(std.et* iterator, std.ew* right)
+	{
+		return (*(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2) * 32 - *(int*)((byte*)right + 8) + *(int*)((byte*)iterator + 8);
+	}
+	/// <summary>
+	/// Only the owner word is cleared. The position words keep whatever they held.
+	/// </summary>
+	internal static unsafe std.fw* cba(std.fw* iterator)
+	{
+		*(int*)iterator = 0;
+		return iterator;
+	}
+	internal static unsafe std.fx* cbb(std.fx* iterator)
+	{
+		*(int*)iterator = 0;
+		return iterator;
+	}
+	internal static unsafe uint cbc(std.dw* vector)
+	{
+		var num = *(int*)((byte*)vector + 4);
+		uint result;
+		if (num == 0)
+		{
+			result = 0u;
+		}
+		else
+		{
+			// 8-byte elements, measured to the word at +12 as in bzq.
+			result = (uint)(*(int*)((byte*)vector + 12) - num >> 3);
+		}
+		return result;
+	}
+	internal static unsafe double* cbd(std.dw* vector, double* ptr, uint count, double* value)
+	{
+		double* current = ptr;
+		uint num = count;
+		while (num > 0u)
+		{
+			*current = *value;
+			num -= 1u;
+			current = (double*)((byte*)current + 8);
+		}
+		return (double*)((byte*)ptr + (int)(count * 8u));
+	}
+	internal static unsafe uint cbe(std.cx* vector)
+	{
+		var num = *(int*)((byte*)vector + 4);
+		uint result;
+		if (num == 0)
+		{
+			result = 0u;
+		}
+		else
+		{
+			// 16-byte elements.
+			result = (uint)(*(int*)((byte*)vector + 12) - num >> 4);
+		}
+		return result;
+	}
+	internal static unsafe uint cbg(std.dx* vector)
+	{
+		var num = *(int*)((byte*)vector + 4);
+		uint result;
+		if (num == 0)
+		{
+			result = 0u;
+		}
+		else
+		{
+			result = (uint)(*(int*)((byte*)vector + 12) - num >> 4);
+		}
+		return result;
+	}
+	internal static unsafe uint cbi(std.dz* vector)
+	{
+		var num = *(int*)((byte*)vector + 4);
+		uint result;
+		if (num == 0)
+		{
+			result = 0u;
+		}
+		else
+		{
+			// 176-byte elements.
+			result = (uint)((*(int*)((byte*)vector + 12) - num) / 176);
+		}
+		return result;
+	}
+	internal static unsafe uint cbk(std.cw* vector)
+	{
+		var num = *(int*)((byte*)vector + 4);
+		uint result;
+		if (num == 0)
+		{
+			result = 0u;
+		}
+		else
+		{
+			// 28-byte elements.
+			result = (uint)((*(int*)((byte*)vector + 12) - num) / 28);
+		}
+		return result;
+	}
+	internal static unsafe uint cbm(std.ea* vector)
+	{
+		// Always returns uint.MaxValue, whatever the vector holds.
+		return uint.MaxValue;
+	}
+	/// <summary>
+	/// Words needed to hold count bits, rounded up: 0 gives 0, 32 gives 1, 33 gives 2.
+	/// </summary>
+	internal static uint cbn(uint count)
+	{
+		// The addition wraps near the top of the range, so uint.MaxValue gives 0.
+		return (count + 31u) >> 5;
+	}
+	/// <summary>
+	/// Address of word pos. A missing buffer, or pos at or past the used length (+8 minus +4, in
+	/// words), is reported.
+	/// </summary>
+	internal static unsafe uint* cbp(std.dy* vector, uint pos)
+	{
+		var num = *(int*)((byte*)vector + 4);
+		if (num == 0 || pos >= (uint)(*(int*)((byte*)vector + 8) - num >> 2))
+		{
+			_invalid_parameter_noinfo();
+		}
+		return (uint*)((int)(pos * 4u) + *(int*)((byte*)vector + 4));
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool cbq(std.ca* iterator, std.ca* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
+	}
+	/// <summary>
+	/// Start of the bit storage, after checking the start does not lie above the word at +8.
+	/// </summary>
+	internal static unsafe uint* cbr(std.fh* iterator)
+	{
+		var vector = (std.dy*)(*(int*)iterator + 4);
+		var first = (uint*)(*(int*)((byte*)vector + 4));
+		if ((uint)first > (uint)(*(int*)((byte*)vector + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		return first;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool cbt(std.ce* iterator, std.ce* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool cbv(std.fj* iterator, std.fj* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool cbx(std.fk* iterator, std.fk* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.fy* cbz(std.fy* iterator, double* ptr, std._Container_base* container)
+	{
+		*(int*)iterator = 0;
+		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)container;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		return iterator;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool cca(std.fy* iterator, std.fy* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.fz* ccc(std.fz* iterator, std.cv* ptr, std._Container_base* container)
+	{
+		*(int*)iterator = 0;
+		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)container;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		return iterator;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool ccd(std.fz* iterator, std.fz* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.ew* bhf(std.ew* iterator, uint* ptr, std.ea* boolVector)
+	{
+		*(int*)iterator = 0;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		*(int*)((byte*)iterator + 8) = 0;
+		if (boolVector == null)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)boolVector;
+		return iterator;
+	}
+	internal static unsafe int ccf(std.ew* iterator, std.ew* right)
+	{
+		return (*(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2) * 32 - *(int*)((byte*)right + 8) + *(int*)((byte*)iterator + 8);
+	}
+	internal static unsafe std.cb* ccg(std.cb* iterator, std.dy* ptr, std._Container_base* container)
+	{
+		*(int*)iterator = 0;
+		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)container;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		return iterator;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool cci(std.ga* iterator, std.ga* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.cc* ccj(std.cc* iterator, weibullstorage* ptr, std._Container_base* container)
+	{
+		*(int*)iterator = 0;
+		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)container;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		return iterator;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool ccl(std.gb* iterator, std.gb* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.cd* ccm(std.cd* iterator, std.cj* ptr, std._Container_base* container)
+	{
+		*(int*)iterator = 0;
+		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)container;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		return iterator;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool cco(std.gc* iterator, std.gc* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.ge* ccp(std.ge* iterator)
+	{
+		*(int*)iterator = 0;
+		return iterator;
+	}
+	internal static unsafe std.gf* ccq(std.gf* iterator)
+	{
+		*(int*)iterator = 0;
+		return iterator;
+	}
+	internal static unsafe std.fh* bin(std.fh* iterator, uint* ptr, std.ea* boolVector)
+	{
+		*(int*)iterator = 0;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		*(int*)((byte*)iterator + 8) = 0;
+		if (boolVector == null)
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)boolVector;
+		return iterator;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool ccr(std.ce* iterator, std.ce* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.ga* ccu(std.ga* iterator, std.dy* ptr, std._Container_base* container)
+	{
+		*(int*)iterator = 0;
+		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)container;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		return iterator;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool ccw(std.ga* iterator, std.ga* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.gb* ccx(std.gb* iterator, weibullstorage* ptr, std._Container_base* container)
+	{
+		*(int*)iterator = 0;
+		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)container;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		return iterator;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool ccz(std.gb* iterator, std.gb* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.gc* cda(std.gc* iterator, std.cj* ptr, std._Container_base* container)
+	{
+		*(int*)iterator = 0;
+		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
+		{
+			_invalid_parameter_noinfo();
+		}
+		*(int*)iterator = (int)container;
+		*(int*)((byte*)iterator + 4) = (int)ptr;
+		return iterator;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool cdc(std.gc* iterator, std.gc* right)
+	{
+		var num = *(int*)iterator;
+		if (num == 0 || num != *(int*)right)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
+	}
+	internal static unsafe std.gg* cdd(std.gg* iterator)
+	{
+		*(int*)iterator = 0;
+		return iterator;
+	}
+	internal static unsafe std.gh* cde(std.gh* iterator)
+	{
+		*(int*)iterator = 0;
+		return iterator;
+	}
+	internal static unsafe std.gi* cdf(std.gi* iterator)
+	{
+		*(int*)iterator = 0;
+		return iterator;
+	}
+	/// <summary>
+	/// Forward block copy. It returns the end of the destination so calls can be chained. An empty
+	/// or reversed range copies nothing.
+	/// </summary>
+	internal static unsafe float* cdh(float* first, float* last, float* dest)
+	{
+		var num = (int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = num * 4;
+		var result = (float*)((byte*)dest + byteCount);
+		if (num > 0)
+		{
+			memmove_s(dest, (uint)byteCount, first, (uint)byteCount);
+		}
+		return result;
+	}
+	internal static unsafe float* cdi(std.cv* vector, float* first, float* last, float* ptr)
+	{
+		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = (int)num * 4;
+		var result = (float*)((byte*)ptr + byteCount);
+		if (num > 0u)
+		{
+			memmove_s(ptr, (uint)byteCount, first, (uint)byteCount);
+		}
+		return result;
+	}
+	internal static unsafe double* cdj(double* first, double* last, double* dest)
+	{
+		var num = (int)(((byte*)last - (byte*)first) >> 3);
+		int byteCount = num * 8;
+		var result = (double*)((byte*)dest + byteCount);
+		if (num > 0)
+		{
+			memmove_s(dest, (uint)byteCount, first, (uint)byteCount);
+		}
+		return result;
+	}
+	/// <summary>
+	/// Copies one 16-byte element at a time through bwj, front to back. A destination overlapping
+	/// the source must therefore start at or before first. The result is fixed before the loop.
+	/// </summary>
+	internal static unsafe std.cv* cdk(std.cv* first, std.cv* last, std.cv* dest)
+	{
+		var result = (std.cv*)((byte*)dest + (int)(((byte*)last - (byte*)first) >> 4) * 16);
+		std.cv* current = first;
+		if (first != last)
+		{
+			// Source and destination keep a constant byte distance, so one offset locates every
+			// target.
+			int offset = (int)((byte*)dest - (byte*)first);
+			do
+			{
+				bwj((std.cv*)((byte*)current + offset), current);
+				current = (std.cv*)((byte*)current + 16);
+			} while (current != last);
+		}
+		return result;
+	}
+	internal static unsafe float* cdl(std.cv* vector, float* first, float* last, float* ptr)
+	{
+		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = (int)num * 4;
+		var result = (float*)((byte*)ptr + byteCount);
+		if (num > 0u)
+		{
+			memmove_s(ptr, (uint)byteCount, first, (uint)byteCount);
+		}
+		return result;
+	}
+	internal static unsafe void cdm(float* first, float* last, float* value)
+	{
+		float* current = first;
+		if (first != last)
+		{
+			do
+			{
+				*current = *value;
+				current = (float*)((byte*)current + 4);
+			} while (current != last);
+		}
+	}
+	/// <summary>
+	/// Backward block copy. dest marks the end of the destination, and the start is returned.
+	/// Example: 3 floats with dest = p + 12 bytes give p.
+	/// </summary>
+	internal static unsafe float* cdn(float* first, float* last, float* dest)
+	{
+		var num = (int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = num * 4;
+		var start = (float*)((byte*)dest - byteCount);
+		if (num > 0)
+		{
+			memmove_s(start, (uint)byteCount, first, (uint)byteCount);
+		}
+		return start;
+	}
+	internal static unsafe int* cdo(int* first, int* last, int* dest)
+	{
+		var num = (int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = num * 4;
+		var result = (int*)((byte*)dest + byteCount);
+		if (num > 0)
+		{
+			memmove_s(dest, (uint)byteCount, first, (uint)byteCount);
+		}
+		return result;
+	}
+	internal static unsafe int* cdp(std.cu* vector, int* first, int* last, int* ptr)
+	{
+		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = (int)num * 4;
+		var result = (int*)((byte*)ptr + byteCount);
+		if (num > 0u)
+		{
+			memmove_s(ptr, (uint)byteCount, first, (uint)byteCount);
+		}
+		return result;
+	}
+	internal static unsafe void cdq(int* first, int* last, int* value)
+	{
+		int* current = first;
+		if (first != last)
+		{
+			do
+			{
+				*current = *value;
+				current = (int*)((byte*)current + 4);
+			} while (current != last);
+		}
+	}
+	internal static unsafe int* cdr(int* first, int* last, int* dest)
+	{
+		var num = (int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = num * 4;
+		var start = (int*)((byte*)dest - byteCount);
+		if (num > 0)
+		{
+			memmove_s(start, (uint)byteCount, first, (uint)byteCount);
+		}
+		return start;
+	}
+	internal static unsafe uint* cdu(std.dy* vector, uint* first, uint* last, uint* ptr)
+	{
+		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = (int)num * 4;
+		var result = (uint*)((byte*)ptr + byteCount);
+		if (num > 0u)
+		{
+			memmove_s(ptr, (uint)byteCount, first, (uint)byteCount);
+		}
+		return result;
+	}
+	internal static unsafe void cdv(uint* first, uint* last, uint* value)
+	{
+		uint* current = first;
+		if (first != last)
+		{
+			do
+			{
+				*(int*)current = *(int*)value;
+				current = (uint*)((byte*)current + 4);
+			} while (current != last);
+		}
+	}
+	internal static unsafe uint* cdw(uint* first, uint* last, uint* dest)
+	{
+		var num = (int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = num * 4;
+		var start = (uint*)((byte*)dest - byteCount);
+		if (num > 0)
+		{
+			memmove_s(start, (uint)byteCount, first, (uint)byteCount);
+		}
+		return start;
+	}
+	/// <summary>
+	/// Forward copy of 980-byte records through cig, one record at a time.
+	/// </summary>
+	internal static unsafe statslogline* cdx(statslogline* first, statslogline* last, statslogline* dest)
+	{
+		// The span is rounded down to whole records before the end address is formed.
+		var result = (statslogline*)((byte*)dest + (int)(((byte*)last - (byte*)first) / 980 * 980));
+		statslogline* current = first;
+		if (first != last)
+		{
+			int offset = (int)((byte*)dest - (byte*)first);
+			do
+			{
+				cig((statslogline*)((byte*)current + offset), current);
+				current = (statslogline*)((byte*)current + 980);
+			} while (current != last);
+		}
+		return result;
+	}
+	/// <summary>
+	/// Each record in [first, last) receives its own copy of *value through cig.
+	/// </summary>
+	internal static unsafe void cdz(statslogline* first, statslogline* last, statslogline* value)
+	{
+		statslogline* current = first;
+		if (first != last)
+		{
+			do
+			{
+				cig(current, value);
+				current = (statslogline*)((byte*)current + 980);
+			} while (current != last);
+		}
+	}
+	/// <summary>
+	/// Backward copy of 980-byte records. dest is the end of the destination, so a destination that
+	/// overlaps the source from above still reads each record before it is overwritten.
+	/// </summary>
+	internal static unsafe statslogline* cea(statslogline* first, statslogline* last, statslogline* dest)
+	{
+		var result = (statslogline*)((byte*)dest - (int)(((byte*)last - (byte*)first) / 980 * 980));
+		statslogline* current = last;
+		if (first != last)
+		{
+			int offset = (int)((byte*)dest - (byte*)last);
+			do
+			{
+				// last is one past the end, so the step back comes before the copy.
+				current = (statslogline*)((byte*)current - 980);
+				cig((statslogline*)((byte*)current + offset), current);
+			} while (current != first);
+		}
+		return result;
+	}
+	internal static unsafe double* ceb(std.dw* vector, double* first, double* last, double* ptr)
+	{
+		var num = (uint)(int)(((byte*)last - (byte*)first) >> 3);
+		int byteCount = (int)num * 8;
+		var result = (double*)((byte*)ptr + byteCount);
+		if (num > 0u)
+		{
+			memmove_s(ptr, (uint)byteCount, first, (uint)byteCount);
+		}
+		return result;
+	}
+}

@@ -1,0 +1,1355 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Diagnostics;
+using System.Threading;
+
+internal unsafe partial class Module1
+{
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsInDllMain()
+    {
+        // uint.MaxValue marks that no reason is recorded; any other value means a DllMain call is
+        // in progress.
+        if (__native_dllmain_reason != 4294967295u)
+            return true;
+        return false;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsInProcessAttach()
+    {
+        return __native_dllmain_reason == 1u;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsInProcessDetach()
+    {
+        return __native_dllmain_reason == 0u;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsInVcclrit()
+    {
+        if (__native_vcclrit_reason != 4294967295u)
+            return true;
+        return false;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsSafeForManagedCode()
+    {
+        // Managed code is allowed outside DllMain, under vcclrit, or in DllMain for any reason
+        // other than process attach (1) or detach (0).
+        if (!IsInDllMain())
+            return true;
+        if (IsInVcclrit())
+            return true;
+        return !IsInProcessAttach() && !IsInProcessDetach();
+    }
+
+    internal static int DoNothing(void* cookie)
+    {
+        GC.KeepAlive(int.MaxValue);
+        return 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool NeedsInitialization()
+    {
+        // Initialization is needed when atq holds and jk is clear, or when atr holds, jm is clear
+        // and native startup is still uninitialized.
+        return (atq() && !jk) || (atr() && !jm && __native_startup_state == __enative_startup_state.uninitalized);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool NeedsUninitialization()
+    {
+        return jl;
+    }
+
+    internal static void ClearInitialized()
+    {
+        jc = 0;
+    }
+
+    internal static void ClearUninitialized()
+    {
+        ir = 0;
+    }
+
+    internal static void ClearIsDefaultDomain()
+    {
+        ix = false;
+    }
+
+    internal static void ResetVtablesProgress()
+    {
+        jf = global::e.Progress.State.Undetermined;
+    }
+
+    internal static void ResetNativeProgress()
+    {
+        ja = global::e.Progress.State.Undetermined;
+    }
+
+    internal static void ResetPerProcessProgress()
+    {
+        ji = global::e.Progress.State.Undetermined;
+    }
+
+    internal static void ResetPerAppDomainProgress()
+    {
+        iv = global::e.Progress.State.Undetermined;
+    }
+
+    internal static void InitializeDefaultAppDomain(global::e.LanguageSupport* a)
+    {
+        AssignRoot((global::h*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        atu();
+    }
+
+    [DebuggerStepThrough]
+    internal static void RegisterModuleUninitializer(global::e.LanguageSupport* a)
+    {
+        AssignRoot((global::h*)a, "The C++ module failed to load during registration for the unload events.\n");
+        clp(DomainUnload);
+    }
+
+    internal static void UninitializeAppDomain()
+    {
+        _app_exit_callback();
+    }
+
+    internal static int UninitializeDefaultDomain(void* cookie)
+    {
+        _exit_callback();
+
+        jk = false;
+        // _cexit runs only when jv is set. The startup state is reset together with it, so a later
+        // NeedsInitialization check sees the native side as uninitialized again.
+        if (jv)
+        {
+            _cexit();
+
+            __native_startup_state = __enative_startup_state.uninitalized;
+            jv = false;
+        }
+
+        jm = false;
+        return 0;
+    }
+
+    [System.Runtime.ConstrainedExecution.PrePrepareMethod]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    internal static void DomainUnload(object source, global::System.EventArgs arguments)
+    {
+        // jc must be nonzero before anything is torn down. The Exchange on ir lets only the first
+        // caller through, so a second unload event runs the exit callback and decrements jn only
+        // once.
+        if (jc != 0)
+            if (Interlocked.Exchange(ref ir, 1) == 0)
+            {
+                // The decrement comes before _app_exit_callback, so isLast reflects the count at
+                // that moment. aul runs only when this was the last counted initialization.
+                bool isLast = Interlocked.Decrement(ref jn) == 0;
+                _app_exit_callback();
+                if (isLast)
+                    aul();
+            }
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [DebuggerStepThrough]
+    internal static void Cleanup(global::e.LanguageSupport* a, global::System.Exception innerException)
+    {
+        try
+        {
+            // This repeats DomainUnload's teardown without the ir guard. An exception from the
+            // teardown goes to clo together with the exception that caused the cleanup, so neither
+            // is lost.
+            bool isLast = Interlocked.Decrement(ref jn) == 0;
+            UninitializeAppDomain();
+            if (isLast)
+                aul();
+        }
+        catch (global::System.Exception exception)
+        {
+            clo(innerException, exception);
+        }
+        catch
+        {
+            clo(innerException, null);
+        }
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [DebuggerStepThrough]
+    internal static void Initialize(global::e.LanguageSupport* a)
+    {
+        bool counted = false;
+        System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            // The string held in the root handle names the stage in progress. If aui throws, the
+            // catch blocks read it back with GetRootTarget and pass it to clm, so a stage that
+            // should report its own message must reassign it first.
+            AssignRoot((global::h*)a, "The C++ module failed to load.\n");
+            // The increment of jn sits in the finally of an empty try after
+            // PrepareConstrainedRegions, so a thread abort cannot cut it short. counted records
+            // that the increment happened, so the catch blocks decrement only a count that was
+            // raised.
+            System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+            }
+            finally
+            {
+                Interlocked.Increment(ref jn);
+                counted = true;
+            }
+
+            aui(a);
+        }
+        catch (global::System.Exception exception)
+        {
+            if (counted)
+                Cleanup(a, exception);
+            clm(GetRootTarget((global::h*)a), exception);
+        }
+        catch
+        {
+            if (counted)
+                Cleanup(a, null);
+            clm(GetRootTarget((global::h*)a), null);
+        }
+    }
+
+    internal static global::e.LanguageSupport* ConstructLanguageSupport(global::e.LanguageSupport* a)
+    {
+        ConstructRoot((global::h*)a);
+        return a;
+    }
+
+    internal static void DestroyLanguageSupport(global::e.LanguageSupport* a)
+    {
+        DestroyRoot((global::h*)a);
+    }
+
+    [DebuggerStepThrough]
+    internal static global::h* ConstructRoot(global::h* a)
+    {
+        // The handle starts with no target and is stored in the first 4 bytes of the native
+        // object, which assumes 32-bit pointers. AssignRoot, GetRootTarget and DestroyRoot all
+        // read it back from there.
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
+        *((int*)(void*)a) = (int)(handle).ToPointer();
+        return a;
+    }
+
+    [DebuggerStepThrough]
+    internal static void DestroyRoot(global::h* a)
+    {
+        // The slot must hold a handle made by ConstructRoot. After Free the slot is zeroed, so no
+        // freed handle value remains in it.
+        IntPtr pointer = new IntPtr(*((int*)(void*)a));
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *((int*)(void*)a) = 0;
+    }
+
+    [DebuggerStepThrough]
+    internal static global::h* AssignRoot(global::h* a, string t)
+    {
+        IntPtr pointer = new IntPtr(*((int*)(void*)a));
+        GCHandle handle = (GCHandle)pointer;
+        handle.Target = t;
+        return a;
+    }
+
+    internal static string GetRootTarget(global::h* a)
+    {
+        IntPtr pointer = new IntPtr(*((int*)(void*)a));
+        GCHandle handle = (GCHandle)pointer;
+        return (string)handle.Target;
+    }
+
+    internal static void RegisterAppDomainExit()
+    {
+        _atexit_m_appdomain(&avb);
+    }
+
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool AllocateGlobalLock()
+    {
+        // auw is called only when aux reports no lock. aux is then asked again, so the result
+        // shows whether the attempt worked.
+        if (!aux())
+            auw();
+        return aux();
+    }
+
+    [DebuggerStepThrough]
+    internal static int _initatexit_m()
+    {
+        bool allocated = AllocateGlobalLock();
+        int result = 0;
+        if (allocated == true)
+        {
+            // 128 bytes hold 32 four-byte function pointers, matching the 32 stored in kb. Begin
+            // and end start equal, so the list starts empty.
+            IntPtr memory = Marshal.AllocHGlobal(128);
+            kd = (delegate*<void>*)(memory).ToPointer();
+            kc = kd;
+            kb = 32u;
+            result = 1;
+        }
+
+        return result;
+    }
+
+    [DebuggerStepThrough]
+    internal static int _initatexit_app_domain()
+    {
+        bool allocated = AllocateGlobalLock();
+        if (allocated == true)
+        {
+            // This uses the same layout as _initatexit_m: 32 four-byte entries in 128 bytes, with
+            // begin equal to end for an empty list.
+            IntPtr memory = Marshal.AllocHGlobal(128);
+            __onexitbegin_app_domain = (delegate*<void>*)(memory).ToPointer();
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32u;
+        }
+
+        return 1;
+    }
+
+    [DebuggerStepThrough]
+    internal static void ConstructHandle(global::e.n* a, object value)
+    {
+        *((int*)(void*)a) = 0;
+        avj(a, value);
+    }
+
+    [DebuggerStepThrough]
+    internal static ValueType GetHandle(global::e.n* a)
+    {
+        // A zero slot means no handle was stored, and null is returned instead of a GCHandle.
+        uint stored = (uint)(*((int*)(void*)a));
+        if (stored != 0)
+        {
+            IntPtr pointer = new IntPtr(stored);
+            return GCHandle.FromIntPtr(pointer);
+        }
+
+        return null;
+    }
+
+    [DebuggerStepThrough]
+    internal static ModuleHandle GetThisModuleHandle()
+    {
+        return typeof(global::e.ThisModule).Module.ModuleHandle;
+    }
+
+    [DebuggerStepThrough]
+    internal static delegate*<void*> ResolveFunctionPointer(delegate*<void*> methodToken)
+    {
+        ModuleHandle module = GetThisModuleHandle();
+        // The pointer value is taken as a metadata token in this module and resolved to that
+        // method's native entry point.
+        RuntimeMethodHandle method = module.ResolveMethodHandle((int)(void*)methodToken);
+        IntPtr function = method.GetFunctionPointer();
+        return (delegate*<void*>)(function).ToPointer();
+    }
+
+    /// <summary>
+    /// Each setter and getter below writes or reads a fixed byte offset in the native FLTK object.
+    /// The offsets must match the layout of the FLTK build that is linked.
+    /// </summary>
+    internal static void SetWidgetType(global::Fl_Widget* a, byte t)
+    {
+        *((byte*)(void*)(IntPtr)a + 56) = t;
+    }
+
+    internal static void SetWidgetWhen(global::Fl_Widget* b, byte a)
+    {
+        *((byte*)(void*)(IntPtr)b + 59) = a;
+    }
+
+    internal static void SetWidgetBox(global::Fl_Widget* b, global::Fl_Boxtype a)
+    {
+        *((sbyte*)(void*)(IntPtr)b + 58) = (sbyte)a;
+    }
+
+    internal static void SetLabelType(global::Fl_Widget* b, byte a)
+    {
+        *((byte*)(void*)(IntPtr)b + 38) = a;
+    }
+
+    internal static void SetValuatorMaximum(global::Fl_Valuator* b, double a)
+    {
+        *(double*)((nint)b + 96) = a;
+    }
+
+    internal static double GetValuatorValue(global::Fl_Valuator* a)
+    {
+        return *(double*)((nint)a + 72);
+    }
+
+    internal static void DestroyBox(global::Fl_Box* a)
+    {
+        cnm((global::Fl_Widget*)a);
+    }
+
+    internal static sbyte* GetInputValue(global::Fl_Input_* a)
+    {
+        // The word at offset 68 is read as a 32-bit pointer to the input's text.
+        return (sbyte*)*(int*)((nint)a + 68);
+    }
+
+    internal static void SetInputType(global::Fl_Input_* a, byte s)
+    {
+        *((byte*)(void*)(IntPtr)a + 110) = s;
+    }
+
+    internal static void DestroyInput(global::Fl_Input* a)
+    {
+        cnj((global::Fl_Input_*)a);
+    }
+
+    internal static void DestroyOutput(global::Fl_Output* a)
+    {
+        cnj((global::Fl_Input_*)a);
+    }
+
+    internal static void SetButtonDownBox(global::Fl_Button* a, global::Fl_Boxtype b)
+    {
+        *((sbyte*)(void*)(IntPtr)a + 74) = (sbyte)b;
+    }
+
+    internal static int GetScrollbarValue(global::Fl_Scrollbar* a)
+    {
+        return (int)(*(double*)((nint)a + 72));
+    }
+
+    internal static void SetBrowserHasScrollbar(global::Fl_Browser_* a, byte s)
+    {
+        *((byte*)(void*)(IntPtr)a + 114) = s;
+    }
+
+    internal static global::std._Iterator_base* ConstructIteratorBase(global::std._Iterator_base* a)
+    {
+        *((int*)(void*)a) = 0;
+        return a;
+    }
+
+    internal static sbyte* LogicErrorWhat(global::std.logic_error* a)
+    {
+        // Both logic_error and runtime_error keep their message in the member at byte offset 12.
+        return clw((global::std.cj*)((IntPtr)a + 12));
+    }
+
+    internal static sbyte* RuntimeErrorWhat(global::std.runtime_error* a)
+    {
+        return clw((global::std.cj*)((IntPtr)a + 12));
+    }
+
+    /// <summary>
+    /// Each RegisterStaticCleanup method adds one function to the list set up by _initatexit_m.
+    /// </summary>
+    internal static void RegisterStaticCleanup01()
+    {
+        _atexit_m(&axd);
+    }
+
+    internal static void RegisterStaticCleanup02()
+    {
+        _atexit_m(&axf);
+    }
+
+    internal static void RegisterStaticCleanup03()
+    {
+        _atexit_m(&axh);
+    }
+
+    internal static void RegisterStaticCleanup04()
+    {
+        _atexit_m(&axj);
+    }
+
+    internal static void RegisterStaticCleanup05()
+    {
+        _atexit_m(&axl);
+    }
+
+    internal static void RegisterStaticCleanup06()
+    {
+        _atexit_m(&axn);
+    }
+
+    internal static void RegisterStaticCleanup07()
+    {
+        _atexit_m(&axp);
+    }
+
+    internal static void RegisterStaticCleanup08()
+    {
+        _atexit_m(&axr);
+    }
+
+    internal static void RegisterStaticCleanup09()
+    {
+        _atexit_m(&axt);
+    }
+
+    internal static void RegisterStaticCleanup10()
+    {
+        _atexit_m(&axv);
+    }
+
+    internal static void RegisterStaticCleanup11()
+    {
+        _atexit_m(&axx);
+    }
+
+    internal static void RegisterStaticCleanup12()
+    {
+        _atexit_m(&axz);
+    }
+
+    internal static void RegisterStaticCleanup13()
+    {
+        _atexit_m(&ayb);
+    }
+
+    internal static void RegisterStaticCleanup14()
+    {
+        _atexit_m(&ayd);
+    }
+
+    internal static void RegisterStaticCleanup15()
+    {
+        _atexit_m(&ayf);
+    }
+
+    internal static void RegisterStaticCleanup16()
+    {
+        _atexit_m(&ayh);
+    }
+
+    internal static void RegisterStaticCleanup17()
+    {
+        _atexit_m(&ayj);
+    }
+
+    internal static void RegisterStaticCleanup18()
+    {
+        _atexit_m(&ayl);
+    }
+
+    internal static void RegisterStaticCleanup19()
+    {
+        _atexit_m(&ayn);
+    }
+
+    internal static void RegisterStaticCleanup20()
+    {
+        _atexit_m(&ayp);
+    }
+
+    internal static void RegisterStaticCleanup21()
+    {
+        _atexit_m(&ayr);
+    }
+
+    internal static void RegisterStaticCleanup22()
+    {
+        _atexit_m(&ayt);
+    }
+
+    internal static void RegisterStaticCleanup23()
+    {
+        _atexit_m(&ayv);
+    }
+
+    internal static void RegisterStaticCleanup24()
+    {
+        _atexit_m(&ayx);
+    }
+
+    internal static void RegisterStaticCleanup25()
+    {
+        _atexit_m(&ayz);
+    }
+
+    internal static void RegisterStaticCleanup26()
+    {
+        _atexit_m(&azb);
+    }
+
+    internal static void RegisterStaticCleanup27()
+    {
+        _atexit_m(&azd);
+    }
+
+    internal static void RegisterStaticCleanup28()
+    {
+        _atexit_m(&azf);
+    }
+
+    internal static void RegisterStaticCleanup29()
+    {
+        _atexit_m(&azh);
+    }
+
+    internal static void RegisterStaticCleanup30()
+    {
+        _atexit_m(&azj);
+    }
+
+    internal static void RegisterStaticCleanup31()
+    {
+        _atexit_m(&azl);
+    }
+
+    internal static void RegisterStaticCleanup32()
+    {
+        _atexit_m(&azn);
+    }
+
+    internal static void RegisterStaticCleanup33()
+    {
+        _atexit_m(&azp);
+    }
+
+    internal static void RegisterStaticCleanup34()
+    {
+        _atexit_m(&azr);
+    }
+
+    internal static void RegisterStaticCleanup35()
+    {
+        _atexit_m(&azt);
+    }
+
+    internal static void RegisterStaticCleanup36()
+    {
+        _atexit_m(&azv);
+    }
+
+    internal static void RegisterStaticCleanup37()
+    {
+        _atexit_m(&azx);
+    }
+
+    internal static void RegisterStaticCleanup38()
+    {
+        _atexit_m(&azz);
+    }
+
+    internal static void RegisterStaticCleanup39()
+    {
+        _atexit_m(&bab);
+    }
+
+    internal static void RegisterStaticCleanup40()
+    {
+        _atexit_m(&bad);
+    }
+
+    internal static void RegisterStaticCleanup41()
+    {
+        _atexit_m(&baf);
+    }
+
+    internal static void RegisterStaticCleanup42()
+    {
+        _atexit_m(&bah);
+    }
+
+    internal static void RegisterStaticCleanup43()
+    {
+        _atexit_m(&baj);
+    }
+
+    internal static void RegisterStaticCleanup44()
+    {
+        _atexit_m(&bal);
+    }
+
+    internal static void RegisterStaticCleanup45()
+    {
+        _atexit_m(&ban);
+    }
+
+    internal static void RegisterStaticCleanup46()
+    {
+        _atexit_m(&bap);
+    }
+
+    internal static void RegisterStaticCleanup47()
+    {
+        _atexit_m(&bar);
+    }
+
+    internal static void RegisterStaticCleanup48()
+    {
+        _atexit_m(&bat);
+    }
+
+    internal static void RegisterStaticCleanup49()
+    {
+        _atexit_m(&bav);
+    }
+
+    internal static void RegisterStaticCleanup50()
+    {
+        _atexit_m(&bax);
+    }
+
+    internal static void RegisterStaticCleanup51()
+    {
+        _atexit_m(&baz);
+    }
+
+    internal static void RegisterStaticCleanup52()
+    {
+        _atexit_m(&bbb);
+    }
+
+    internal static void RegisterStaticCleanup53()
+    {
+        _atexit_m(&bbd);
+    }
+
+    internal static void RegisterStaticCleanup54()
+    {
+        _atexit_m(&bbf);
+    }
+
+    internal static void RegisterStaticCleanup55()
+    {
+        _atexit_m(&bbh);
+    }
+
+    internal static void RegisterStaticCleanup56()
+    {
+        _atexit_m(&bbj);
+    }
+
+    internal static void RegisterStaticCleanup57()
+    {
+        _atexit_m(&bbl);
+    }
+
+    internal static void RegisterStaticCleanup58()
+    {
+        _atexit_m(&bbn);
+    }
+
+    internal static void RegisterStaticCleanup59()
+    {
+        _atexit_m(&bbp);
+    }
+
+    internal static void RegisterStaticCleanup60()
+    {
+        _atexit_m(&bbr);
+    }
+
+    internal static void RegisterStaticCleanup61()
+    {
+        _atexit_m(&bbt);
+    }
+
+    internal static void RegisterStaticCleanup62()
+    {
+        _atexit_m(&bbv);
+    }
+
+    internal static void RegisterStaticCleanup63()
+    {
+        _atexit_m(&bbx);
+    }
+
+    internal static void RegisterStaticCleanup64()
+    {
+        _atexit_m(&bbz);
+    }
+
+    internal static void RegisterStaticCleanup65()
+    {
+        _atexit_m(&bcb);
+    }
+
+    internal static void RegisterStaticCleanup66()
+    {
+        _atexit_m(&bcd);
+    }
+
+    internal static void RegisterStaticCleanup67()
+    {
+        _atexit_m(&bcf);
+    }
+
+    internal static void RegisterStaticCleanup68()
+    {
+        _atexit_m(&bch);
+    }
+
+    internal static void RegisterStaticCleanup69()
+    {
+        _atexit_m(&bcj);
+    }
+
+    internal static void RegisterStaticCleanup70()
+    {
+        _atexit_m(&bcl);
+    }
+
+    internal static void RegisterStaticCleanup71()
+    {
+        _atexit_m(&bcn);
+    }
+
+    internal static void RegisterStaticCleanup72()
+    {
+        _atexit_m(&bcp);
+    }
+
+    internal static void RegisterStaticCleanup73()
+    {
+        _atexit_m(&bcr);
+    }
+
+    internal static void RegisterStaticCleanup74()
+    {
+        _atexit_m(&bct);
+    }
+
+    internal static void RegisterStaticCleanup75()
+    {
+        _atexit_m(&bcv);
+    }
+
+    internal static void RegisterStaticCleanup76()
+    {
+        _atexit_m(&bcx);
+    }
+
+    internal static void RegisterStaticCleanup77()
+    {
+        _atexit_m(&bcz);
+    }
+
+    internal static void RegisterStaticCleanup78()
+    {
+        _atexit_m(&bdb);
+    }
+
+    internal static void RegisterStaticCleanup79()
+    {
+        _atexit_m(&bdd);
+    }
+
+    internal static void RegisterStaticCleanup80()
+    {
+        _atexit_m(&bdf);
+    }
+
+    internal static void RegisterStaticCleanup81()
+    {
+        _atexit_m(&bdh);
+    }
+
+    internal static void RegisterStaticCleanup82()
+    {
+        _atexit_m(&bdj);
+    }
+
+    internal static void RegisterStaticCleanup83()
+    {
+        _atexit_m(&bdl);
+    }
+
+    internal static void RegisterStaticCleanup84()
+    {
+        _atexit_m(&bdn);
+    }
+
+    internal static void RegisterStaticCleanup85()
+    {
+        _atexit_m(&bdp);
+    }
+
+    internal static void RegisterStaticCleanup86()
+    {
+        _atexit_m(&bdr);
+    }
+
+    internal static void RegisterStaticCleanup87()
+    {
+        _atexit_m(&bdt);
+    }
+
+    internal static void RegisterStaticCleanup88()
+    {
+        _atexit_m(&bdv);
+    }
+
+    internal static void RegisterStaticCleanup89()
+    {
+        _atexit_m(&bdx);
+    }
+
+    internal static void RegisterStaticCleanup90()
+    {
+        _atexit_m(&bdz);
+    }
+
+    internal static void RegisterStaticCleanup91()
+    {
+        _atexit_m(&beb);
+    }
+
+    internal static void RegisterStaticCleanup92()
+    {
+        _atexit_m(&bed);
+    }
+
+    internal static void RegisterStaticCleanup93()
+    {
+        _atexit_m(&bef);
+    }
+
+    internal static void RegisterStaticCleanup94()
+    {
+        _atexit_m(&beh);
+    }
+
+    internal static void RegisterStaticCleanup95()
+    {
+        _atexit_m(&bej);
+    }
+
+    internal static void RegisterStaticCleanup96()
+    {
+        _atexit_m(&bel);
+    }
+
+    internal static void RegisterStaticCleanup97()
+    {
+        _atexit_m(&beo);
+    }
+
+    internal static void RegisterStaticCleanup98()
+    {
+        _atexit_m(&beq);
+    }
+
+    internal static void SlowButtonCallback(global::Fl_Round_Button* a, void* b)
+    {
+        slowbutton();
+    }
+
+    internal static void MediumButtonCallback(global::Fl_Round_Button* a, void* b)
+    {
+        medbutton();
+    }
+
+    internal static void FastButtonCallback(global::Fl_Round_Button* a, void* b)
+    {
+        fastbutton();
+    }
+
+    internal static void DamageReloadCallback(global::Fl_Button* a, void* b)
+    {
+        // The same atg value is passed to cmh before the three loads and to cpe after them. All
+        // three reload callbacks repeat this sequence and should be kept alike.
+        int timer = atg;
+        cmh(timer, 0);
+        loadaeconfigcsv();
+        loaddamagesumcsv();
+        loadstatslogcsv();
+        cpe(60d, timer, 0);
+    }
+
+    internal static void DamageScrollbarCallback(global::Fl_Scrollbar* a, void* b)
+    {
+        // The browser scrolls to the scrollbar value read at byte offset 72, truncated toward
+        // zero. GetScrollbarValue and GetValuatorValue use the same offset, so a layout change
+        // must update all of them.
+        bnn((global::Fl_Browser_*)channelbrowser, (int)(*(double*)((nint)damagescrollbar + 72)));
+    }
+
+    internal static void HealthReloadCallback(global::Fl_Button* a, void* b)
+    {
+        int timer = atg;
+        cmh(timer, 0);
+        loadaeconfigcsv();
+        loaddamagesumcsv();
+        loadstatslogcsv();
+        cpe(60d, timer, 0);
+    }
+
+    internal static void HealthScrollbarCallback(global::Fl_Scrollbar* a, void* b)
+    {
+        bnn((global::Fl_Browser_*)channelhealth100hzbrowser, (int)(*(double*)((nint)healthscrollbar + 72)));
+    }
+
+    internal static void ChannelReloadCallback(global::Fl_Button* a, void* b)
+    {
+        int timer = atg;
+        cmh(timer, 0);
+        loadaeconfigcsv();
+        loaddamagesumcsv();
+        loadstatslogcsv();
+        cpe(60d, timer, 0);
+    }
+
+    internal static void GageLocationButtonCallback(global::Fl_Button* a, void* b)
+    {
+        displaygagelocationdrawing();
+    }
+
+    internal static void CheckAllChannelsCallback(global::Fl_Button* a, void* b)
+    {
+        cmc(channelcheckbrowser);
+    }
+
+    internal static void CheckNoChannelsCallback(global::Fl_Button* a, void* b)
+    {
+        cmd(channelcheckbrowser);
+    }
+
+    internal static void ChannelScrollbarCallback(global::Fl_Scrollbar* a, void* b)
+    {
+        bnn((global::Fl_Browser_*)channelcheckbrowser, (int)(*(double*)((nint)channelscrollbar + 72)));
+    }
+
+    /// <summary>
+    /// The argument 0, 1 or 2 passed to calligor is the only difference between the three buttons.
+    /// </summary>
+    internal static void Igor0ButtonCallback(global::Fl_Button* a, void* b)
+    {
+        calligor(0);
+    }
+
+    internal static void Igor1ButtonCallback(global::Fl_Button* a, void* b)
+    {
+        calligor(1);
+    }
+
+    internal static void Igor2ButtonCallback(global::Fl_Button* a, void* b)
+    {
+        calligor(2);
+    }
+
+    /// <summary>
+    /// Word 0 is left untouched. Only words 1 to 3 (first, last and end of capacity) are zeroed,
+    /// giving the empty state that DestroyVector and VectorSize test for.
+    /// </summary>
+    internal static global::std.dw* ConstructVector(global::std.dw* a)
+    {
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+        return a;
+    }
+
+    internal static void DestroyVector(global::std.dw* a)
+    {
+        // These elements get no per-element teardown, so the block is freed directly. The three
+        // pointer words are then zeroed, so a repeated destroy sees an empty vector.
+        uint first = (uint)(*((int*)(void*)a + 1));
+        if (first != 0)
+            delete(first);
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+    }
+
+    internal static global::std.cx* ConstructVector(global::std.cx* a)
+    {
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+        return a;
+    }
+
+    internal static void DestroyVector(global::std.cx* a)
+    {
+        uint first = (uint)(*((int*)(void*)a + 1));
+        if (first != 0)
+        {
+            // blk destroys the elements in [first, last) before the block is freed. Reversing the
+            // two would run element teardown on freed memory.
+            blk(first, *((int*)(void*)a + 2), (global::std.eh*)a);
+            delete(*((int*)(void*)a + 1));
+        }
+
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+    }
+
+    internal static global::std.cv* ConstructVector(global::std.cv* a)
+    {
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+        return a;
+    }
+
+    internal static void DestroyVector(global::std.cv* a)
+    {
+        uint first = (uint)(*((int*)(void*)a + 1));
+        if (first != 0)
+            delete(first);
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+    }
+
+    internal static uint VectorSize(global::std.cv* a)
+    {
+        uint first = (uint)(*((int*)(void*)a + 1));
+        int size;
+        // Subtraction binds tighter than the shift, so the size is (last - first) / 4. For
+        // example, first 0x1000 and last 0x1010 give 4 elements. A vector whose first word is zero
+        // reports 0.
+        if (first == 0)
+            size = 0;
+        else
+            size = *((int*)(void*)a + 2) - (int)first >> 2;
+        return (uint)size;
+    }
+
+    internal static global::std.dx* ConstructVector(global::std.dx* a)
+    {
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+        return a;
+    }
+
+    internal static void DestroyVector(global::std.dx* a)
+    {
+        uint first = (uint)(*((int*)(void*)a + 1));
+        if (first != 0)
+        {
+            // This follows the same order as the std.cx case: bln tears down [first, last) before
+            // the block is freed.
+            bln(first, *((int*)(void*)a + 2), (global::std.el*)a);
+            delete(*((int*)(void*)a + 1));
+        }
+
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+    }
+
+    internal static global::std.dz* ConstructVector(global::std.dz* a)
+    {
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+        return a;
+    }
+
+    internal static void DestroyVector(global::std.dz* a)
+    {
+        bhz(a);
+    }
+
+    internal static global::std.cw* ConstructVector(global::std.cw* a)
+    {
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+        return a;
+    }
+
+    internal static void DestroyVector(global::std.cw* a)
+    {
+        bid(a);
+    }
+
+    internal static global::std.cu* ConstructVector(global::std.cu* a)
+    {
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+        return a;
+    }
+
+    internal static void DestroyVector(global::std.cu* a)
+    {
+        uint first = (uint)(*((int*)(void*)a + 1));
+        if (first != 0)
+            delete(first);
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+    }
+
+    internal static global::std.ea* ConstructVector(global::std.ea* a)
+    {
+        *((int*)(void*)a) = 0;
+        // Word 0 of std.ea is zeroed, and the std.dy at byte offset 4 gets its own three pointer
+        // words zeroed.
+        global::std.dy* inner = (global::std.dy*)((IntPtr)a + 4);
+        *((int*)(void*)inner + 1) = 0;
+        *((int*)(void*)inner + 2) = 0;
+        *((int*)(void*)inner + 3) = 0;
+        return a;
+    }
+
+    internal static global::std.ec* ConstructVector(global::std.ec* a)
+    {
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+        return a;
+    }
+
+    internal static void DestroyVector(global::std.ec* a)
+    {
+        bip(a);
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static global::std.et* CopyIterator(global::std.et* a, global::std.et* b)
+    {
+        *((int*)(void*)a) = 0;
+        *((int*)(void*)a + 1) = *((int*)(void*)b + 1);
+        *((int*)(void*)a + 2) = *((int*)(void*)b + 2);
+        // The container word is read after the two position words are copied. A zero container is
+        // passed to _invalid_parameter_noinfo before it is stored.
+        uint container = (uint)(*((int*)(void*)b));
+        if (container == 0)
+            _invalid_parameter_noinfo();
+        *((int*)(void*)a) = (int)container;
+        return a;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static global::std.ew* CopyIterator(global::std.ew* a, global::std.ew* b)
+    {
+        *((int*)(void*)a) = 0;
+        *((int*)(void*)a + 1) = *((int*)(void*)b + 1);
+        *((int*)(void*)a + 2) = *((int*)(void*)b + 2);
+        uint container = (uint)(*((int*)(void*)b));
+        if (container == 0)
+            _invalid_parameter_noinfo();
+        *((int*)(void*)a) = (int)container;
+        return a;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ReserveVector(global::std.dw* a, uint _Capacity)
+    {
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+        // The three pointer words are cleared first, so a zero capacity returns false and leaves
+        // the vector empty.
+        if (_Capacity == 0)
+            return false;
+        // Capacity is capped at 536870911 so that the byte count Capacity * 8 fits in 32 bits:
+        // 536870911 * 8 = 4294967288.
+        if (536870911u < _Capacity)
+            biv();
+        // first and last both point at the new storage, and the end-of-capacity word is first +
+        // Capacity * 8; for example, 10 doubles end 80 bytes past first.
+        double* storage = bix((global::std.ef*)a, _Capacity);
+        *((int*)(void*)a + 1) = (int)storage;
+        *((int*)(void*)a + 2) = (int)storage;
+        *((int*)(void*)a + 3) = (int)((int)_Capacity * 8 + (nint)storage);
+        return true;
+    }
+
+    /// <summary>
+    /// This matches DestroyVector for std.dw: the storage is freed and all three pointer words are
+    /// zeroed.
+    /// </summary>
+    internal static void TidyVector(global::std.dw* a)
+    {
+        uint first = (uint)(*((int*)(void*)a + 1));
+        if (first != 0)
+            delete(first);
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+    }
+
+    /// <summary>
+    /// The allocator constructors and copies do no work and return the target unchanged, so these
+    /// allocators hold no state.
+    /// </summary>
+    internal static global::std.fa* ConstructAllocator(global::std.fa* a, global::std.ef* _Al)
+    {
+        return a;
+    }
+
+    internal static global::std.ef* ConstructAllocator(global::std.ef* a)
+    {
+        return a;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static global::std.ef* CopyAllocator(global::std.ef* a, global::std.ef* b)
+    {
+        return a;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ReserveVector(global::std.cx* a, uint _Capacity)
+    {
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+        if (_Capacity == 0)
+            return false;
+        // Elements here are 16 bytes, so the cap of 268435455 keeps Capacity * 16 within 32 bits:
+        // 268435455 * 16 = 4294967280.
+        if (268435455u < _Capacity)
+            bja();
+        global::std.cv* storage = bjc((global::std.eh*)a, _Capacity);
+        *((int*)(void*)a + 1) = (int)storage;
+        *((int*)(void*)a + 2) = (int)storage;
+        *((int*)(void*)a + 3) = (int)((int)_Capacity * 16 + (nint)storage);
+        return true;
+    }
+
+    internal static void TidyVector(global::std.cx* a)
+    {
+        uint first = (uint)(*((int*)(void*)a + 1));
+        if (first != 0)
+        {
+            blk(first, *((int*)(void*)a + 2), (global::std.eh*)a);
+            delete(*((int*)(void*)a + 1));
+        }
+
+        *((int*)(void*)a + 1) = 0;
+        *((int*)(void*)a + 2) = 0;
+        *((int*)(void*)a + 3) = 0;
+    }
+
+    internal static global::std.fb* ConstructAllocator(global::std.fb* a, global::std.eh* _Al)
+    {
+        return a;
+    }
+
+    internal static global::std.eh* ConstructAllocator(global::std.eh* a)
+    {
+        return a;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static global::std.eh* CopyAllocator(global::std.eh* a, global::std.eh* b)
+    {
+        return a;
+    }
+}
