@@ -1,0 +1,217 @@
+// Stand-in for the C++ standard library that the program is linked with: its records as the program's
+// helpers read them (vectors are 16 bytes, words 1-3 first, last, end; a string is 28 bytes with a
+// 16-byte buffer or a pointer at +4, size at +20, capacity at +24) and the members it calls.
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+
+namespace std
+{
+    internal struct _Iterator_base { }
+    internal struct _Container_base { }
+    [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct logic_error { }
+    [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct runtime_error { }
+    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct cj { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct cu { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct cv { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct cw { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct cx { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dw { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dx { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dy { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dz { }
+    [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct ea { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ec { }
+    internal struct ef { }
+    internal struct eh { }
+    internal struct el { }
+    internal struct fa { }
+    internal struct fb { }
+    internal struct bx { }
+    internal struct bz { }
+    internal struct ca { }
+    internal struct cb { }
+    internal struct cc { }
+    internal struct cd { }
+    internal struct ce { }
+    internal struct eb { }
+    internal struct et { }
+    internal struct ew { }
+    internal struct fh { }
+    internal struct fj { }
+    internal struct fk { }
+    internal struct fw { }
+    internal struct fx { }
+    internal struct fy { }
+    internal struct fz { }
+    internal struct ga { }
+    internal struct gb { }
+    internal struct gc { }
+    internal struct ge { }
+    internal struct gf { }
+    internal struct gg { }
+    internal struct gh { }
+    internal struct gi { }
+}
+
+internal unsafe partial class Module1
+{
+    internal static double* bix(std.ef* allocator, uint count)
+    {
+        return (double*)@new(count * 8);
+    }
+
+    internal static std.cv* bjc(std.eh* allocator, uint count)
+    {
+        return (std.cv*)@new(count * 16);
+    }
+
+    internal static void biv()
+    {
+        throw new InvalidOperationException("vector<T> too long");
+    }
+
+    internal static void bja()
+    {
+        throw new InvalidOperationException("vector<T> too long");
+    }
+
+    /// <summary>
+    /// Destroys the vector&lt;float&gt; elements in [first, last).
+    /// </summary>
+    internal static void blk(uint first, int last, std.eh* allocator)
+    {
+        for (uint element = first; element != (uint)last; element += 16)
+            DestroyVector((std.cv*)element);
+    }
+
+    /// <summary>
+    /// Destroys the vector&lt;unsigned int&gt; elements in [first, last).
+    /// </summary>
+    internal static void bln(uint first, int last, std.el* allocator)
+    {
+        for (uint element = first; element != (uint)last; element += 16)
+            delete(*((int*)element + 1));
+    }
+
+    internal static void bhz(std.dz* a)
+    {
+        TidyVector((int*)a);
+    }
+
+    internal static void bid(std.cw* a)
+    {
+        uint first = (uint)(*((int*)a + 1));
+        for (uint element = first; element != (uint)*((int*)a + 2); element += 28)
+            DestroyString((std.cj*)element);
+        TidyVector((int*)a);
+    }
+
+    internal static void bip(std.ec* a)
+    {
+        TidyVector((int*)a);
+    }
+
+    /// <summary>
+    /// vector&lt;float&gt; assignment: dest gets its own copy of source's elements.
+    /// </summary>
+    internal static std.cv* bwj(std.cv* dest, std.cv* source)
+    {
+        if (dest != source)
+        {
+            uint count = VectorSize(source);
+            if ((*((int*)dest + 3) - *((int*)dest + 1) >> 2) < count)
+            {
+                DestroyVector(dest);
+                int storage = (int)@new(count * 4);
+                *((int*)dest + 1) = storage;
+                *((int*)dest + 3) = storage + (int)count * 4;
+            }
+
+            *((int*)dest + 2) = (int)cdh((float*)*((int*)source + 1), (float*)*((int*)source + 2), (float*)*((int*)dest + 1));
+        }
+
+        return dest;
+    }
+
+    /// <summary>
+    /// Bit iterator +=: the bit index moves by offset, carrying whole words into the word pointer.
+    /// </summary>
+    internal static std.ew* cce(std.ew* iterator, int offset)
+    {
+        int bit = *((int*)iterator + 2) + offset;
+        *((int*)iterator + 1) += (bit >> 5) * 4;
+        *((int*)iterator + 2) = bit & 31;
+        return iterator;
+    }
+
+    internal static sbyte* clw(std.cj* a)
+    {
+        if (*(uint*)((byte*)a + 24) >= 16)
+            return (sbyte*)*(int*)((byte*)a + 4);
+        return (sbyte*)((byte*)a + 4);
+    }
+
+    internal static std.cj* ConstructString(std.cj* a, string text)
+    {
+        byte[] bytes = Encoding.UTF8.GetBytes(text);
+        byte* buffer = (byte*)a + 4;
+        *(int*)a = 0;
+        *(int*)((byte*)a + 24) = 15;
+        if (bytes.Length >= 16)
+        {
+            buffer = (byte*)@new((uint)bytes.Length + 1);
+            *(int*)((byte*)a + 4) = (int)buffer;
+            *(int*)((byte*)a + 24) = bytes.Length;
+        }
+
+        Marshal.Copy(bytes, 0, (IntPtr)buffer, bytes.Length);
+        buffer[bytes.Length] = 0;
+        *(int*)((byte*)a + 20) = bytes.Length;
+        return a;
+    }
+
+    internal static void DestroyString(std.cj* a)
+    {
+        if (*(uint*)((byte*)a + 24) >= 16)
+            delete(*(int*)((byte*)a + 4));
+        *(int*)((byte*)a + 20) = 0;
+        *(int*)((byte*)a + 24) = 15;
+        *((byte*)a + 4) = 0;
+    }
+
+    internal static string StringValue(std.cj* a)
+    {
+        return Marshal.PtrToStringAnsi((IntPtr)clw(a));
+    }
+
+    /// <summary>
+    /// vector::push_back's room: a full vector moves its elements, which are all relocatable here,
+    /// to storage twice as large. Returns the new last element, already counted.
+    /// </summary>
+    internal static void* PushBack(void* vector, int elementSize)
+    {
+        int* words = (int*)vector;
+        if (words[2] == words[3])
+        {
+            int used = words[2] - words[1];
+            int capacity = Math.Max(used * 2, elementSize * 4);
+            int storage = (int)@new((uint)capacity);
+            if (used > 0)
+                memmove_s((void*)storage, (uint)used, (void*)words[1], (uint)used);
+            delete(words[1]);
+            words[1] = storage;
+            words[2] = storage + used;
+            words[3] = storage + capacity;
+        }
+
+        words[2] += elementSize;
+        return (void*)(words[2] - elementSize);
+    }
+
+    private static void TidyVector(int* a)
+    {
+        delete(a[1]);
+        a[1] = a[2] = a[3] = 0;
+    }
+}

@@ -1,0 +1,141 @@
+// Glue between the program's FLTK records and real FLTK 1.3 widgets (Debian's libfltk). Each record is
+// 128 bytes in the program's low heap: the real widget's pointer at +0, the managed callback at +8,
+// then the fields at the offsets the program reads (labeltype +38, type +56, box +58, when +59,
+// Fl_Input_ value +68 and type +110, Fl_Button value +72 and down_box +74, Fl_Valuator value +72,
+// minimum +88 and maximum +96, Fl_Browser_ has_scrollbar +114). FLTK does the real work.
+#include <FL/Fl.H>
+#include <FL/Fl_Box.H>
+#include <FL/Fl_Browser.H>
+#include <FL/Fl_Check_Browser.H>
+#include <FL/Fl_Double_Window.H>
+#include <FL/Fl_Input.H>
+#include <FL/Fl_Output.H>
+#include <FL/Fl_PNG_Image.H>
+#include <FL/Fl_Round_Button.H>
+#include <FL/Fl_Scrollbar.H>
+#include <FL/Fl_Tabs.H>
+#include <stdint.h>
+#include <string.h>
+
+typedef unsigned char uchar8;
+static void (*dispatch_callback)(void *record);
+static void (*dispatch_timeout)(int token, int data);
+
+static Fl_Widget *W(void *record) { return *(Fl_Widget **)record; }
+static double &D(void *record, int offset) { return *(double *)((uchar8 *)record + offset); }
+static uchar8 &B(void *record, int offset) { return ((uchar8 *)record)[offset]; }
+
+// Fl_Browser_'s item heights and box are protected; this view reads them.
+struct BrowserView : Fl_Browser_ {
+    int scroll_range() { int X, Y, Ww, H; bbox(X, Y, Ww, H); return full_height() > H ? full_height() - H : 0; }
+};
+
+static void pull(void *r)
+{
+    Fl_Widget *w = W(r);
+    B(r, 38) = w->labeltype(); B(r, 56) = w->type(); B(r, 58) = w->box(); B(r, 59) = w->when();
+    if (Fl_Valuator *v = dynamic_cast<Fl_Valuator *>(w)) { D(r, 72) = v->value(); D(r, 88) = v->minimum(); D(r, 96) = v->maximum(); }
+    if (Fl_Button *b = dynamic_cast<Fl_Button *>(w)) { B(r, 72) = b->value(); B(r, 74) = b->down_box(); }
+    if (Fl_Browser_ *b = dynamic_cast<Fl_Browser_ *>(w)) B(r, 114) = b->has_scrollbar();
+    if (Fl_Input_ *i = dynamic_cast<Fl_Input_ *>(w)) B(r, 110) = i->input_type();
+}
+
+static void push(void *r)
+{
+    Fl_Widget *w = W(r);
+    w->labeltype((Fl_Labeltype)B(r, 38)); w->type(B(r, 56)); w->box((Fl_Boxtype)B(r, 58)); w->when(B(r, 59));
+    if (Fl_Valuator *v = dynamic_cast<Fl_Valuator *>(w)) { v->bounds(D(r, 88), D(r, 96)); v->value(D(r, 72)); }
+    if (Fl_Button *b = dynamic_cast<Fl_Button *>(w)) { b->value(B(r, 72)); b->down_box((Fl_Boxtype)B(r, 74)); }
+    if (Fl_Browser_ *b = dynamic_cast<Fl_Browser_ *>(w)) b->has_scrollbar(B(r, 114));
+    if (Fl_Input_ *i = dynamic_cast<Fl_Input_ *>(w)) i->input_type(B(r, 110));
+    w->redraw();
+}
+
+static void push_all(Fl_Widget *w)
+{
+    if (w->user_data()) push(w->user_data());
+    if (Fl_Group *g = w->as_group())
+        for (int i = 0; i < g->children(); i++) push_all(g->child(i));
+}
+
+static void callback(Fl_Widget *w, void *r)
+{
+    if (Fl_Valuator *v = dynamic_cast<Fl_Valuator *>(w)) D(r, 72) = v->value();
+    dispatch_callback(r);
+}
+
+static void timeout(void *packed)
+{
+    dispatch_timeout((int)((uintptr_t)packed >> 32), (int)(uint32_t)(uintptr_t)packed);
+}
+
+static void *pack(int token, int data) { return (void *)(((uintptr_t)(uint32_t)token << 32) | (uint32_t)data); }
+
+extern "C" {
+void fl_dispatchers(void (*c)(void *), void (*t)(int, int)) { dispatch_callback = c; dispatch_timeout = t; }
+
+void fl_new(void *r, const char *kind, int x, int y, int w, int h, const char *label)
+{
+    Fl_Widget *o;
+    if (!strcmp(kind, "Fl_Double_Window")) o = new Fl_Double_Window(x, y, w, h);
+    else if (!strcmp(kind, "Fl_Window")) o = new Fl_Window(x, y, w, h);
+    else if (!strcmp(kind, "Fl_Tabs")) o = new Fl_Tabs(x, y, w, h);
+    else if (!strcmp(kind, "Fl_Group")) o = new Fl_Group(x, y, w, h);
+    else if (!strcmp(kind, "Fl_Browser")) o = new Fl_Browser(x, y, w, h);
+    else if (!strcmp(kind, "Fl_Check_Browser")) o = new Fl_Check_Browser(x, y, w, h);
+    else if (!strcmp(kind, "Fl_Scrollbar")) o = new Fl_Scrollbar(x, y, w, h);
+    else if (!strcmp(kind, "Fl_Round_Button")) o = new Fl_Round_Button(x, y, w, h);
+    else if (!strcmp(kind, "Fl_Button")) o = new Fl_Button(x, y, w, h);
+    else o = new Fl_Box(x, y, w, h);
+    memset(r, 0, 128);
+    *(Fl_Widget **)r = o;
+    o->copy_label(label);
+    o->user_data(r);
+    pull(r);
+}
+
+void fl_callback(void *r) { W(r)->callback(callback, r); }
+void fl_do_callback(void *r) { W(r)->do_callback(); }
+void fl_delete(void *r) { delete W(r); *(Fl_Widget **)r = 0; }
+void fl_redraw(void *r) { push(r); }
+void fl_end(void *r) { W(r)->as_group()->end(); }
+void fl_show(void *r) { push_all(W(r)); W(r)->show(); }
+int fl_shown(void *r) { return W(r)->visible(); }
+int fl_run() { return Fl::run(); }
+void fl_image(void *r, const char *file) { W(r)->image(new Fl_PNG_Image(file)); }
+int fl_has_image(void *r) { return W(r)->image() && W(r)->image()->w() > 0; }
+
+void fl_add(void *r, const char *text, int checked)
+{
+    if (Fl_Check_Browser *c = dynamic_cast<Fl_Check_Browser *>(W(r))) c->add(text, checked);
+    else ((Fl_Browser *)W(r))->add(text);
+}
+
+void fl_clear(void *r)
+{
+    if (Fl_Check_Browser *c = dynamic_cast<Fl_Check_Browser *>(W(r))) c->clear();
+    else ((Fl_Browser *)W(r))->clear();
+}
+
+int fl_size(void *r)
+{
+    if (Fl_Check_Browser *c = dynamic_cast<Fl_Check_Browser *>(W(r))) return c->nitems();
+    return ((Fl_Browser *)W(r))->size();
+}
+
+const char *fl_text(void *r, int line)
+{
+    if (Fl_Check_Browser *c = dynamic_cast<Fl_Check_Browser *>(W(r))) return c->text(line);
+    return ((Fl_Browser *)W(r))->text(line);
+}
+
+int fl_checked(void *r, int line) { return ((Fl_Check_Browser *)W(r))->checked(line); }
+void fl_check_all(void *r) { ((Fl_Check_Browser *)W(r))->check_all(); }
+void fl_check_none(void *r) { ((Fl_Check_Browser *)W(r))->check_none(); }
+void fl_position(void *r, int position) { ((Fl_Browser_ *)W(r))->position(position); }
+int fl_get_position(void *r) { return ((Fl_Browser_ *)W(r))->position(); }
+int fl_scroll_range(void *r) { return static_cast<BrowserView *>((Fl_Browser_ *)W(r))->scroll_range(); }
+void fl_add_timeout(double t, int token, int data) { Fl::add_timeout(t, timeout, pack(token, data)); }
+void fl_remove_timeout(int token, int data) { Fl::remove_timeout(timeout, pack(token, data)); }
+int fl_has_timeout(int token, int data) { return Fl::has_timeout(timeout, pack(token, data)); }
+}
