@@ -165,8 +165,10 @@ internal unsafe partial class Module1
             file.WriteLine("BEGIN");
             for (var line = (statslogline*)*((int*)statslog + 1); line != (statslogline*)*((int*)statslog + 2); line++)
             {
-                IEnumerable<float> values = columns.Select(column => column >= 0 && column < line->count ? line->value[column] : float.NaN);
-                file.WriteLine(string.Join("\t", new[] { line->time.ToString("R", CultureInfo.InvariantCulture) }.Concat(values.Select(value => value.ToString("R", CultureInfo.InvariantCulture)))));
+                file.Write(line->time.ToString("R", CultureInfo.InvariantCulture));
+                foreach (int column in columns)
+                    file.Write("\t" + (column >= 0 && column < line->count ? line->value[column] : float.NaN).ToString("R", CultureInfo.InvariantCulture));
+                file.WriteLine();
             }
 
             file.WriteLine("END");

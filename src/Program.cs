@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// One statslog.csv row: its time and one value per channel column, NaN where the value is blank.
 /// </summary>
-[StructLayout(LayoutKind.Sequential, Size = 980)]
+[StructLayout(LayoutKind.Sequential, Pack = 4, Size = 980)]
 internal unsafe struct statslogline
 {
     internal double time;
