@@ -54,6 +54,8 @@ internal unsafe partial class Module1
     [DllImport(Shim)] private static extern void fl_clear(void* record);
     [DllImport(Shim)] internal static extern int fl_size(void* record);
     [DllImport(Shim)] private static extern sbyte* fl_text(void* record, int line);
+    [DllImport(Shim)] internal static extern void* fl_parent(void* record);
+    [DllImport(Shim)] internal static extern void* fl_find(void* record, string label);
     [DllImport(Shim)] private static extern int fl_checked(void* record, int line);
     [DllImport(Shim)] private static extern void fl_check_all(void* record);
     [DllImport(Shim)] private static extern void fl_check_none(void* record);

@@ -123,6 +123,7 @@ internal unsafe partial class Module1
         jf = global::e.Progress.State.Finished;
         if (NeedsInitialization())
         {
+            jl = true;
             AssignRoot((global::h*)a, "The C++ module failed to load during native initialization.\n");
             ja = global::e.Progress.State.Started;
             __native_startup_state = __enative_startup_state.initializing;
@@ -136,7 +137,7 @@ internal unsafe partial class Module1
             _initatexit_app_domain();
             foreach (Action initializer in __xc_mp)
                 initializer();
-            jk = jl = true;
+            jk = true;
             ji = global::e.Progress.State.Finished;
         }
 

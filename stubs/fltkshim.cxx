@@ -129,6 +129,18 @@ const char *fl_text(void *r, int line)
     return ((Fl_Browser *)W(r))->text(line);
 }
 
+void *fl_parent(void *r) { return W(r)->parent()->user_data(); }
+
+void *fl_find(void *r, const char *label)
+{
+    Fl_Widget *w = W(r);
+    if (w->label() && !strcmp(w->label(), label)) return r;
+    if (Fl_Group *g = w->as_group())
+        for (int i = 0; i < g->children(); i++)
+            if (void *found = g->child(i)->user_data() ? fl_find(g->child(i)->user_data(), label) : 0) return found;
+    return 0;
+}
+
 int fl_checked(void *r, int line) { return ((Fl_Check_Browser *)W(r))->checked(line); }
 void fl_check_all(void *r) { ((Fl_Check_Browser *)W(r))->check_all(); }
 void fl_check_none(void *r) { ((Fl_Check_Browser *)W(r))->check_none(); }
