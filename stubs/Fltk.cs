@@ -49,7 +49,6 @@ internal unsafe partial class Module1
     [DllImport(Shim)] internal static extern int fl_shown(void* record);
     [DllImport(Shim)] private static extern int fl_run();
     [DllImport(Shim)] private static extern void fl_image(void* record, string file);
-    [DllImport(Shim)] internal static extern int fl_has_image(void* record);
     [DllImport(Shim)] private static extern void fl_add(void* record, string text, int check);
     [DllImport(Shim)] private static extern void fl_clear(void* record);
     [DllImport(Shim)] internal static extern int fl_size(void* record);

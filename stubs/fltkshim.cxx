@@ -103,7 +103,6 @@ void fl_show(void *r) { push_all(W(r)); W(r)->show(); }
 int fl_shown(void *r) { return W(r)->visible(); }
 int fl_run() { return Fl::run(); }
 void fl_image(void *r, const char *file) { W(r)->image(new Fl_PNG_Image(file)); }
-int fl_has_image(void *r) { return W(r)->image() && W(r)->image()->w() > 0; }
 
 void fl_add(void *r, const char *text, int checked)
 {
