@@ -56,63 +56,63 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsInitialization()
     {
-        // Initialization is needed when atq holds and jk is clear, or when atr holds, jm is clear
+        // Initialization is needed when HasPerProcessWork holds and PerProcessInitialized is clear, or when HasNativeWork holds, NativeInitialized is clear
         // and native startup is still uninitialized.
-        return (atq() && !jk) || (atr() && !jm && __native_startup_state == __enative_startup_state.uninitalized);
+        return (HasPerProcessWork() && !PerProcessInitialized) || (HasNativeWork() && !NativeInitialized && __native_startup_state == __enative_startup_state.uninitialized);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsUninitialization()
     {
-        return jl;
+        return Entered;
     }
 
     internal static void ClearInitialized()
     {
-        jc = 0;
+        Initialized = 0;
     }
 
     internal static void ClearUninitialized()
     {
-        ir = 0;
+        Uninitialized = 0;
     }
 
     internal static void ClearIsDefaultDomain()
     {
-        ix = false;
+        IsDefaultDomain = false;
     }
 
     internal static void ResetVtablesProgress()
     {
-        jf = global::e.Progress.State.Undetermined;
+        VtablesProgress = global::CrtImplementationDetails.Progress.State.Undetermined;
     }
 
     internal static void ResetNativeProgress()
     {
-        ja = global::e.Progress.State.Undetermined;
+        NativeProgress = global::CrtImplementationDetails.Progress.State.Undetermined;
     }
 
     internal static void ResetPerProcessProgress()
     {
-        ji = global::e.Progress.State.Undetermined;
+        PerProcessProgress = global::CrtImplementationDetails.Progress.State.Undetermined;
     }
 
     internal static void ResetPerAppDomainProgress()
     {
-        iv = global::e.Progress.State.Undetermined;
+        PerAppDomainProgress = global::CrtImplementationDetails.Progress.State.Undetermined;
     }
 
-    internal static void InitializeDefaultAppDomain(global::e.LanguageSupport* a)
+    internal static void InitializeDefaultAppDomain(global::CrtImplementationDetails.LanguageSupport* a)
     {
-        AssignRoot((global::h*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        atu();
+        AssignRoot((global::gcroot*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        InitializeDefaultDomain();
     }
 
     [DebuggerStepThrough]
-    internal static void RegisterModuleUninitializer(global::e.LanguageSupport* a)
+    internal static void RegisterModuleUninitializer(global::CrtImplementationDetails.LanguageSupport* a)
     {
-        AssignRoot((global::h*)a, "The C++ module failed to load during registration for the unload events.\n");
-        clp(DomainUnload);
+        AssignRoot((global::gcroot*)a, "The C++ module failed to load during registration for the unload events.\n");
+        AddUnloadHandler(DomainUnload);
     }
 
     internal static void UninitializeAppDomain()
@@ -124,18 +124,18 @@ internal unsafe partial class Module1
     {
         _exit_callback();
 
-        jk = false;
-        // _cexit runs only when jv is set. The startup state is reset together with it, so a later
+        PerProcessInitialized = false;
+        // _cexit runs only when NativeInitializedFromCctor is set. The startup state is reset together with it, so a later
         // NeedsInitialization check sees the native side as uninitialized again.
-        if (jv)
+        if (NativeInitializedFromCctor)
         {
             _cexit();
 
-            __native_startup_state = __enative_startup_state.uninitalized;
-            jv = false;
+            __native_startup_state = __enative_startup_state.uninitialized;
+            NativeInitializedFromCctor = false;
         }
 
-        jm = false;
+        NativeInitialized = false;
         return 0;
     }
 
@@ -143,58 +143,58 @@ internal unsafe partial class Module1
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     internal static void DomainUnload(object source, global::System.EventArgs arguments)
     {
-        // jc must be nonzero before anything is torn down. The Exchange on ir lets only the first
-        // caller through, so a second unload event runs the exit callback and decrements jn only
+        // Initialized must be nonzero before anything is torn down. The Exchange on Uninitialized lets only the first
+        // caller through, so a second unload event runs the exit callback and decrements InitializationCount only
         // once.
-        if (jc != 0)
-            if (Interlocked.Exchange(ref ir, 1) == 0)
+        if (Initialized != 0)
+            if (Interlocked.Exchange(ref Uninitialized, 1) == 0)
             {
                 // The decrement comes before _app_exit_callback, so isLast reflects the count at
-                // that moment. aul runs only when this was the last counted initialization.
-                bool isLast = Interlocked.Decrement(ref jn) == 0;
+                // that moment. UninitializeModule runs only when this was the last counted initialization.
+                bool isLast = Interlocked.Decrement(ref InitializationCount) == 0;
                 _app_exit_callback();
                 if (isLast)
-                    aul();
+                    UninitializeModule();
             }
     }
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [DebuggerStepThrough]
-    internal static void Cleanup(global::e.LanguageSupport* a, global::System.Exception innerException)
+    internal static void Cleanup(global::CrtImplementationDetails.LanguageSupport* a, global::System.Exception innerException)
     {
         try
         {
-            // This repeats DomainUnload's teardown without the ir guard. An exception from the
-            // teardown goes to clo together with the exception that caused the cleanup, so neither
+            // This repeats DomainUnload's teardown without the Uninitialized guard. An exception from the
+            // teardown goes to ThrowNestedModuleLoadException together with the exception that caused the cleanup, so neither
             // is lost.
-            bool isLast = Interlocked.Decrement(ref jn) == 0;
+            bool isLast = Interlocked.Decrement(ref InitializationCount) == 0;
             UninitializeAppDomain();
             if (isLast)
-                aul();
+                UninitializeModule();
         }
         catch (global::System.Exception exception)
         {
-            clo(innerException, exception);
+            ThrowNestedModuleLoadException(innerException, exception);
         }
         catch
         {
-            clo(innerException, null);
+            ThrowNestedModuleLoadException(innerException, null);
         }
     }
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [DebuggerStepThrough]
-    internal static void Initialize(global::e.LanguageSupport* a)
+    internal static void Initialize(global::CrtImplementationDetails.LanguageSupport* a)
     {
         bool counted = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            // The string held in the root handle names the stage in progress. If aui throws, the
-            // catch blocks read it back with GetRootTarget and pass it to clm, so a stage that
+            // The string held in the root handle names the stage in progress. If InitializeModule throws, the
+            // catch blocks read it back with GetRootTarget and pass it to ThrowModuleLoadException, so a stage that
             // should report its own message must reassign it first.
-            AssignRoot((global::h*)a, "The C++ module failed to load.\n");
-            // The increment of jn sits in the finally of an empty try after
+            AssignRoot((global::gcroot*)a, "The C++ module failed to load.\n");
+            // The increment of InitializationCount sits in the finally of an empty try after
             // PrepareConstrainedRegions, so a thread abort cannot cut it short. counted records
             // that the increment happened, so the catch blocks decrement only a count that was
             // raised.
@@ -204,39 +204,39 @@ internal unsafe partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref jn);
+                Interlocked.Increment(ref InitializationCount);
                 counted = true;
             }
 
-            aui(a);
+            InitializeModule(a);
         }
         catch (global::System.Exception exception)
         {
             if (counted)
                 Cleanup(a, exception);
-            clm(GetRootTarget((global::h*)a), exception);
+            ThrowModuleLoadException(GetRootTarget((global::gcroot*)a), exception);
         }
         catch
         {
             if (counted)
                 Cleanup(a, null);
-            clm(GetRootTarget((global::h*)a), null);
+            ThrowModuleLoadException(GetRootTarget((global::gcroot*)a), null);
         }
     }
 
-    internal static global::e.LanguageSupport* ConstructLanguageSupport(global::e.LanguageSupport* a)
+    internal static global::CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(global::CrtImplementationDetails.LanguageSupport* a)
     {
-        ConstructRoot((global::h*)a);
+        ConstructRoot((global::gcroot*)a);
         return a;
     }
 
-    internal static void DestroyLanguageSupport(global::e.LanguageSupport* a)
+    internal static void DestroyLanguageSupport(global::CrtImplementationDetails.LanguageSupport* a)
     {
-        DestroyRoot((global::h*)a);
+        DestroyRoot((global::gcroot*)a);
     }
 
     [DebuggerStepThrough]
-    internal static global::h* ConstructRoot(global::h* a)
+    internal static global::gcroot* ConstructRoot(global::gcroot* a)
     {
         // The handle starts with no target and is stored in the first 4 bytes of the native
         // object, which assumes 32-bit pointers. AssignRoot, GetRootTarget and DestroyRoot all
@@ -247,7 +247,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static void DestroyRoot(global::h* a)
+    internal static void DestroyRoot(global::gcroot* a)
     {
         // The slot must hold a handle made by ConstructRoot. After Free the slot is zeroed, so no
         // freed handle value remains in it.
@@ -258,7 +258,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static global::h* AssignRoot(global::h* a, string t)
+    internal static global::gcroot* AssignRoot(global::gcroot* a, string t)
     {
         IntPtr pointer = new IntPtr(*((int*)(void*)a));
         GCHandle handle = (GCHandle)pointer;
@@ -266,7 +266,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static string GetRootTarget(global::h* a)
+    internal static string GetRootTarget(global::gcroot* a)
     {
         IntPtr pointer = new IntPtr(*((int*)(void*)a));
         GCHandle handle = (GCHandle)pointer;
@@ -275,18 +275,18 @@ internal unsafe partial class Module1
 
     internal static void RegisterAppDomainExit()
     {
-        _atexit_m_appdomain(&avb);
+        _atexit_m_appdomain(&ResetAppDomainState);
     }
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool AllocateGlobalLock()
     {
-        // auw is called only when aux reports no lock. aux is then asked again, so the result
+        // CreateGlobalLock is called only when HasGlobalLock reports no lock. HasGlobalLock is then asked again, so the result
         // shows whether the attempt worked.
-        if (!aux())
-            auw();
-        return aux();
+        if (!HasGlobalLock())
+            CreateGlobalLock();
+        return HasGlobalLock();
     }
 
     [DebuggerStepThrough]
@@ -296,12 +296,12 @@ internal unsafe partial class Module1
         int result = 0;
         if (allocated == true)
         {
-            // 128 bytes hold 32 four-byte function pointers, matching the 32 stored in kb. Begin
+            // 128 bytes hold 32 four-byte function pointers, matching the 32 stored in __exit_list_size. Begin
             // and end start equal, so the list starts empty.
             IntPtr memory = Marshal.AllocHGlobal(128);
-            kd = (delegate*<void>*)(memory).ToPointer();
-            kc = kd;
-            kb = 32u;
+            __onexitbegin_m = (delegate*<void>*)(memory).ToPointer();
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             result = 1;
         }
 
@@ -326,14 +326,14 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static void ConstructHandle(global::e.n* a, object value)
+    internal static void ConstructHandle(global::CrtImplementationDetails.Handle* a, object value)
     {
         *((int*)(void*)a) = 0;
-        avj(a, value);
+        SetHandle(a, value);
     }
 
     [DebuggerStepThrough]
-    internal static ValueType GetHandle(global::e.n* a)
+    internal static ValueType GetHandle(global::CrtImplementationDetails.Handle* a)
     {
         // A zero slot means no handle was stored, and null is returned instead of a GCHandle.
         uint stored = (uint)(*((int*)(void*)a));
@@ -349,7 +349,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(global::e.ThisModule).Module.ModuleHandle;
+        return typeof(global::CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [DebuggerStepThrough]

@@ -1,10 +1,10 @@
 // Stand-in for the C++/CLI module startup that the program is linked with: the LanguageSupport record,
-// the module's state, the init sequence that the first commit's Initialize runs (aui), the exit tables,
+// the module's state, the init sequence that the first commit's Initialize runs (InitializeModule), the exit tables,
 // the unload hooks and the exe's entry point.
 using System;
 using System.Runtime.InteropServices;
 
-namespace e
+namespace CrtImplementationDetails
 {
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct LanguageSupport
@@ -12,7 +12,7 @@ namespace e
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct n
+    internal struct Handle
     {
     }
 
@@ -43,13 +43,13 @@ namespace e
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct h
+internal struct gcroot
 {
 }
 
 internal enum __enative_startup_state
 {
-    uninitalized,
+    uninitialized,
     initializing,
     initialized,
 }
@@ -59,23 +59,23 @@ internal unsafe partial class Module1
     internal static uint __native_dllmain_reason = uint.MaxValue;
     internal static uint __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
-    internal static int jc;
-    internal static int ir;
-    internal static int jn;
-    internal static bool ix;
-    internal static bool jk;
-    internal static bool jm;
-    internal static bool jv;
-    internal static bool jl;
-    internal static global::e.Progress.State jf;
-    internal static global::e.Progress.State ja;
-    internal static global::e.Progress.State ji;
-    internal static global::e.Progress.State iv;
-    internal static uint kb;
+    internal static int Initialized;
+    internal static int Uninitialized;
+    internal static int InitializationCount;
+    internal static bool IsDefaultDomain;
+    internal static bool PerProcessInitialized;
+    internal static bool NativeInitialized;
+    internal static bool NativeInitializedFromCctor;
+    internal static bool Entered;
+    internal static global::CrtImplementationDetails.Progress.State VtablesProgress;
+    internal static global::CrtImplementationDetails.Progress.State NativeProgress;
+    internal static global::CrtImplementationDetails.Progress.State PerProcessProgress;
+    internal static global::CrtImplementationDetails.Progress.State PerAppDomainProgress;
+    internal static uint __exit_list_size;
     // The exit tables' begin and end. Mono's JIT cannot take a pointer to a function pointer, so they
     // are kept as void*; each entry is a delegate*<void>.
-    internal static void* kc;
-    internal static void* kd;
+    internal static void* __onexitend_m;
+    internal static void* __onexitbegin_m;
     internal static uint __exit_list_size_app_domain;
     internal static void* __onexitbegin_app_domain;
     internal static void* __onexitend_app_domain;
@@ -83,7 +83,7 @@ internal unsafe partial class Module1
 
     internal static int Main()
     {
-        global::e.LanguageSupport support;
+        global::CrtImplementationDetails.LanguageSupport support;
         ConstructLanguageSupport(&support);
         try
         {
@@ -98,73 +98,73 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool atq()
+    internal static bool HasPerProcessWork()
     {
         return __xc_mp.Length != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool atr()
+    internal static bool HasNativeWork()
     {
         // The native side's one piece of work is the module exit table.
-        return kd == null;
+        return __onexitbegin_m == null;
     }
 
-    internal static void atu()
+    internal static void InitializeDefaultDomain()
     {
         DoNothing(null);
     }
 
-    internal static void aui(global::e.LanguageSupport* a)
+    internal static void InitializeModule(global::CrtImplementationDetails.LanguageSupport* a)
     {
-        ix = AppDomain.CurrentDomain.IsDefaultAppDomain();
-        if (ix)
+        IsDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
+        if (IsDefaultDomain)
             InitializeDefaultAppDomain(a);
-        jf = global::e.Progress.State.Finished;
+        VtablesProgress = global::CrtImplementationDetails.Progress.State.Finished;
         if (NeedsInitialization())
         {
-            jl = true;
-            AssignRoot((global::h*)a, "The C++ module failed to load during native initialization.\n");
-            ja = global::e.Progress.State.Started;
+            Entered = true;
+            AssignRoot((global::gcroot*)a, "The C++ module failed to load during native initialization.\n");
+            NativeProgress = global::CrtImplementationDetails.Progress.State.Started;
             __native_startup_state = __enative_startup_state.initializing;
             _initatexit_m();
             __native_startup_state = __enative_startup_state.initialized;
-            jm = jv = true;
-            ja = global::e.Progress.State.Finished;
+            NativeInitialized = NativeInitializedFromCctor = true;
+            NativeProgress = global::CrtImplementationDetails.Progress.State.Finished;
 
-            AssignRoot((global::h*)a, "The C++ module failed to load during process initialization.\n");
-            ji = global::e.Progress.State.Started;
+            AssignRoot((global::gcroot*)a, "The C++ module failed to load during process initialization.\n");
+            PerProcessProgress = global::CrtImplementationDetails.Progress.State.Started;
             _initatexit_app_domain();
             foreach (Action initializer in __xc_mp)
                 initializer();
-            jk = true;
-            ji = global::e.Progress.State.Finished;
+            PerProcessInitialized = true;
+            PerProcessProgress = global::CrtImplementationDetails.Progress.State.Finished;
         }
 
-        AssignRoot((global::h*)a, "The C++ module failed to load during appdomain initialization.\n");
-        iv = global::e.Progress.State.Started;
+        AssignRoot((global::gcroot*)a, "The C++ module failed to load during appdomain initialization.\n");
+        PerAppDomainProgress = global::CrtImplementationDetails.Progress.State.Started;
         RegisterAppDomainExit();
-        iv = global::e.Progress.State.Finished;
+        PerAppDomainProgress = global::CrtImplementationDetails.Progress.State.Finished;
         RegisterModuleUninitializer(a);
-        jc = 1;
+        Initialized = 1;
     }
 
-    internal static void aul()
+    internal static void UninitializeModule()
     {
         if (NeedsUninitialization())
             UninitializeDefaultDomain(null);
-        jl = false;
+        Entered = false;
         ResetNativeProgress();
         ResetPerProcessProgress();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool aux()
+    internal static bool HasGlobalLock()
     {
         return globalLock != null;
     }
 
-    internal static void auw()
+    internal static void CreateGlobalLock()
     {
         globalLock = new object();
     }
@@ -173,7 +173,7 @@ internal unsafe partial class Module1
     /// Run at app-domain exit: the module's per-domain state goes back to its start, so the module
     /// can be initialized again and a later unload event finds nothing to do.
     /// </summary>
-    internal static void avb()
+    internal static void ResetAppDomainState()
     {
         ClearInitialized();
         ClearUninitialized();
@@ -182,22 +182,22 @@ internal unsafe partial class Module1
         ResetPerAppDomainProgress();
     }
 
-    internal static void avj(global::e.n* a, object value)
+    internal static void SetHandle(global::CrtImplementationDetails.Handle* a, object value)
     {
         *(int*)a = (int)GCHandle.ToIntPtr(GCHandle.Alloc(value));
     }
 
-    internal static void clm(string message, Exception innerException)
+    internal static void ThrowModuleLoadException(string message, Exception innerException)
     {
-        throw new global::e.ModuleLoadException(message, innerException);
+        throw new global::CrtImplementationDetails.ModuleLoadException(message, innerException);
     }
 
-    internal static void clo(Exception innerException, Exception nestedException)
+    internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
     {
-        throw new global::e.ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new global::CrtImplementationDetails.ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
-    internal static void clp(EventHandler handler)
+    internal static void AddUnloadHandler(EventHandler handler)
     {
         AppDomain.CurrentDomain.DomainUnload += handler;
         AppDomain.CurrentDomain.ProcessExit += handler;
@@ -205,7 +205,7 @@ internal unsafe partial class Module1
 
     internal static void _atexit_m(delegate*<void> function)
     {
-        AppendExitFunction(ref kd, ref kc, ref kb, function);
+        AppendExitFunction(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size, function);
     }
 
     internal static void _atexit_m_appdomain(delegate*<void> function)
@@ -215,7 +215,7 @@ internal unsafe partial class Module1
 
     internal static void _exit_callback()
     {
-        RunExitFunctions(kd, ref kc);
+        RunExitFunctions(__onexitbegin_m, ref __onexitend_m);
     }
 
     internal static void _app_exit_callback()

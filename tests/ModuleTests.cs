@@ -26,8 +26,8 @@ public unsafe class ModuleTests
         Assert.Equal(1, runs);
         Assert.Equal("aeconfig.csv", seen);
         Assert.Equal("", Module1.StringValue(Module1.aeconfigfile));
-        Assert.Equal(0, Module1.jc);
-        Assert.Equal(0, Module1.jn);
+        Assert.Equal(0, Module1.Initialized);
+        Assert.Equal(0, Module1.InitializationCount);
     }
 
     private static void Failing()
@@ -44,21 +44,21 @@ public unsafe class ModuleTests
         Module1.__xc_mp = new Action[] { initializers[0], Failing };
         try
         {
-            global::e.LanguageSupport support;
+            global::CrtImplementationDetails.LanguageSupport support;
             Module1.ConstructLanguageSupport(&support);
-            global::e.ModuleLoadException exception = null;
+            global::CrtImplementationDetails.ModuleLoadException exception = null;
             try
             {
                 Module1.Initialize(&support);
             }
-            catch (global::e.ModuleLoadException caught)
+            catch (global::CrtImplementationDetails.ModuleLoadException caught)
             {
                 exception = caught;
             }
 
             Assert.Equal("The C++ module failed to load during process initialization.\n", exception.Message);
             Assert.Equal("static initializer failed", exception.InnerException.Message);
-            Assert.Equal(0, Module1.jn);
+            Assert.Equal(0, Module1.InitializationCount);
             Assert.Equal("", Module1.StringValue(Module1.aeconfigfile));
         }
         finally

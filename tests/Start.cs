@@ -14,9 +14,9 @@ internal static unsafe class Start
 
     internal static void Program()
     {
-        if (Module1.jc == 0)
+        if (Module1.Initialized == 0)
         {
-            global::e.LanguageSupport support;
+            global::CrtImplementationDetails.LanguageSupport support;
             Module1.ConstructLanguageSupport(&support);
             Module1.Initialize(&support);
             Module1.DestroyLanguageSupport(&support);
