@@ -897,7 +897,7 @@ internal partial class Module1
 		return start;
 	}
 	/// <summary>
-	/// Forward copy of 980-byte records through cig, one record at a time.
+	/// Forward copy of 980-byte records through AssignStatsLogLine, one record at a time.
 	/// </summary>
 	internal static unsafe statslogline* cdx(statslogline* first, statslogline* last, statslogline* dest)
 	{
@@ -909,14 +909,14 @@ internal partial class Module1
 			int offset = (int)((byte*)dest - (byte*)first);
 			do
 			{
-				cig((statslogline*)((byte*)current + offset), current);
+				AssignStatsLogLine((statslogline*)((byte*)current + offset), current);
 				current = (statslogline*)((byte*)current + 980);
 			} while (current != last);
 		}
 		return result;
 	}
 	/// <summary>
-	/// Each record in [first, last) receives its own copy of *value through cig.
+	/// Each record in [first, last) receives its own copy of *value through AssignStatsLogLine.
 	/// </summary>
 	internal static unsafe void cdz(statslogline* first, statslogline* last, statslogline* value)
 	{
@@ -925,7 +925,7 @@ internal partial class Module1
 		{
 			do
 			{
-				cig(current, value);
+				AssignStatsLogLine(current, value);
 				current = (statslogline*)((byte*)current + 980);
 			} while (current != last);
 		}
@@ -945,7 +945,7 @@ internal partial class Module1
 			{
 				// last is one past the end, so the step back comes before the copy.
 				current = (statslogline*)((byte*)current - 980);
-				cig((statslogline*)((byte*)current + offset), current);
+				AssignStatsLogLine((statslogline*)((byte*)current + offset), current);
 			} while (current != first);
 		}
 		return result;

@@ -77,7 +77,7 @@ internal unsafe partial class Module1
             }
 
             if (parsed)
-                cig((statslogline*)PushBack(statslog, 980), &line);
+                AssignStatsLogLine((statslogline*)PushBack(statslog, 980), &line);
         }
 
         listhealth();

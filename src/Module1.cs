@@ -399,7 +399,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyBox(global::Fl_Box* a)
     {
-        cnm((global::Fl_Widget*)a);
+        DestroyWidget((global::Fl_Widget*)a);
     }
 
     internal static sbyte* GetInputValue(global::Fl_Input_* a)
@@ -415,12 +415,12 @@ internal unsafe partial class Module1
 
     internal static void DestroyInput(global::Fl_Input* a)
     {
-        cnj((global::Fl_Input_*)a);
+        DestroyInputBase((global::Fl_Input_*)a);
     }
 
     internal static void DestroyOutput(global::Fl_Output* a)
     {
-        cnj((global::Fl_Input_*)a);
+        DestroyInputBase((global::Fl_Input_*)a);
     }
 
     internal static void SetButtonDownBox(global::Fl_Button* a, global::Fl_Boxtype b)
@@ -965,14 +965,14 @@ internal unsafe partial class Module1
 
     internal static void DamageReloadCallback(global::Fl_Button* a, void* b)
     {
-        // The same atg value is passed to cmh before the three loads and to cpe after them. All
+        // The same reloadtimerhandler value is passed to RemoveTimeout before the three loads and to AddTimeout after them. All
         // three reload callbacks repeat this sequence and should be kept alike.
-        int timer = atg;
-        cmh(timer, 0);
+        int timer = reloadtimerhandler;
+        RemoveTimeout(timer, 0);
         loadaeconfigcsv();
         loaddamagesumcsv();
         loadstatslogcsv();
-        cpe(60d, timer, 0);
+        AddTimeout(60d, timer, 0);
     }
 
     internal static void DamageScrollbarCallback(global::Fl_Scrollbar* a, void* b)
@@ -980,32 +980,32 @@ internal unsafe partial class Module1
         // The browser scrolls to the scrollbar value read at byte offset 72, truncated toward
         // zero. GetScrollbarValue and GetValuatorValue use the same offset, so a layout change
         // must update all of them.
-        bnn((global::Fl_Browser_*)channelbrowser, (int)(*(double*)((nint)damagescrollbar + 72)));
+        SetBrowserPosition((global::Fl_Browser_*)channelbrowser, (int)(*(double*)((nint)damagescrollbar + 72)));
     }
 
     internal static void HealthReloadCallback(global::Fl_Button* a, void* b)
     {
-        int timer = atg;
-        cmh(timer, 0);
+        int timer = reloadtimerhandler;
+        RemoveTimeout(timer, 0);
         loadaeconfigcsv();
         loaddamagesumcsv();
         loadstatslogcsv();
-        cpe(60d, timer, 0);
+        AddTimeout(60d, timer, 0);
     }
 
     internal static void HealthScrollbarCallback(global::Fl_Scrollbar* a, void* b)
     {
-        bnn((global::Fl_Browser_*)channelhealth100hzbrowser, (int)(*(double*)((nint)healthscrollbar + 72)));
+        SetBrowserPosition((global::Fl_Browser_*)channelhealth100hzbrowser, (int)(*(double*)((nint)healthscrollbar + 72)));
     }
 
     internal static void ChannelReloadCallback(global::Fl_Button* a, void* b)
     {
-        int timer = atg;
-        cmh(timer, 0);
+        int timer = reloadtimerhandler;
+        RemoveTimeout(timer, 0);
         loadaeconfigcsv();
         loaddamagesumcsv();
         loadstatslogcsv();
-        cpe(60d, timer, 0);
+        AddTimeout(60d, timer, 0);
     }
 
     internal static void GageLocationButtonCallback(global::Fl_Button* a, void* b)
@@ -1015,17 +1015,17 @@ internal unsafe partial class Module1
 
     internal static void CheckAllChannelsCallback(global::Fl_Button* a, void* b)
     {
-        cmc(channelcheckbrowser);
+        CheckAll(channelcheckbrowser);
     }
 
     internal static void CheckNoChannelsCallback(global::Fl_Button* a, void* b)
     {
-        cmd(channelcheckbrowser);
+        CheckNone(channelcheckbrowser);
     }
 
     internal static void ChannelScrollbarCallback(global::Fl_Scrollbar* a, void* b)
     {
-        bnn((global::Fl_Browser_*)channelcheckbrowser, (int)(*(double*)((nint)channelscrollbar + 72)));
+        SetBrowserPosition((global::Fl_Browser_*)channelcheckbrowser, (int)(*(double*)((nint)channelscrollbar + 72)));
     }
 
     /// <summary>

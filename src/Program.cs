@@ -35,9 +35,9 @@ internal unsafe partial class Module1
     /// <summary>
     /// The 60-second reload timer, as the metadata token of its handler.
     /// </summary>
-    internal static int atg = typeof(Module1).GetMethod(nameof(reloadtimer), BindingFlags.NonPublic | BindingFlags.Static).MetadataToken;
+    internal static int reloadtimerhandler = typeof(Module1).GetMethod(nameof(reloadtimer), BindingFlags.NonPublic | BindingFlags.Static).MetadataToken;
 
-    internal static statslogline* cig(statslogline* a, statslogline* b)
+    internal static statslogline* AssignStatsLogLine(statslogline* a, statslogline* b)
     {
         *a = *b;
         return a;
@@ -49,7 +49,7 @@ internal unsafe partial class Module1
         loadaeconfigcsv();
         loaddamagesumcsv();
         loadstatslogcsv();
-        cpe(60d, atg, 0);
+        AddTimeout(60d, reloadtimerhandler, 0);
         Show(window);
         return Run();
     }

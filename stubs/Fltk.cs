@@ -118,11 +118,11 @@ internal unsafe partial class Module1
     internal static bool BrowserChecked(global::Fl_Check_Browser* browser, int line) => fl_checked(browser, line) != 0;
     internal static int BrowserScrollRange(void* browser) => fl_scroll_range(browser);
 
-    internal static void bnn(global::Fl_Browser_* a, int position) => fl_position(a, position);
-    internal static void cmc(global::Fl_Check_Browser* a) => fl_check_all(a);
-    internal static void cmd(global::Fl_Check_Browser* a) => fl_check_none(a);
-    internal static void cmh(int timer, int data) => fl_remove_timeout(timer, data);
-    internal static void cpe(double seconds, int timer, int data) => fl_add_timeout(seconds, timer, data);
-    internal static void cnm(global::Fl_Widget* a) => fl_delete(a);
-    internal static void cnj(global::Fl_Input_* a) => fl_delete(a);
+    internal static void SetBrowserPosition(global::Fl_Browser_* a, int position) => fl_position(a, position);
+    internal static void CheckAll(global::Fl_Check_Browser* a) => fl_check_all(a);
+    internal static void CheckNone(global::Fl_Check_Browser* a) => fl_check_none(a);
+    internal static void RemoveTimeout(int timer, int data) => fl_remove_timeout(timer, data);
+    internal static void AddTimeout(double seconds, int timer, int data) => fl_add_timeout(seconds, timer, data);
+    internal static void DestroyWidget(global::Fl_Widget* a) => fl_delete(a);
+    internal static void DestroyInputBase(global::Fl_Input_* a) => fl_delete(a);
 }

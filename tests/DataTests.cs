@@ -13,7 +13,7 @@ public unsafe class DataTests
         Assert.Equal(new[] { "A1 0.5", "B1 0.25" }, Start.Lines(Module1.channelbrowser));
         Assert.Equal(new[] { "A1 1.5 OK", "A2 NO DATA" }, Start.Lines(Module1.channelhealth100hzbrowser));
         Assert.Equal(new[] { "C1" }, Start.Lines(Module1.channelcheckbrowser));
-        Assert.Equal(1, Module1.fl_has_timeout(Module1.atg, 0));
+        Assert.Equal(1, Module1.fl_has_timeout(Module1.reloadtimerhandler, 0));
     }
 
     [Fact]
@@ -22,14 +22,14 @@ public unsafe class DataTests
         Start.Program();
         Module1.ChannelReloadCallback(null, null);
         Start.Files("channel,speed\nA1,fast\n", "channel,damage\nA1,0.75\n", "time,A1\n0,2\n");
-        Module1.cmh(Module1.atg, 0);
+        Module1.RemoveTimeout(Module1.reloadtimerhandler, 0);
 
-        var timer = (delegate*<void*, void>)Module1.ResolveFunctionPointer((delegate*<void*>)Module1.atg);
+        var timer = (delegate*<void*, void>)Module1.ResolveFunctionPointer((delegate*<void*>)Module1.reloadtimerhandler);
         timer(null);
 
         Assert.Equal(new[] { "A1 0.75" }, Start.Lines(Module1.channelbrowser));
         Assert.Equal(new[] { "A1 2 OK" }, Start.Lines(Module1.channelhealth100hzbrowser));
-        Assert.Equal(1, Module1.fl_has_timeout(Module1.atg, 0));
+        Assert.Equal(1, Module1.fl_has_timeout(Module1.reloadtimerhandler, 0));
     }
 
     [Fact]
@@ -52,7 +52,7 @@ public unsafe class DataTests
         Start.Program();
         Module1.DamageReloadCallback(null, null);
         Module1.medbutton();
-        Module1.cmc(Module1.channelcheckbrowser);
+        Module1.CheckAll(Module1.channelcheckbrowser);
 
         Module1.calligor(1);
 
