@@ -26,7 +26,7 @@ internal partial class Module1
 	/// <summary>
 	/// Builds an iterator at the vector's word at +8. The word at +4 must not lie above it.
 	/// </summary>
-	internal static unsafe std.cd* bzn(std.cw* vector, std.cd* iterator)
+	internal static unsafe std.cd* VectorEnd(std.cw* vector, std.cd* iterator)
 	{
 		// Iterator layout used throughout: word 0 is the owning container, word 1 the position.
 		var last = (std.cj*)(*(int*)((byte*)vector + 8));
@@ -40,10 +40,10 @@ internal partial class Module1
 		return iterator;
 	}
 	/// <summary>
-	/// Counts 4-byte slots from the word at +4 up to the word at +12, not +8, which cbp bounds
+	/// Counts 4-byte slots from the word at +4 up to the word at +12, not +8, which VectorAt bounds
 	/// against, so the two limits can differ. Example: +4 = 0x1000 and +12 = 0x1010 give 4.
 	/// </summary>
-	internal static unsafe uint bzq(std.cu* vector)
+	internal static unsafe uint VectorCapacity(std.cu* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -63,7 +63,7 @@ internal partial class Module1
 	/// Writes count copies of *value and returns the address just past them. For count 3 that is
 	/// ptr + 12 bytes. A count of 0 writes nothing and returns ptr.
 	/// </summary>
-	internal static unsafe int* bzr(std.cu* vector, int* ptr, uint count, int* value)
+	internal static unsafe int* UninitializedFill(std.cu* vector, int* ptr, uint count, int* value)
 	{
 		int* current = ptr;
 		uint num = count;
@@ -76,7 +76,7 @@ internal partial class Module1
 		// count * 4 is unsigned and wraps for counts above 0x3FFFFFFF.
 		return (int*)((byte*)ptr + (int)(count * 4u));
 	}
-	internal static unsafe uint bzu(std.dy* vector)
+	internal static unsafe uint VectorCapacity(std.dy* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -90,7 +90,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe uint* bzw(std.dy* vector, uint* ptr, uint count, uint* value)
+	internal static unsafe uint* UninitializedFill(std.dy* vector, uint* ptr, uint count, uint* value)
 	{
 		uint* current = ptr;
 		uint num = count;
@@ -106,7 +106,7 @@ internal partial class Module1
 	/// Signed distance in elements. It is negative when iterator lies before right. The byte
 	/// difference is a multiple of 4, so the shift is exact.
 	/// </summary>
-	internal static unsafe int bzy(std.ca* iterator, std.ca* right)
+	internal static unsafe int IteratorDifference(std.ca* iterator, std.ca* right)
 	{
 		var num = *(int*)iterator;
 		// Both iterators must share the same non-null owner before their positions mean anything
@@ -118,7 +118,7 @@ internal partial class Module1
 		return *(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bzz(std.ca* iterator, std.ca* right)
+	internal static unsafe bool IteratorNotEqual(std.ca* iterator, std.ca* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -131,7 +131,7 @@ internal partial class Module1
 	/// Copies both position words (+4 and +8) before setting the owner. A null owner is reported,
 	/// then copied as-is.
 	/// </summary>
-	internal static unsafe std.eb* caa(std.eb* iterator, std.fh* right)
+	internal static unsafe std.eb* CopyIterator(std.eb* iterator, std.fh* right)
 	{
 		*(int*)iterator = 0;
 		*(int*)((byte*)iterator + 4) = *(int*)((byte*)right + 4);
@@ -147,7 +147,7 @@ internal partial class Module1
 	/// Converts a bit iterator to a bit index: whole words from the storage start times 32, plus
 	/// the bit offset. Example: second word, bit 5 gives 1*32 + 5 = 37.
 	/// </summary>
-	internal static unsafe uint cab(std.fh* iterator)
+	internal static unsafe uint BitIndex(std.fh* iterator)
 	{
 		var num = (uint)(*(int*)((byte*)iterator + 8));
 		// The owner pointer plus 4 is read as the word vector holding the bits.
@@ -162,7 +162,7 @@ internal partial class Module1
 	/// <summary>
 	/// Record size here is 980 bytes, so a span of 1960 bytes gives 2.
 	/// </summary>
-	internal static unsafe uint cad(std.ec* vector)
+	internal static unsafe uint VectorCapacity(std.ec* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -180,7 +180,7 @@ internal partial class Module1
 	/// The position may equal the container's end word (one past the last element) but must not
 	/// pass it. A null container is rejected.
 	/// </summary>
-	internal static unsafe std.fj* cag(std.fj* iterator, statslogline* ptr, std._Container_base* container)
+	internal static unsafe std.fj* ConstructIterator(std.fj* iterator, statslogline* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -191,7 +191,7 @@ internal partial class Module1
 		*(int*)((byte*)iterator + 4) = (int)ptr;
 		return iterator;
 	}
-	internal static unsafe int cah(std.fj* iterator, std.fj* right)
+	internal static unsafe int IteratorDifference(std.fj* iterator, std.fj* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -203,7 +203,7 @@ internal partial class Module1
 		return (*(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4)) / 980;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool cai(std.fj* iterator, std.fj* right)
+	internal static unsafe bool IteratorNotEqual(std.fj* iterator, std.fj* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -212,7 +212,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.fk* cak(std.fk* iterator, int* ptr, std._Container_base* container)
+	internal static unsafe std.fk* ConstructIterator(std.fk* iterator, int* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -223,7 +223,7 @@ internal partial class Module1
 		*(int*)((byte*)iterator + 4) = (int)ptr;
 		return iterator;
 	}
-	internal static unsafe int cal(std.fk* iterator, std.fk* right)
+	internal static unsafe int IteratorDifference(std.fk* iterator, std.fk* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -233,7 +233,7 @@ internal partial class Module1
 		return *(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool cam(std.fk* iterator, std.fk* right)
+	internal static unsafe bool IteratorNotEqual(std.fk* iterator, std.fk* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -242,7 +242,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.bx* cap(std.bx* iterator, double* ptr, std._Container_base* container)
+	internal static unsafe std.bx* ConstructIterator(std.bx* iterator, double* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -254,7 +254,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool car(std.fy* iterator, std.fy* right)
+	internal static unsafe bool IteratorNotEqual(std.fy* iterator, std.fy* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -263,7 +263,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.bz* cas(std.bz* iterator, std.cv* ptr, std._Container_base* container)
+	internal static unsafe std.bz* ConstructIterator(std.bz* iterator, std.cv* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -275,7 +275,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool cau(std.fz* iterator, std.fz* right)
+	internal static unsafe bool IteratorNotEqual(std.fz* iterator, std.fz* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -287,7 +287,7 @@ internal partial class Module1
 	/// <summary>
 	/// A fresh bit iterator always starts at bit 0 of the given word.
 	/// </summary>
-	internal static unsafe std.et* bhd(std.et* iterator, uint* ptr, std.ea* boolVector)
+	internal static unsafe std.et* ConstructIterator(std.et* iterator, uint* ptr, std.ea* boolVector)
 	{
 		*(int*)iterator = 0;
 		*(int*)((byte*)iterator + 4) = (int)ptr;
@@ -299,33 +299,33 @@ internal partial class Module1
 		*(int*)iterator = (int)boolVector;
 		return iterator;
 	}
-	internal static unsafe std.et* cav(std.et* iterator, int offset)
+	internal static unsafe std.et* AdvanceIterator(std.et* iterator, int offset)
 	{
-		cce((std.ew*)iterator, offset);
+		AdvanceIterator((std.ew*)iterator, offset);
 		return iterator;
 	}
 	/// <summary>
 	/// Distance in bits, with no owner check. Example: word 2 bit 3 minus word 0 bit 30 is 2*32 -
 	/// 30 + 3 = 37.
 	/// </summary>
-	internal static unsafe int caw(std.et* iterator, std.ew* right)
+	internal static unsafe int IteratorDifference(std.et* iterator, std.ew* right)
 	{
 		return (*(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2) * 32 - *(int*)((byte*)right + 8) + *(int*)((byte*)iterator + 8);
 	}
 	/// <summary>
 	/// Only the owner word is cleared. The position words keep whatever they held.
 	/// </summary>
-	internal static unsafe std.fw* cba(std.fw* iterator)
+	internal static unsafe std.fw* ConstructIterator(std.fw* iterator)
 	{
 		*(int*)iterator = 0;
 		return iterator;
 	}
-	internal static unsafe std.fx* cbb(std.fx* iterator)
+	internal static unsafe std.fx* ConstructIterator(std.fx* iterator)
 	{
 		*(int*)iterator = 0;
 		return iterator;
 	}
-	internal static unsafe uint cbc(std.dw* vector)
+	internal static unsafe uint VectorCapacity(std.dw* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -335,12 +335,12 @@ internal partial class Module1
 		}
 		else
 		{
-			// 8-byte elements, measured to the word at +12 as in bzq.
+			// 8-byte elements, measured to the word at +12 as for std.cu.
 			result = (uint)(*(int*)((byte*)vector + 12) - num >> 3);
 		}
 		return result;
 	}
-	internal static unsafe double* cbd(std.dw* vector, double* ptr, uint count, double* value)
+	internal static unsafe double* UninitializedFill(std.dw* vector, double* ptr, uint count, double* value)
 	{
 		double* current = ptr;
 		uint num = count;
@@ -352,7 +352,7 @@ internal partial class Module1
 		}
 		return (double*)((byte*)ptr + (int)(count * 8u));
 	}
-	internal static unsafe uint cbe(std.cx* vector)
+	internal static unsafe uint VectorCapacity(std.cx* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -367,7 +367,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe uint cbg(std.dx* vector)
+	internal static unsafe uint VectorCapacity(std.dx* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -381,7 +381,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe uint cbi(std.dz* vector)
+	internal static unsafe uint VectorCapacity(std.dz* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -396,7 +396,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe uint cbk(std.cw* vector)
+	internal static unsafe uint VectorCapacity(std.cw* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -411,7 +411,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe uint cbm(std.ea* vector)
+	internal static unsafe uint VectorMaxSize(std.ea* vector)
 	{
 		// Always returns uint.MaxValue, whatever the vector holds.
 		return uint.MaxValue;
@@ -419,7 +419,7 @@ internal partial class Module1
 	/// <summary>
 	/// Words needed to hold count bits, rounded up: 0 gives 0, 32 gives 1, 33 gives 2.
 	/// </summary>
-	internal static uint cbn(uint count)
+	internal static uint WordsForBits(uint count)
 	{
 		// The addition wraps near the top of the range, so uint.MaxValue gives 0.
 		return (count + 31u) >> 5;
@@ -428,7 +428,7 @@ internal partial class Module1
 	/// Address of word pos. A missing buffer, or pos at or past the used length (+8 minus +4, in
 	/// words), is reported.
 	/// </summary>
-	internal static unsafe uint* cbp(std.dy* vector, uint pos)
+	internal static unsafe uint* VectorAt(std.dy* vector, uint pos)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		if (num == 0 || pos >= (uint)(*(int*)((byte*)vector + 8) - num >> 2))
@@ -438,7 +438,7 @@ internal partial class Module1
 		return (uint*)((int)(pos * 4u) + *(int*)((byte*)vector + 4));
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool cbq(std.ca* iterator, std.ca* right)
+	internal static unsafe bool IteratorEqual(std.ca* iterator, std.ca* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -450,7 +450,7 @@ internal partial class Module1
 	/// <summary>
 	/// Start of the bit storage, after checking the start does not lie above the word at +8.
 	/// </summary>
-	internal static unsafe uint* cbr(std.fh* iterator)
+	internal static unsafe uint* BitStorageStart(std.fh* iterator)
 	{
 		var vector = (std.dy*)(*(int*)iterator + 4);
 		var first = (uint*)(*(int*)((byte*)vector + 4));
@@ -461,7 +461,7 @@ internal partial class Module1
 		return first;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool cbt(std.ce* iterator, std.ce* right)
+	internal static unsafe bool IteratorNotEqual(std.ce* iterator, std.ce* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -471,7 +471,7 @@ internal partial class Module1
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool cbv(std.fj* iterator, std.fj* right)
+	internal static unsafe bool IteratorEqual(std.fj* iterator, std.fj* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -481,7 +481,7 @@ internal partial class Module1
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool cbx(std.fk* iterator, std.fk* right)
+	internal static unsafe bool IteratorEqual(std.fk* iterator, std.fk* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -490,7 +490,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.fy* cbz(std.fy* iterator, double* ptr, std._Container_base* container)
+	internal static unsafe std.fy* ConstructIterator(std.fy* iterator, double* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -502,7 +502,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool cca(std.fy* iterator, std.fy* right)
+	internal static unsafe bool IteratorEqual(std.fy* iterator, std.fy* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -511,7 +511,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.fz* ccc(std.fz* iterator, std.cv* ptr, std._Container_base* container)
+	internal static unsafe std.fz* ConstructIterator(std.fz* iterator, std.cv* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -523,7 +523,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ccd(std.fz* iterator, std.fz* right)
+	internal static unsafe bool IteratorEqual(std.fz* iterator, std.fz* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -532,7 +532,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.ew* bhf(std.ew* iterator, uint* ptr, std.ea* boolVector)
+	internal static unsafe std.ew* ConstructIterator(std.ew* iterator, uint* ptr, std.ea* boolVector)
 	{
 		*(int*)iterator = 0;
 		*(int*)((byte*)iterator + 4) = (int)ptr;
@@ -544,11 +544,11 @@ internal partial class Module1
 		*(int*)iterator = (int)boolVector;
 		return iterator;
 	}
-	internal static unsafe int ccf(std.ew* iterator, std.ew* right)
+	internal static unsafe int IteratorDifference(std.ew* iterator, std.ew* right)
 	{
 		return (*(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2) * 32 - *(int*)((byte*)right + 8) + *(int*)((byte*)iterator + 8);
 	}
-	internal static unsafe std.cb* ccg(std.cb* iterator, std.dy* ptr, std._Container_base* container)
+	internal static unsafe std.cb* ConstructIterator(std.cb* iterator, std.dy* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -560,7 +560,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool cci(std.ga* iterator, std.ga* right)
+	internal static unsafe bool IteratorNotEqual(std.ga* iterator, std.ga* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -569,7 +569,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.cc* ccj(std.cc* iterator, weibullstorage* ptr, std._Container_base* container)
+	internal static unsafe std.cc* ConstructIterator(std.cc* iterator, weibullstorage* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -581,7 +581,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ccl(std.gb* iterator, std.gb* right)
+	internal static unsafe bool IteratorNotEqual(std.gb* iterator, std.gb* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -590,7 +590,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.cd* ccm(std.cd* iterator, std.cj* ptr, std._Container_base* container)
+	internal static unsafe std.cd* ConstructIterator(std.cd* iterator, std.cj* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -602,7 +602,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool cco(std.gc* iterator, std.gc* right)
+	internal static unsafe bool IteratorNotEqual(std.gc* iterator, std.gc* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -611,17 +611,17 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.ge* ccp(std.ge* iterator)
+	internal static unsafe std.ge* ConstructIterator(std.ge* iterator)
 	{
 		*(int*)iterator = 0;
 		return iterator;
 	}
-	internal static unsafe std.gf* ccq(std.gf* iterator)
+	internal static unsafe std.gf* ConstructIterator(std.gf* iterator)
 	{
 		*(int*)iterator = 0;
 		return iterator;
 	}
-	internal static unsafe std.fh* bin(std.fh* iterator, uint* ptr, std.ea* boolVector)
+	internal static unsafe std.fh* ConstructIterator(std.fh* iterator, uint* ptr, std.ea* boolVector)
 	{
 		*(int*)iterator = 0;
 		*(int*)((byte*)iterator + 4) = (int)ptr;
@@ -634,7 +634,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ccr(std.ce* iterator, std.ce* right)
+	internal static unsafe bool IteratorEqual(std.ce* iterator, std.ce* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -643,7 +643,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.ga* ccu(std.ga* iterator, std.dy* ptr, std._Container_base* container)
+	internal static unsafe std.ga* ConstructIterator(std.ga* iterator, std.dy* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -655,7 +655,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ccw(std.ga* iterator, std.ga* right)
+	internal static unsafe bool IteratorEqual(std.ga* iterator, std.ga* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -664,7 +664,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.gb* ccx(std.gb* iterator, weibullstorage* ptr, std._Container_base* container)
+	internal static unsafe std.gb* ConstructIterator(std.gb* iterator, weibullstorage* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -676,7 +676,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ccz(std.gb* iterator, std.gb* right)
+	internal static unsafe bool IteratorEqual(std.gb* iterator, std.gb* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -685,7 +685,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.gc* cda(std.gc* iterator, std.cj* ptr, std._Container_base* container)
+	internal static unsafe std.gc* ConstructIterator(std.gc* iterator, std.cj* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -697,7 +697,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool cdc(std.gc* iterator, std.gc* right)
+	internal static unsafe bool IteratorEqual(std.gc* iterator, std.gc* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -706,17 +706,17 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.gg* cdd(std.gg* iterator)
+	internal static unsafe std.gg* ConstructIterator(std.gg* iterator)
 	{
 		*(int*)iterator = 0;
 		return iterator;
 	}
-	internal static unsafe std.gh* cde(std.gh* iterator)
+	internal static unsafe std.gh* ConstructIterator(std.gh* iterator)
 	{
 		*(int*)iterator = 0;
 		return iterator;
 	}
-	internal static unsafe std.gi* cdf(std.gi* iterator)
+	internal static unsafe std.gi* ConstructIterator(std.gi* iterator)
 	{
 		*(int*)iterator = 0;
 		return iterator;
@@ -725,7 +725,7 @@ internal partial class Module1
 	/// Forward block copy. It returns the end of the destination so calls can be chained. An empty
 	/// or reversed range copies nothing.
 	/// </summary>
-	internal static unsafe float* cdh(float* first, float* last, float* dest)
+	internal static unsafe float* CopyRange(float* first, float* last, float* dest)
 	{
 		var num = (int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = num * 4;
@@ -736,7 +736,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe float* cdi(std.cv* vector, float* first, float* last, float* ptr)
+	internal static unsafe float* UninitializedCopy(std.cv* vector, float* first, float* last, float* ptr)
 	{
 		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = (int)num * 4;
@@ -747,7 +747,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe double* cdj(double* first, double* last, double* dest)
+	internal static unsafe double* CopyRange(double* first, double* last, double* dest)
 	{
 		var num = (int)(((byte*)last - (byte*)first) >> 3);
 		int byteCount = num * 8;
@@ -759,10 +759,10 @@ internal partial class Module1
 		return result;
 	}
 	/// <summary>
-	/// Copies one 16-byte element at a time through bwj, front to back. A destination overlapping
+	/// Copies one 16-byte element at a time through AssignVector, front to back. A destination overlapping
 	/// the source must therefore start at or before first. The result is fixed before the loop.
 	/// </summary>
-	internal static unsafe std.cv* cdk(std.cv* first, std.cv* last, std.cv* dest)
+	internal static unsafe std.cv* CopyRange(std.cv* first, std.cv* last, std.cv* dest)
 	{
 		var result = (std.cv*)((byte*)dest + (int)(((byte*)last - (byte*)first) >> 4) * 16);
 		std.cv* current = first;
@@ -773,13 +773,13 @@ internal partial class Module1
 			int offset = (int)((byte*)dest - (byte*)first);
 			do
 			{
-				bwj((std.cv*)((byte*)current + offset), current);
+				AssignVector((std.cv*)((byte*)current + offset), current);
 				current = (std.cv*)((byte*)current + 16);
 			} while (current != last);
 		}
 		return result;
 	}
-	internal static unsafe float* cdl(std.cv* vector, float* first, float* last, float* ptr)
+	internal static unsafe float* UninitializedMove(std.cv* vector, float* first, float* last, float* ptr)
 	{
 		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = (int)num * 4;
@@ -790,7 +790,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe void cdm(float* first, float* last, float* value)
+	internal static unsafe void FillRange(float* first, float* last, float* value)
 	{
 		float* current = first;
 		if (first != last)
@@ -806,7 +806,7 @@ internal partial class Module1
 	/// Backward block copy. dest marks the end of the destination, and the start is returned.
 	/// Example: 3 floats with dest = p + 12 bytes give p.
 	/// </summary>
-	internal static unsafe float* cdn(float* first, float* last, float* dest)
+	internal static unsafe float* CopyBackward(float* first, float* last, float* dest)
 	{
 		var num = (int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = num * 4;
@@ -817,7 +817,7 @@ internal partial class Module1
 		}
 		return start;
 	}
-	internal static unsafe int* cdo(int* first, int* last, int* dest)
+	internal static unsafe int* CopyRange(int* first, int* last, int* dest)
 	{
 		var num = (int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = num * 4;
@@ -828,7 +828,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe int* cdp(std.cu* vector, int* first, int* last, int* ptr)
+	internal static unsafe int* UninitializedCopy(std.cu* vector, int* first, int* last, int* ptr)
 	{
 		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = (int)num * 4;
@@ -839,7 +839,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe void cdq(int* first, int* last, int* value)
+	internal static unsafe void FillRange(int* first, int* last, int* value)
 	{
 		int* current = first;
 		if (first != last)
@@ -851,7 +851,7 @@ internal partial class Module1
 			} while (current != last);
 		}
 	}
-	internal static unsafe int* cdr(int* first, int* last, int* dest)
+	internal static unsafe int* CopyBackward(int* first, int* last, int* dest)
 	{
 		var num = (int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = num * 4;
@@ -862,7 +862,7 @@ internal partial class Module1
 		}
 		return start;
 	}
-	internal static unsafe uint* cdu(std.dy* vector, uint* first, uint* last, uint* ptr)
+	internal static unsafe uint* UninitializedCopy(std.dy* vector, uint* first, uint* last, uint* ptr)
 	{
 		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = (int)num * 4;
@@ -873,7 +873,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe void cdv(uint* first, uint* last, uint* value)
+	internal static unsafe void FillRange(uint* first, uint* last, uint* value)
 	{
 		uint* current = first;
 		if (first != last)
@@ -885,7 +885,7 @@ internal partial class Module1
 			} while (current != last);
 		}
 	}
-	internal static unsafe uint* cdw(uint* first, uint* last, uint* dest)
+	internal static unsafe uint* CopyBackward(uint* first, uint* last, uint* dest)
 	{
 		var num = (int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = num * 4;
@@ -899,7 +899,7 @@ internal partial class Module1
 	/// <summary>
 	/// Forward copy of 980-byte records through AssignStatsLogLine, one record at a time.
 	/// </summary>
-	internal static unsafe statslogline* cdx(statslogline* first, statslogline* last, statslogline* dest)
+	internal static unsafe statslogline* CopyRange(statslogline* first, statslogline* last, statslogline* dest)
 	{
 		// The span is rounded down to whole records before the end address is formed.
 		var result = (statslogline*)((byte*)dest + (int)(((byte*)last - (byte*)first) / 980 * 980));
@@ -918,7 +918,7 @@ internal partial class Module1
 	/// <summary>
 	/// Each record in [first, last) receives its own copy of *value through AssignStatsLogLine.
 	/// </summary>
-	internal static unsafe void cdz(statslogline* first, statslogline* last, statslogline* value)
+	internal static unsafe void FillRange(statslogline* first, statslogline* last, statslogline* value)
 	{
 		statslogline* current = first;
 		if (first != last)
@@ -934,7 +934,7 @@ internal partial class Module1
 	/// Backward copy of 980-byte records. dest is the end of the destination, so a destination that
 	/// overlaps the source from above still reads each record before it is overwritten.
 	/// </summary>
-	internal static unsafe statslogline* cea(statslogline* first, statslogline* last, statslogline* dest)
+	internal static unsafe statslogline* CopyBackward(statslogline* first, statslogline* last, statslogline* dest)
 	{
 		var result = (statslogline*)((byte*)dest - (int)(((byte*)last - (byte*)first) / 980 * 980));
 		statslogline* current = last;
@@ -950,7 +950,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe double* ceb(std.dw* vector, double* first, double* last, double* ptr)
+	internal static unsafe double* UninitializedCopy(std.dw* vector, double* first, double* last, double* ptr)
 	{
 		var num = (uint)(int)(((byte*)last - (byte*)first) >> 3);
 		int byteCount = (int)num * 8;

@@ -447,12 +447,12 @@ internal unsafe partial class Module1
     internal static sbyte* LogicErrorWhat(global::std.logic_error* a)
     {
         // Both logic_error and runtime_error keep their message in the member at byte offset 12.
-        return clw((global::std.cj*)((IntPtr)a + 12));
+        return CStr((global::std.cj*)((IntPtr)a + 12));
     }
 
     internal static sbyte* RuntimeErrorWhat(global::std.runtime_error* a)
     {
-        return clw((global::std.cj*)((IntPtr)a + 12));
+        return CStr((global::std.cj*)((IntPtr)a + 12));
     }
 
     /// <summary>
@@ -1083,9 +1083,9 @@ internal unsafe partial class Module1
         uint first = (uint)(*((int*)(void*)a + 1));
         if (first != 0)
         {
-            // blk destroys the elements in [first, last) before the block is freed. Reversing the
+            // DestroyRange destroys the elements in [first, last) before the block is freed. Reversing the
             // two would run element teardown on freed memory.
-            blk(first, *((int*)(void*)a + 2), (global::std.eh*)a);
+            DestroyRange(first, *((int*)(void*)a + 2), (global::std.eh*)a);
             delete(*((int*)(void*)a + 1));
         }
 
@@ -1139,9 +1139,9 @@ internal unsafe partial class Module1
         uint first = (uint)(*((int*)(void*)a + 1));
         if (first != 0)
         {
-            // This follows the same order as the std.cx case: bln tears down [first, last) before
+            // This follows the same order as the std.cx case: DestroyRange tears down [first, last) before
             // the block is freed.
-            bln(first, *((int*)(void*)a + 2), (global::std.el*)a);
+            DestroyRange(first, *((int*)(void*)a + 2), (global::std.el*)a);
             delete(*((int*)(void*)a + 1));
         }
 
@@ -1160,7 +1160,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyVector(global::std.dz* a)
     {
-        bhz(a);
+        TidyVector(a);
     }
 
     internal static global::std.cw* ConstructVector(global::std.cw* a)
@@ -1173,7 +1173,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyVector(global::std.cw* a)
     {
-        bid(a);
+        TidyVector(a);
     }
 
     internal static global::std.cu* ConstructVector(global::std.cu* a)
@@ -1216,7 +1216,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyVector(global::std.ec* a)
     {
-        bip(a);
+        TidyVector(a);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -1260,10 +1260,10 @@ internal unsafe partial class Module1
         // Capacity is capped at 536870911 so that the byte count Capacity * 8 fits in 32 bits:
         // 536870911 * 8 = 4294967288.
         if (536870911u < _Capacity)
-            biv();
+            ThrowLengthError();
         // first and last both point at the new storage, and the end-of-capacity word is first +
         // Capacity * 8; for example, 10 doubles end 80 bytes past first.
-        double* storage = bix((global::std.ef*)a, _Capacity);
+        double* storage = Allocate((global::std.ef*)a, _Capacity);
         *((int*)(void*)a + 1) = (int)storage;
         *((int*)(void*)a + 2) = (int)storage;
         *((int*)(void*)a + 3) = (int)((int)_Capacity * 8 + (nint)storage);
@@ -1315,8 +1315,8 @@ internal unsafe partial class Module1
         // Elements here are 16 bytes, so the cap of 268435455 keeps Capacity * 16 within 32 bits:
         // 268435455 * 16 = 4294967280.
         if (268435455u < _Capacity)
-            bja();
-        global::std.cv* storage = bjc((global::std.eh*)a, _Capacity);
+            ThrowLengthError();
+        global::std.cv* storage = Allocate((global::std.eh*)a, _Capacity);
         *((int*)(void*)a + 1) = (int)storage;
         *((int*)(void*)a + 2) = (int)storage;
         *((int*)(void*)a + 3) = (int)((int)_Capacity * 16 + (nint)storage);
@@ -1328,7 +1328,7 @@ internal unsafe partial class Module1
         uint first = (uint)(*((int*)(void*)a + 1));
         if (first != 0)
         {
-            blk(first, *((int*)(void*)a + 2), (global::std.eh*)a);
+            DestroyRange(first, *((int*)(void*)a + 2), (global::std.eh*)a);
             delete(*((int*)(void*)a + 1));
         }
 

@@ -56,22 +56,17 @@ namespace std
 
 internal unsafe partial class Module1
 {
-    internal static double* bix(std.ef* allocator, uint count)
+    internal static double* Allocate(std.ef* allocator, uint count)
     {
         return (double*)@new(count * 8);
     }
 
-    internal static std.cv* bjc(std.eh* allocator, uint count)
+    internal static std.cv* Allocate(std.eh* allocator, uint count)
     {
         return (std.cv*)@new(count * 16);
     }
 
-    internal static void biv()
-    {
-        throw new InvalidOperationException("vector<T> too long");
-    }
-
-    internal static void bja()
+    internal static void ThrowLengthError()
     {
         throw new InvalidOperationException("vector<T> too long");
     }
@@ -79,7 +74,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys the vector&lt;float&gt; elements in [first, last).
     /// </summary>
-    internal static void blk(uint first, int last, std.eh* allocator)
+    internal static void DestroyRange(uint first, int last, std.eh* allocator)
     {
         for (uint element = first; element != (uint)last; element += 16)
             DestroyVector((std.cv*)element);
@@ -88,18 +83,18 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys the vector&lt;unsigned int&gt; elements in [first, last).
     /// </summary>
-    internal static void bln(uint first, int last, std.el* allocator)
+    internal static void DestroyRange(uint first, int last, std.el* allocator)
     {
         for (uint element = first; element != (uint)last; element += 16)
             delete(*((int*)element + 1));
     }
 
-    internal static void bhz(std.dz* a)
+    internal static void TidyVector(std.dz* a)
     {
         TidyVector((int*)a);
     }
 
-    internal static void bid(std.cw* a)
+    internal static void TidyVector(std.cw* a)
     {
         uint first = (uint)(*((int*)a + 1));
         for (uint element = first; element != (uint)*((int*)a + 2); element += 28)
@@ -107,7 +102,7 @@ internal unsafe partial class Module1
         TidyVector((int*)a);
     }
 
-    internal static void bip(std.ec* a)
+    internal static void TidyVector(std.ec* a)
     {
         TidyVector((int*)a);
     }
@@ -115,7 +110,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// vector&lt;float&gt; assignment: dest gets its own copy of source's elements.
     /// </summary>
-    internal static std.cv* bwj(std.cv* dest, std.cv* source)
+    internal static std.cv* AssignVector(std.cv* dest, std.cv* source)
     {
         if (dest != source)
         {
@@ -128,7 +123,7 @@ internal unsafe partial class Module1
                 *((int*)dest + 3) = storage + (int)count * 4;
             }
 
-            *((int*)dest + 2) = (int)cdh((float*)*((int*)source + 1), (float*)*((int*)source + 2), (float*)*((int*)dest + 1));
+            *((int*)dest + 2) = (int)CopyRange((float*)*((int*)source + 1), (float*)*((int*)source + 2), (float*)*((int*)dest + 1));
         }
 
         return dest;
@@ -137,7 +132,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Bit iterator +=: the bit index moves by offset, carrying whole words into the word pointer.
     /// </summary>
-    internal static std.ew* cce(std.ew* iterator, int offset)
+    internal static std.ew* AdvanceIterator(std.ew* iterator, int offset)
     {
         int bit = *((int*)iterator + 2) + offset;
         *((int*)iterator + 1) += (bit >> 5) * 4;
@@ -145,7 +140,7 @@ internal unsafe partial class Module1
         return iterator;
     }
 
-    internal static sbyte* clw(std.cj* a)
+    internal static sbyte* CStr(std.cj* a)
     {
         if (*(uint*)((byte*)a + 24) >= 16)
             return (sbyte*)*(int*)((byte*)a + 4);
@@ -182,7 +177,7 @@ internal unsafe partial class Module1
 
     internal static string StringValue(std.cj* a)
     {
-        return Marshal.PtrToStringAnsi((IntPtr)clw(a));
+        return Marshal.PtrToStringAnsi((IntPtr)CStr(a));
     }
 
     /// <summary>
