@@ -26,10 +26,10 @@ internal partial class Module1
 	/// <summary>
 	/// Builds an iterator at the vector's word at +8. The word at +4 must not lie above it.
 	/// </summary>
-	internal static unsafe std.cd* VectorEnd(std.cw* vector, std.cd* iterator)
+	internal static unsafe std.cd* VectorEnd(std.vector_string* vector, std.cd* iterator)
 	{
 		// Iterator layout used throughout: word 0 is the owning container, word 1 the position.
-		var last = (std.cj*)(*(int*)((byte*)vector + 8));
+		var last = (std.basic_string*)(*(int*)((byte*)vector + 8));
 		*(int*)iterator = 0;
 		if ((uint)(*(int*)((byte*)vector + 4)) > (uint)last)
 		{
@@ -43,7 +43,7 @@ internal partial class Module1
 	/// Counts 4-byte slots from the word at +4 up to the word at +12, not +8, which VectorAt bounds
 	/// against, so the two limits can differ. Example: +4 = 0x1000 and +12 = 0x1010 give 4.
 	/// </summary>
-	internal static unsafe uint VectorCapacity(std.cu* vector)
+	internal static unsafe uint VectorCapacity(std.vector_int* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -63,7 +63,7 @@ internal partial class Module1
 	/// Writes count copies of *value and returns the address just past them. For count 3 that is
 	/// ptr + 12 bytes. A count of 0 writes nothing and returns ptr.
 	/// </summary>
-	internal static unsafe int* UninitializedFill(std.cu* vector, int* ptr, uint count, int* value)
+	internal static unsafe int* UninitializedFill(std.vector_int* vector, int* ptr, uint count, int* value)
 	{
 		int* current = ptr;
 		uint num = count;
@@ -76,7 +76,7 @@ internal partial class Module1
 		// count * 4 is unsigned and wraps for counts above 0x3FFFFFFF.
 		return (int*)((byte*)ptr + (int)(count * 4u));
 	}
-	internal static unsafe uint VectorCapacity(std.dy* vector)
+	internal static unsafe uint VectorCapacity(std.vector_uint* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -90,7 +90,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe uint* UninitializedFill(std.dy* vector, uint* ptr, uint count, uint* value)
+	internal static unsafe uint* UninitializedFill(std.vector_uint* vector, uint* ptr, uint count, uint* value)
 	{
 		uint* current = ptr;
 		uint num = count;
@@ -151,7 +151,7 @@ internal partial class Module1
 	{
 		var num = (uint)(*(int*)((byte*)iterator + 8));
 		// The owner pointer plus 4 is read as the word vector holding the bits.
-		var vector = (std.dy*)(*(int*)iterator + 4);
+		var vector = (std.vector_uint*)(*(int*)iterator + 4);
 		var first = (uint*)(*(int*)((byte*)vector + 4));
 		if ((uint)first > (uint)(*(int*)((byte*)vector + 8)))
 		{
@@ -162,7 +162,7 @@ internal partial class Module1
 	/// <summary>
 	/// Record size here is 980 bytes, so a span of 1960 bytes gives 2.
 	/// </summary>
-	internal static unsafe uint VectorCapacity(std.ec* vector)
+	internal static unsafe uint VectorCapacity(std.vector_statslogline* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -263,7 +263,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.bz* ConstructIterator(std.bz* iterator, std.cv* ptr, std._Container_base* container)
+	internal static unsafe std.bz* ConstructIterator(std.bz* iterator, std.vector_float* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -287,7 +287,7 @@ internal partial class Module1
 	/// <summary>
 	/// A fresh bit iterator always starts at bit 0 of the given word.
 	/// </summary>
-	internal static unsafe std.et* ConstructIterator(std.et* iterator, uint* ptr, std.ea* boolVector)
+	internal static unsafe std.et* ConstructIterator(std.et* iterator, uint* ptr, std.vector_bool* boolVector)
 	{
 		*(int*)iterator = 0;
 		*(int*)((byte*)iterator + 4) = (int)ptr;
@@ -325,7 +325,7 @@ internal partial class Module1
 		*(int*)iterator = 0;
 		return iterator;
 	}
-	internal static unsafe uint VectorCapacity(std.dw* vector)
+	internal static unsafe uint VectorCapacity(std.vector_double* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -335,12 +335,12 @@ internal partial class Module1
 		}
 		else
 		{
-			// 8-byte elements, measured to the word at +12 as for std.cu.
+			// 8-byte elements, measured to the word at +12 as for std.vector_int.
 			result = (uint)(*(int*)((byte*)vector + 12) - num >> 3);
 		}
 		return result;
 	}
-	internal static unsafe double* UninitializedFill(std.dw* vector, double* ptr, uint count, double* value)
+	internal static unsafe double* UninitializedFill(std.vector_double* vector, double* ptr, uint count, double* value)
 	{
 		double* current = ptr;
 		uint num = count;
@@ -352,7 +352,7 @@ internal partial class Module1
 		}
 		return (double*)((byte*)ptr + (int)(count * 8u));
 	}
-	internal static unsafe uint VectorCapacity(std.cx* vector)
+	internal static unsafe uint VectorCapacity(std.vector_vector_float* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -367,7 +367,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe uint VectorCapacity(std.dx* vector)
+	internal static unsafe uint VectorCapacity(std.vector_vector_uint* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -381,7 +381,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe uint VectorCapacity(std.dz* vector)
+	internal static unsafe uint VectorCapacity(std.vector_weibullstorage* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -396,7 +396,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe uint VectorCapacity(std.cw* vector)
+	internal static unsafe uint VectorCapacity(std.vector_string* vector)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		uint result;
@@ -411,7 +411,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe uint VectorMaxSize(std.ea* vector)
+	internal static unsafe uint VectorMaxSize(std.vector_bool* vector)
 	{
 		// Always returns uint.MaxValue, whatever the vector holds.
 		return uint.MaxValue;
@@ -428,7 +428,7 @@ internal partial class Module1
 	/// Address of word pos. A missing buffer, or pos at or past the used length (+8 minus +4, in
 	/// words), is reported.
 	/// </summary>
-	internal static unsafe uint* VectorAt(std.dy* vector, uint pos)
+	internal static unsafe uint* VectorAt(std.vector_uint* vector, uint pos)
 	{
 		var num = *(int*)((byte*)vector + 4);
 		if (num == 0 || pos >= (uint)(*(int*)((byte*)vector + 8) - num >> 2))
@@ -452,7 +452,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint* BitStorageStart(std.fh* iterator)
 	{
-		var vector = (std.dy*)(*(int*)iterator + 4);
+		var vector = (std.vector_uint*)(*(int*)iterator + 4);
 		var first = (uint*)(*(int*)((byte*)vector + 4));
 		if ((uint)first > (uint)(*(int*)((byte*)vector + 8)))
 		{
@@ -511,7 +511,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.fz* ConstructIterator(std.fz* iterator, std.cv* ptr, std._Container_base* container)
+	internal static unsafe std.fz* ConstructIterator(std.fz* iterator, std.vector_float* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -532,7 +532,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.ew* ConstructIterator(std.ew* iterator, uint* ptr, std.ea* boolVector)
+	internal static unsafe std.ew* ConstructIterator(std.ew* iterator, uint* ptr, std.vector_bool* boolVector)
 	{
 		*(int*)iterator = 0;
 		*(int*)((byte*)iterator + 4) = (int)ptr;
@@ -548,7 +548,7 @@ internal partial class Module1
 	{
 		return (*(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2) * 32 - *(int*)((byte*)right + 8) + *(int*)((byte*)iterator + 8);
 	}
-	internal static unsafe std.cb* ConstructIterator(std.cb* iterator, std.dy* ptr, std._Container_base* container)
+	internal static unsafe std.cb* ConstructIterator(std.cb* iterator, std.vector_uint* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -590,7 +590,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.cd* ConstructIterator(std.cd* iterator, std.cj* ptr, std._Container_base* container)
+	internal static unsafe std.cd* ConstructIterator(std.cd* iterator, std.basic_string* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -621,7 +621,7 @@ internal partial class Module1
 		*(int*)iterator = 0;
 		return iterator;
 	}
-	internal static unsafe std.fh* ConstructIterator(std.fh* iterator, uint* ptr, std.ea* boolVector)
+	internal static unsafe std.fh* ConstructIterator(std.fh* iterator, uint* ptr, std.vector_bool* boolVector)
 	{
 		*(int*)iterator = 0;
 		*(int*)((byte*)iterator + 4) = (int)ptr;
@@ -643,7 +643,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.ga* ConstructIterator(std.ga* iterator, std.dy* ptr, std._Container_base* container)
+	internal static unsafe std.ga* ConstructIterator(std.ga* iterator, std.vector_uint* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -685,7 +685,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.gc* ConstructIterator(std.gc* iterator, std.cj* ptr, std._Container_base* container)
+	internal static unsafe std.gc* ConstructIterator(std.gc* iterator, std.basic_string* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -736,7 +736,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe float* UninitializedCopy(std.cv* vector, float* first, float* last, float* ptr)
+	internal static unsafe float* UninitializedCopy(std.vector_float* vector, float* first, float* last, float* ptr)
 	{
 		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = (int)num * 4;
@@ -762,10 +762,10 @@ internal partial class Module1
 	/// Copies one 16-byte element at a time through AssignVector, front to back. A destination overlapping
 	/// the source must therefore start at or before first. The result is fixed before the loop.
 	/// </summary>
-	internal static unsafe std.cv* CopyRange(std.cv* first, std.cv* last, std.cv* dest)
+	internal static unsafe std.vector_float* CopyRange(std.vector_float* first, std.vector_float* last, std.vector_float* dest)
 	{
-		var result = (std.cv*)((byte*)dest + (int)(((byte*)last - (byte*)first) >> 4) * 16);
-		std.cv* current = first;
+		var result = (std.vector_float*)((byte*)dest + (int)(((byte*)last - (byte*)first) >> 4) * 16);
+		std.vector_float* current = first;
 		if (first != last)
 		{
 			// Source and destination keep a constant byte distance, so one offset locates every
@@ -773,13 +773,13 @@ internal partial class Module1
 			int offset = (int)((byte*)dest - (byte*)first);
 			do
 			{
-				AssignVector((std.cv*)((byte*)current + offset), current);
-				current = (std.cv*)((byte*)current + 16);
+				AssignVector((std.vector_float*)((byte*)current + offset), current);
+				current = (std.vector_float*)((byte*)current + 16);
 			} while (current != last);
 		}
 		return result;
 	}
-	internal static unsafe float* UninitializedMove(std.cv* vector, float* first, float* last, float* ptr)
+	internal static unsafe float* UninitializedMove(std.vector_float* vector, float* first, float* last, float* ptr)
 	{
 		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = (int)num * 4;
@@ -828,7 +828,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe int* UninitializedCopy(std.cu* vector, int* first, int* last, int* ptr)
+	internal static unsafe int* UninitializedCopy(std.vector_int* vector, int* first, int* last, int* ptr)
 	{
 		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = (int)num * 4;
@@ -862,7 +862,7 @@ internal partial class Module1
 		}
 		return start;
 	}
-	internal static unsafe uint* UninitializedCopy(std.dy* vector, uint* first, uint* last, uint* ptr)
+	internal static unsafe uint* UninitializedCopy(std.vector_uint* vector, uint* first, uint* last, uint* ptr)
 	{
 		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = (int)num * 4;
@@ -950,7 +950,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal static unsafe double* UninitializedCopy(std.dw* vector, double* first, double* last, double* ptr)
+	internal static unsafe double* UninitializedCopy(std.vector_double* vector, double* first, double* last, double* ptr)
 	{
 		var num = (uint)(int)(((byte*)last - (byte*)first) >> 3);
 		int byteCount = (int)num * 8;

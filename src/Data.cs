@@ -17,7 +17,7 @@ internal unsafe partial class Module1
         DestroyVector(fastchannels);
         foreach (string[] row in readcsv(aeconfigfile, out _))
         {
-            global::std.cw* speed = row.Length < 2 ? null : row[1].Trim().ToLowerInvariant() switch
+            global::std.vector_string* speed = row.Length < 2 ? null : row[1].Trim().ToLowerInvariant() switch
             {
                 "slow" => slowchannels,
                 "medium" => mediumchannels,
@@ -25,7 +25,7 @@ internal unsafe partial class Module1
                 _ => null,
             };
             if (speed != null)
-                ConstructString((global::std.cj*)PushBack(speed, 28), row[0].Trim());
+                ConstructString((global::std.basic_string*)PushBack(speed, 28), row[0].Trim());
         }
 
         listchannels(listedchannels);
@@ -43,7 +43,7 @@ internal unsafe partial class Module1
         {
             if (row.Length < 2 || !double.TryParse(row[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double damage))
                 continue;
-            ConstructString((global::std.cj*)PushBack(damagechannels, 28), row[0].Trim());
+            ConstructString((global::std.basic_string*)PushBack(damagechannels, 28), row[0].Trim());
             *(double*)PushBack(damagevalues, 8) = damage;
             BrowserAdd(channelbrowser, row[0].Trim() + "    " + damage.ToString(CultureInfo.InvariantCulture));
         }
@@ -61,7 +61,7 @@ internal unsafe partial class Module1
         DestroyVector(statslog);
         string[][] rows = readcsv(statslogfile, out string[] header);
         for (int column = 1; column < header.Length; column++)
-            ConstructString((global::std.cj*)PushBack(statslogchannels, 28), header[column].Trim());
+            ConstructString((global::std.basic_string*)PushBack(statslogchannels, 28), header[column].Trim());
 
         statslogline line;
         line.count = Math.Max(0, Math.Min(header.Length - 1, 242));
@@ -92,7 +92,7 @@ internal unsafe partial class Module1
         BrowserClear(channelhealth100hzbrowser);
         int rows = *((int*)statslog + 1), rowsEnd = *((int*)statslog + 2);
         statslogline* newest = rows == rowsEnd ? null : (statslogline*)(rowsEnd - 980);
-        for (global::std.cj* channel = first(fastchannels); channel != end(fastchannels); channel++)
+        for (global::std.basic_string* channel = first(fastchannels); channel != end(fastchannels); channel++)
         {
             int column = channelcolumn(StringValue(channel));
             float value = newest != null && column >= 0 && column < newest->count ? newest->value[column] : float.NaN;
@@ -120,11 +120,11 @@ internal unsafe partial class Module1
     /// <summary>
     /// The Channels browser lists the given speed's channels, unchecked.
     /// </summary>
-    internal static void listchannels(global::std.cw* channels)
+    internal static void listchannels(global::std.vector_string* channels)
     {
         listedchannels = channels;
         BrowserClear(channelcheckbrowser);
-        for (global::std.cj* channel = first(channels); channel != end(channels); channel++)
+        for (global::std.basic_string* channel = first(channels); channel != end(channels); channel++)
             BrowserAdd(channelcheckbrowser, StringValue(channel), 0);
         setscrollrange(channelscrollbar, channelcheckbrowser);
     }
@@ -194,7 +194,7 @@ internal unsafe partial class Module1
         }
     }
 
-    private static string[][] readcsv(global::std.cj* file, out string[] header)
+    private static string[][] readcsv(global::std.basic_string* file, out string[] header)
     {
         string path = StringValue(file);
         string[] lines = File.Exists(path) ? File.ReadAllLines(path) : new string[0];
@@ -205,20 +205,20 @@ internal unsafe partial class Module1
     private static int channelcolumn(string name)
     {
         int column = 0;
-        for (global::std.cj* channel = first(statslogchannels); channel != end(statslogchannels); channel++, column++)
+        for (global::std.basic_string* channel = first(statslogchannels); channel != end(statslogchannels); channel++, column++)
             if (StringValue(channel) == name)
                 return column;
         return -1;
     }
 
-    private static global::std.cj* first(global::std.cw* a)
+    private static global::std.basic_string* first(global::std.vector_string* a)
     {
-        return (global::std.cj*)*((int*)a + 1);
+        return (global::std.basic_string*)*((int*)a + 1);
     }
 
-    private static global::std.cj* end(global::std.cw* a)
+    private static global::std.basic_string* end(global::std.vector_string* a)
     {
-        return (global::std.cj*)*((int*)a + 2);
+        return (global::std.basic_string*)*((int*)a + 2);
     }
 
     private static void setscrollrange(global::Fl_Scrollbar* scrollbar, void* browser)

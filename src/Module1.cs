@@ -447,12 +447,12 @@ internal unsafe partial class Module1
     internal static sbyte* LogicErrorWhat(global::std.logic_error* a)
     {
         // Both logic_error and runtime_error keep their message in the member at byte offset 12.
-        return CStr((global::std.cj*)((IntPtr)a + 12));
+        return CStr((global::std.basic_string*)((IntPtr)a + 12));
     }
 
     internal static sbyte* RuntimeErrorWhat(global::std.runtime_error* a)
     {
-        return CStr((global::std.cj*)((IntPtr)a + 12));
+        return CStr((global::std.basic_string*)((IntPtr)a + 12));
     }
 
     /// <summary>
@@ -1050,7 +1050,7 @@ internal unsafe partial class Module1
     /// Word 0 is left untouched. Only words 1 to 3 (first, last and end of capacity) are zeroed,
     /// giving the empty state that DestroyVector and VectorSize test for.
     /// </summary>
-    internal static global::std.dw* ConstructVector(global::std.dw* a)
+    internal static global::std.vector_double* ConstructVector(global::std.vector_double* a)
     {
         *((int*)(void*)a + 1) = 0;
         *((int*)(void*)a + 2) = 0;
@@ -1058,7 +1058,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static void DestroyVector(global::std.dw* a)
+    internal static void DestroyVector(global::std.vector_double* a)
     {
         // These elements get no per-element teardown, so the block is freed directly. The three
         // pointer words are then zeroed, so a repeated destroy sees an empty vector.
@@ -1070,7 +1070,7 @@ internal unsafe partial class Module1
         *((int*)(void*)a + 3) = 0;
     }
 
-    internal static global::std.cx* ConstructVector(global::std.cx* a)
+    internal static global::std.vector_vector_float* ConstructVector(global::std.vector_vector_float* a)
     {
         *((int*)(void*)a + 1) = 0;
         *((int*)(void*)a + 2) = 0;
@@ -1078,14 +1078,14 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static void DestroyVector(global::std.cx* a)
+    internal static void DestroyVector(global::std.vector_vector_float* a)
     {
         uint first = (uint)(*((int*)(void*)a + 1));
         if (first != 0)
         {
             // DestroyRange destroys the elements in [first, last) before the block is freed. Reversing the
             // two would run element teardown on freed memory.
-            DestroyRange(first, *((int*)(void*)a + 2), (global::std.eh*)a);
+            DestroyRange(first, *((int*)(void*)a + 2), (global::std.allocator_vector_float*)a);
             delete(*((int*)(void*)a + 1));
         }
 
@@ -1094,7 +1094,7 @@ internal unsafe partial class Module1
         *((int*)(void*)a + 3) = 0;
     }
 
-    internal static global::std.cv* ConstructVector(global::std.cv* a)
+    internal static global::std.vector_float* ConstructVector(global::std.vector_float* a)
     {
         *((int*)(void*)a + 1) = 0;
         *((int*)(void*)a + 2) = 0;
@@ -1102,7 +1102,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static void DestroyVector(global::std.cv* a)
+    internal static void DestroyVector(global::std.vector_float* a)
     {
         uint first = (uint)(*((int*)(void*)a + 1));
         if (first != 0)
@@ -1112,7 +1112,7 @@ internal unsafe partial class Module1
         *((int*)(void*)a + 3) = 0;
     }
 
-    internal static uint VectorSize(global::std.cv* a)
+    internal static uint VectorSize(global::std.vector_float* a)
     {
         uint first = (uint)(*((int*)(void*)a + 1));
         int size;
@@ -1126,7 +1126,7 @@ internal unsafe partial class Module1
         return (uint)size;
     }
 
-    internal static global::std.dx* ConstructVector(global::std.dx* a)
+    internal static global::std.vector_vector_uint* ConstructVector(global::std.vector_vector_uint* a)
     {
         *((int*)(void*)a + 1) = 0;
         *((int*)(void*)a + 2) = 0;
@@ -1134,14 +1134,14 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static void DestroyVector(global::std.dx* a)
+    internal static void DestroyVector(global::std.vector_vector_uint* a)
     {
         uint first = (uint)(*((int*)(void*)a + 1));
         if (first != 0)
         {
-            // This follows the same order as the std.cx case: DestroyRange tears down [first, last) before
+            // This follows the same order as the std.vector_vector_float case: DestroyRange tears down [first, last) before
             // the block is freed.
-            DestroyRange(first, *((int*)(void*)a + 2), (global::std.el*)a);
+            DestroyRange(first, *((int*)(void*)a + 2), (global::std.allocator_vector_uint*)a);
             delete(*((int*)(void*)a + 1));
         }
 
@@ -1150,7 +1150,7 @@ internal unsafe partial class Module1
         *((int*)(void*)a + 3) = 0;
     }
 
-    internal static global::std.dz* ConstructVector(global::std.dz* a)
+    internal static global::std.vector_weibullstorage* ConstructVector(global::std.vector_weibullstorage* a)
     {
         *((int*)(void*)a + 1) = 0;
         *((int*)(void*)a + 2) = 0;
@@ -1158,12 +1158,12 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static void DestroyVector(global::std.dz* a)
+    internal static void DestroyVector(global::std.vector_weibullstorage* a)
     {
         TidyVector(a);
     }
 
-    internal static global::std.cw* ConstructVector(global::std.cw* a)
+    internal static global::std.vector_string* ConstructVector(global::std.vector_string* a)
     {
         *((int*)(void*)a + 1) = 0;
         *((int*)(void*)a + 2) = 0;
@@ -1171,12 +1171,12 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static void DestroyVector(global::std.cw* a)
+    internal static void DestroyVector(global::std.vector_string* a)
     {
         TidyVector(a);
     }
 
-    internal static global::std.cu* ConstructVector(global::std.cu* a)
+    internal static global::std.vector_int* ConstructVector(global::std.vector_int* a)
     {
         *((int*)(void*)a + 1) = 0;
         *((int*)(void*)a + 2) = 0;
@@ -1184,7 +1184,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static void DestroyVector(global::std.cu* a)
+    internal static void DestroyVector(global::std.vector_int* a)
     {
         uint first = (uint)(*((int*)(void*)a + 1));
         if (first != 0)
@@ -1194,19 +1194,19 @@ internal unsafe partial class Module1
         *((int*)(void*)a + 3) = 0;
     }
 
-    internal static global::std.ea* ConstructVector(global::std.ea* a)
+    internal static global::std.vector_bool* ConstructVector(global::std.vector_bool* a)
     {
         *((int*)(void*)a) = 0;
-        // Word 0 of std.ea is zeroed, and the std.dy at byte offset 4 gets its own three pointer
+        // Word 0 of std.vector_bool is zeroed, and the std.vector_uint at byte offset 4 gets its own three pointer
         // words zeroed.
-        global::std.dy* inner = (global::std.dy*)((IntPtr)a + 4);
+        global::std.vector_uint* inner = (global::std.vector_uint*)((IntPtr)a + 4);
         *((int*)(void*)inner + 1) = 0;
         *((int*)(void*)inner + 2) = 0;
         *((int*)(void*)inner + 3) = 0;
         return a;
     }
 
-    internal static global::std.ec* ConstructVector(global::std.ec* a)
+    internal static global::std.vector_statslogline* ConstructVector(global::std.vector_statslogline* a)
     {
         *((int*)(void*)a + 1) = 0;
         *((int*)(void*)a + 2) = 0;
@@ -1214,7 +1214,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static void DestroyVector(global::std.ec* a)
+    internal static void DestroyVector(global::std.vector_statslogline* a)
     {
         TidyVector(a);
     }
@@ -1248,7 +1248,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ReserveVector(global::std.dw* a, uint _Capacity)
+    internal static bool ReserveVector(global::std.vector_double* a, uint _Capacity)
     {
         *((int*)(void*)a + 1) = 0;
         *((int*)(void*)a + 2) = 0;
@@ -1263,7 +1263,7 @@ internal unsafe partial class Module1
             ThrowLengthError();
         // first and last both point at the new storage, and the end-of-capacity word is first +
         // Capacity * 8; for example, 10 doubles end 80 bytes past first.
-        double* storage = Allocate((global::std.ef*)a, _Capacity);
+        double* storage = Allocate((global::std.allocator_double*)a, _Capacity);
         *((int*)(void*)a + 1) = (int)storage;
         *((int*)(void*)a + 2) = (int)storage;
         *((int*)(void*)a + 3) = (int)((int)_Capacity * 8 + (nint)storage);
@@ -1271,10 +1271,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// This matches DestroyVector for std.dw: the storage is freed and all three pointer words are
+    /// This matches DestroyVector for std.vector_double: the storage is freed and all three pointer words are
     /// zeroed.
     /// </summary>
-    internal static void TidyVector(global::std.dw* a)
+    internal static void TidyVector(global::std.vector_double* a)
     {
         uint first = (uint)(*((int*)(void*)a + 1));
         if (first != 0)
@@ -1288,24 +1288,24 @@ internal unsafe partial class Module1
     /// The allocator constructors and copies do no work and return the target unchanged, so these
     /// allocators hold no state.
     /// </summary>
-    internal static global::std.fa* ConstructAllocator(global::std.fa* a, global::std.ef* _Al)
+    internal static global::std.fa* ConstructAllocator(global::std.fa* a, global::std.allocator_double* _Al)
     {
         return a;
     }
 
-    internal static global::std.ef* ConstructAllocator(global::std.ef* a)
+    internal static global::std.allocator_double* ConstructAllocator(global::std.allocator_double* a)
     {
         return a;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static global::std.ef* CopyAllocator(global::std.ef* a, global::std.ef* b)
+    internal static global::std.allocator_double* CopyAllocator(global::std.allocator_double* a, global::std.allocator_double* b)
     {
         return a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ReserveVector(global::std.cx* a, uint _Capacity)
+    internal static bool ReserveVector(global::std.vector_vector_float* a, uint _Capacity)
     {
         *((int*)(void*)a + 1) = 0;
         *((int*)(void*)a + 2) = 0;
@@ -1316,19 +1316,19 @@ internal unsafe partial class Module1
         // 268435455 * 16 = 4294967280.
         if (268435455u < _Capacity)
             ThrowLengthError();
-        global::std.cv* storage = Allocate((global::std.eh*)a, _Capacity);
+        global::std.vector_float* storage = Allocate((global::std.allocator_vector_float*)a, _Capacity);
         *((int*)(void*)a + 1) = (int)storage;
         *((int*)(void*)a + 2) = (int)storage;
         *((int*)(void*)a + 3) = (int)((int)_Capacity * 16 + (nint)storage);
         return true;
     }
 
-    internal static void TidyVector(global::std.cx* a)
+    internal static void TidyVector(global::std.vector_vector_float* a)
     {
         uint first = (uint)(*((int*)(void*)a + 1));
         if (first != 0)
         {
-            DestroyRange(first, *((int*)(void*)a + 2), (global::std.eh*)a);
+            DestroyRange(first, *((int*)(void*)a + 2), (global::std.allocator_vector_float*)a);
             delete(*((int*)(void*)a + 1));
         }
 
@@ -1337,18 +1337,18 @@ internal unsafe partial class Module1
         *((int*)(void*)a + 3) = 0;
     }
 
-    internal static global::std.fb* ConstructAllocator(global::std.fb* a, global::std.eh* _Al)
+    internal static global::std.fb* ConstructAllocator(global::std.fb* a, global::std.allocator_vector_float* _Al)
     {
         return a;
     }
 
-    internal static global::std.eh* ConstructAllocator(global::std.eh* a)
+    internal static global::std.allocator_vector_float* ConstructAllocator(global::std.allocator_vector_float* a)
     {
         return a;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static global::std.eh* CopyAllocator(global::std.eh* a, global::std.eh* b)
+    internal static global::std.allocator_vector_float* CopyAllocator(global::std.allocator_vector_float* a, global::std.allocator_vector_float* b)
     {
         return a;
     }

@@ -30,7 +30,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The channels of the chosen speed, which the Channels browser lists.
     /// </summary>
-    internal static global::std.cw* listedchannels;
+    internal static global::std.vector_string* listedchannels;
 
     /// <summary>
     /// The 60-second reload timer, as the metadata token of its handler.

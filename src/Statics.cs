@@ -3,36 +3,36 @@
 // cleanup that its RegisterStaticCleanupNN registers.
 internal unsafe partial class Module1
 {
-    internal static std.cj*
+    internal static std.basic_string*
         aeconfigfile, damagesumfile, statslogfile, gagelocationfile, igortextfile;
-    internal static std.cw*
+    internal static std.vector_string*
         slowchannels, mediumchannels, fastchannels, damagechannels, statslogchannels,
         slowunits, slowdescriptions, mediumunits, mediumdescriptions, fastunits,
         fastdescriptions, alarmlog;
-    internal static std.dw*
+    internal static std.vector_double*
         damagevalues, slowmeans, slowdeviations, slowminimums, slowmaximums,
         slowrms, slowdamage, slowhealth, slowthresholds, slowgains,
         mediummeans, mediumdeviations, mediumminimums, mediummaximums, mediumrms,
         mediumdamage, mediumhealth, mediumthresholds, mediumgains, fastmeans,
         fastdeviations, fastminimums, fastmaximums, fastrms, fastdamage,
         fasthealth, fastthresholds, fastgains;
-    internal static std.ec* statslog;
-    internal static std.cu*
+    internal static std.vector_statslogline* statslog;
+    internal static std.vector_int*
         slowhits, slowcounts, slowoverranges, slowdropouts, mediumhits,
         mediumcounts, mediumoverranges, mediumdropouts, fasthits, fastcounts,
         fastoverranges, fastdropouts;
-    internal static std.cv*
+    internal static std.vector_float*
         slowamplitudes, slowenergies, slowdurations, slowrisetimes, slowpeaks,
         slowvalleys, mediumamplitudes, mediumenergies, mediumdurations, mediumrisetimes,
         mediumpeaks, mediumvalleys, fastamplitudes, fastenergies, fastdurations,
         fastrisetimes, fastpeaks, fastvalleys;
-    internal static std.cx*
+    internal static std.vector_vector_float*
         slowhistograms, slowspectra, slowwaveforms, mediumhistograms, mediumspectra,
         mediumwaveforms, fasthistograms, fastspectra, fastwaveforms;
-    internal static std.dx*
+    internal static std.vector_vector_uint*
         slowrainflow, slowcycles, mediumrainflow, mediumcycles, fastrainflow,
         fastcycles;
-    internal static std.dz*
+    internal static std.vector_weibullstorage*
         slowweibull, slowweibullfits, mediumweibull, mediumweibullfits, fastweibull,
         fastweibullfits, weibullstore;
 
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
 
     internal static void axc()
     {
-        aeconfigfile = ConstructString((std.cj*)@new(28), "aeconfig.csv");
+        aeconfigfile = ConstructString((std.basic_string*)@new(28), "aeconfig.csv");
         RegisterStaticCleanup01();
     }
 
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
 
     internal static void axe()
     {
-        damagesumfile = ConstructString((std.cj*)@new(28), "damagesum.csv");
+        damagesumfile = ConstructString((std.basic_string*)@new(28), "damagesum.csv");
         RegisterStaticCleanup02();
     }
 
@@ -74,7 +74,7 @@ internal unsafe partial class Module1
 
     internal static void axg()
     {
-        statslogfile = ConstructString((std.cj*)@new(28), "statslog.csv");
+        statslogfile = ConstructString((std.basic_string*)@new(28), "statslog.csv");
         RegisterStaticCleanup03();
     }
 
@@ -85,7 +85,7 @@ internal unsafe partial class Module1
 
     internal static void axi()
     {
-        gagelocationfile = ConstructString((std.cj*)@new(28), "gagelocation.png");
+        gagelocationfile = ConstructString((std.basic_string*)@new(28), "gagelocation.png");
         RegisterStaticCleanup04();
     }
 
@@ -96,7 +96,7 @@ internal unsafe partial class Module1
 
     internal static void axk()
     {
-        igortextfile = ConstructString((std.cj*)@new(28), "monitor.itx");
+        igortextfile = ConstructString((std.basic_string*)@new(28), "monitor.itx");
         RegisterStaticCleanup05();
     }
 
@@ -107,7 +107,7 @@ internal unsafe partial class Module1
 
     internal static void axm()
     {
-        slowchannels = ConstructVector((std.cw*)@new(16));
+        slowchannels = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup06();
     }
 
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
 
     internal static void axo()
     {
-        mediumchannels = ConstructVector((std.cw*)@new(16));
+        mediumchannels = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup07();
     }
 
@@ -129,7 +129,7 @@ internal unsafe partial class Module1
 
     internal static void axq()
     {
-        fastchannels = ConstructVector((std.cw*)@new(16));
+        fastchannels = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup08();
     }
 
@@ -140,7 +140,7 @@ internal unsafe partial class Module1
 
     internal static void axs()
     {
-        damagechannels = ConstructVector((std.cw*)@new(16));
+        damagechannels = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup09();
     }
 
@@ -151,7 +151,7 @@ internal unsafe partial class Module1
 
     internal static void axu()
     {
-        damagevalues = ConstructVector((std.dw*)@new(16));
+        damagevalues = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup10();
     }
 
@@ -162,7 +162,7 @@ internal unsafe partial class Module1
 
     internal static void axw()
     {
-        statslogchannels = ConstructVector((std.cw*)@new(16));
+        statslogchannels = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup11();
     }
 
@@ -173,7 +173,7 @@ internal unsafe partial class Module1
 
     internal static void axy()
     {
-        statslog = ConstructVector((std.ec*)@new(16));
+        statslog = ConstructVector((std.vector_statslogline*)@new(16));
         RegisterStaticCleanup12();
     }
 
@@ -184,7 +184,7 @@ internal unsafe partial class Module1
 
     internal static void aya()
     {
-        slowhits = ConstructVector((std.cu*)@new(16));
+        slowhits = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup13();
     }
 
@@ -195,7 +195,7 @@ internal unsafe partial class Module1
 
     internal static void ayc()
     {
-        slowcounts = ConstructVector((std.cu*)@new(16));
+        slowcounts = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup14();
     }
 
@@ -206,7 +206,7 @@ internal unsafe partial class Module1
 
     internal static void aye()
     {
-        slowoverranges = ConstructVector((std.cu*)@new(16));
+        slowoverranges = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup15();
     }
 
@@ -217,7 +217,7 @@ internal unsafe partial class Module1
 
     internal static void ayg()
     {
-        slowdropouts = ConstructVector((std.cu*)@new(16));
+        slowdropouts = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup16();
     }
 
@@ -228,7 +228,7 @@ internal unsafe partial class Module1
 
     internal static void ayi()
     {
-        slowamplitudes = ConstructVector((std.cv*)@new(16));
+        slowamplitudes = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup17();
     }
 
@@ -239,7 +239,7 @@ internal unsafe partial class Module1
 
     internal static void ayk()
     {
-        slowenergies = ConstructVector((std.cv*)@new(16));
+        slowenergies = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup18();
     }
 
@@ -250,7 +250,7 @@ internal unsafe partial class Module1
 
     internal static void aym()
     {
-        slowdurations = ConstructVector((std.cv*)@new(16));
+        slowdurations = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup19();
     }
 
@@ -261,7 +261,7 @@ internal unsafe partial class Module1
 
     internal static void ayo()
     {
-        slowrisetimes = ConstructVector((std.cv*)@new(16));
+        slowrisetimes = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup20();
     }
 
@@ -272,7 +272,7 @@ internal unsafe partial class Module1
 
     internal static void ayq()
     {
-        slowpeaks = ConstructVector((std.cv*)@new(16));
+        slowpeaks = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup21();
     }
 
@@ -283,7 +283,7 @@ internal unsafe partial class Module1
 
     internal static void ays()
     {
-        slowvalleys = ConstructVector((std.cv*)@new(16));
+        slowvalleys = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup22();
     }
 
@@ -294,7 +294,7 @@ internal unsafe partial class Module1
 
     internal static void ayu()
     {
-        slowmeans = ConstructVector((std.dw*)@new(16));
+        slowmeans = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup23();
     }
 
@@ -305,7 +305,7 @@ internal unsafe partial class Module1
 
     internal static void ayw()
     {
-        slowdeviations = ConstructVector((std.dw*)@new(16));
+        slowdeviations = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup24();
     }
 
@@ -316,7 +316,7 @@ internal unsafe partial class Module1
 
     internal static void ayy()
     {
-        slowminimums = ConstructVector((std.dw*)@new(16));
+        slowminimums = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup25();
     }
 
@@ -327,7 +327,7 @@ internal unsafe partial class Module1
 
     internal static void aza()
     {
-        slowmaximums = ConstructVector((std.dw*)@new(16));
+        slowmaximums = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup26();
     }
 
@@ -338,7 +338,7 @@ internal unsafe partial class Module1
 
     internal static void azc()
     {
-        slowrms = ConstructVector((std.dw*)@new(16));
+        slowrms = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup27();
     }
 
@@ -349,7 +349,7 @@ internal unsafe partial class Module1
 
     internal static void aze()
     {
-        slowdamage = ConstructVector((std.dw*)@new(16));
+        slowdamage = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup28();
     }
 
@@ -360,7 +360,7 @@ internal unsafe partial class Module1
 
     internal static void azg()
     {
-        slowhealth = ConstructVector((std.dw*)@new(16));
+        slowhealth = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup29();
     }
 
@@ -371,7 +371,7 @@ internal unsafe partial class Module1
 
     internal static void azi()
     {
-        slowthresholds = ConstructVector((std.dw*)@new(16));
+        slowthresholds = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup30();
     }
 
@@ -382,7 +382,7 @@ internal unsafe partial class Module1
 
     internal static void azk()
     {
-        slowgains = ConstructVector((std.dw*)@new(16));
+        slowgains = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup31();
     }
 
@@ -393,7 +393,7 @@ internal unsafe partial class Module1
 
     internal static void azm()
     {
-        slowhistograms = ConstructVector((std.cx*)@new(16));
+        slowhistograms = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup32();
     }
 
@@ -404,7 +404,7 @@ internal unsafe partial class Module1
 
     internal static void azo()
     {
-        slowspectra = ConstructVector((std.cx*)@new(16));
+        slowspectra = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup33();
     }
 
@@ -415,7 +415,7 @@ internal unsafe partial class Module1
 
     internal static void azq()
     {
-        slowwaveforms = ConstructVector((std.cx*)@new(16));
+        slowwaveforms = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup34();
     }
 
@@ -426,7 +426,7 @@ internal unsafe partial class Module1
 
     internal static void azs()
     {
-        slowrainflow = ConstructVector((std.dx*)@new(16));
+        slowrainflow = ConstructVector((std.vector_vector_uint*)@new(16));
         RegisterStaticCleanup35();
     }
 
@@ -437,7 +437,7 @@ internal unsafe partial class Module1
 
     internal static void azu()
     {
-        slowcycles = ConstructVector((std.dx*)@new(16));
+        slowcycles = ConstructVector((std.vector_vector_uint*)@new(16));
         RegisterStaticCleanup36();
     }
 
@@ -448,7 +448,7 @@ internal unsafe partial class Module1
 
     internal static void azw()
     {
-        slowweibull = ConstructVector((std.dz*)@new(16));
+        slowweibull = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup37();
     }
 
@@ -459,7 +459,7 @@ internal unsafe partial class Module1
 
     internal static void azy()
     {
-        slowweibullfits = ConstructVector((std.dz*)@new(16));
+        slowweibullfits = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup38();
     }
 
@@ -470,7 +470,7 @@ internal unsafe partial class Module1
 
     internal static void baa()
     {
-        slowunits = ConstructVector((std.cw*)@new(16));
+        slowunits = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup39();
     }
 
@@ -481,7 +481,7 @@ internal unsafe partial class Module1
 
     internal static void bac()
     {
-        slowdescriptions = ConstructVector((std.cw*)@new(16));
+        slowdescriptions = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup40();
     }
 
@@ -492,7 +492,7 @@ internal unsafe partial class Module1
 
     internal static void bae()
     {
-        mediumhits = ConstructVector((std.cu*)@new(16));
+        mediumhits = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup41();
     }
 
@@ -503,7 +503,7 @@ internal unsafe partial class Module1
 
     internal static void bag()
     {
-        mediumcounts = ConstructVector((std.cu*)@new(16));
+        mediumcounts = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup42();
     }
 
@@ -514,7 +514,7 @@ internal unsafe partial class Module1
 
     internal static void bai()
     {
-        mediumoverranges = ConstructVector((std.cu*)@new(16));
+        mediumoverranges = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup43();
     }
 
@@ -525,7 +525,7 @@ internal unsafe partial class Module1
 
     internal static void bak()
     {
-        mediumdropouts = ConstructVector((std.cu*)@new(16));
+        mediumdropouts = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup44();
     }
 
@@ -536,7 +536,7 @@ internal unsafe partial class Module1
 
     internal static void bam()
     {
-        mediumamplitudes = ConstructVector((std.cv*)@new(16));
+        mediumamplitudes = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup45();
     }
 
@@ -547,7 +547,7 @@ internal unsafe partial class Module1
 
     internal static void bao()
     {
-        mediumenergies = ConstructVector((std.cv*)@new(16));
+        mediumenergies = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup46();
     }
 
@@ -558,7 +558,7 @@ internal unsafe partial class Module1
 
     internal static void baq()
     {
-        mediumdurations = ConstructVector((std.cv*)@new(16));
+        mediumdurations = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup47();
     }
 
@@ -569,7 +569,7 @@ internal unsafe partial class Module1
 
     internal static void bas()
     {
-        mediumrisetimes = ConstructVector((std.cv*)@new(16));
+        mediumrisetimes = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup48();
     }
 
@@ -580,7 +580,7 @@ internal unsafe partial class Module1
 
     internal static void bau()
     {
-        mediumpeaks = ConstructVector((std.cv*)@new(16));
+        mediumpeaks = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup49();
     }
 
@@ -591,7 +591,7 @@ internal unsafe partial class Module1
 
     internal static void baw()
     {
-        mediumvalleys = ConstructVector((std.cv*)@new(16));
+        mediumvalleys = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup50();
     }
 
@@ -602,7 +602,7 @@ internal unsafe partial class Module1
 
     internal static void bay()
     {
-        mediummeans = ConstructVector((std.dw*)@new(16));
+        mediummeans = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup51();
     }
 
@@ -613,7 +613,7 @@ internal unsafe partial class Module1
 
     internal static void bba()
     {
-        mediumdeviations = ConstructVector((std.dw*)@new(16));
+        mediumdeviations = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup52();
     }
 
@@ -624,7 +624,7 @@ internal unsafe partial class Module1
 
     internal static void bbc()
     {
-        mediumminimums = ConstructVector((std.dw*)@new(16));
+        mediumminimums = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup53();
     }
 
@@ -635,7 +635,7 @@ internal unsafe partial class Module1
 
     internal static void bbe()
     {
-        mediummaximums = ConstructVector((std.dw*)@new(16));
+        mediummaximums = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup54();
     }
 
@@ -646,7 +646,7 @@ internal unsafe partial class Module1
 
     internal static void bbg()
     {
-        mediumrms = ConstructVector((std.dw*)@new(16));
+        mediumrms = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup55();
     }
 
@@ -657,7 +657,7 @@ internal unsafe partial class Module1
 
     internal static void bbi()
     {
-        mediumdamage = ConstructVector((std.dw*)@new(16));
+        mediumdamage = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup56();
     }
 
@@ -668,7 +668,7 @@ internal unsafe partial class Module1
 
     internal static void bbk()
     {
-        mediumhealth = ConstructVector((std.dw*)@new(16));
+        mediumhealth = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup57();
     }
 
@@ -679,7 +679,7 @@ internal unsafe partial class Module1
 
     internal static void bbm()
     {
-        mediumthresholds = ConstructVector((std.dw*)@new(16));
+        mediumthresholds = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup58();
     }
 
@@ -690,7 +690,7 @@ internal unsafe partial class Module1
 
     internal static void bbo()
     {
-        mediumgains = ConstructVector((std.dw*)@new(16));
+        mediumgains = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup59();
     }
 
@@ -701,7 +701,7 @@ internal unsafe partial class Module1
 
     internal static void bbq()
     {
-        mediumhistograms = ConstructVector((std.cx*)@new(16));
+        mediumhistograms = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup60();
     }
 
@@ -712,7 +712,7 @@ internal unsafe partial class Module1
 
     internal static void bbs()
     {
-        mediumspectra = ConstructVector((std.cx*)@new(16));
+        mediumspectra = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup61();
     }
 
@@ -723,7 +723,7 @@ internal unsafe partial class Module1
 
     internal static void bbu()
     {
-        mediumwaveforms = ConstructVector((std.cx*)@new(16));
+        mediumwaveforms = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup62();
     }
 
@@ -734,7 +734,7 @@ internal unsafe partial class Module1
 
     internal static void bbw()
     {
-        mediumrainflow = ConstructVector((std.dx*)@new(16));
+        mediumrainflow = ConstructVector((std.vector_vector_uint*)@new(16));
         RegisterStaticCleanup63();
     }
 
@@ -745,7 +745,7 @@ internal unsafe partial class Module1
 
     internal static void bby()
     {
-        mediumcycles = ConstructVector((std.dx*)@new(16));
+        mediumcycles = ConstructVector((std.vector_vector_uint*)@new(16));
         RegisterStaticCleanup64();
     }
 
@@ -756,7 +756,7 @@ internal unsafe partial class Module1
 
     internal static void bca()
     {
-        mediumweibull = ConstructVector((std.dz*)@new(16));
+        mediumweibull = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup65();
     }
 
@@ -767,7 +767,7 @@ internal unsafe partial class Module1
 
     internal static void bcc()
     {
-        mediumweibullfits = ConstructVector((std.dz*)@new(16));
+        mediumweibullfits = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup66();
     }
 
@@ -778,7 +778,7 @@ internal unsafe partial class Module1
 
     internal static void bce()
     {
-        mediumunits = ConstructVector((std.cw*)@new(16));
+        mediumunits = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup67();
     }
 
@@ -789,7 +789,7 @@ internal unsafe partial class Module1
 
     internal static void bcg()
     {
-        mediumdescriptions = ConstructVector((std.cw*)@new(16));
+        mediumdescriptions = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup68();
     }
 
@@ -800,7 +800,7 @@ internal unsafe partial class Module1
 
     internal static void bci()
     {
-        fasthits = ConstructVector((std.cu*)@new(16));
+        fasthits = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup69();
     }
 
@@ -811,7 +811,7 @@ internal unsafe partial class Module1
 
     internal static void bck()
     {
-        fastcounts = ConstructVector((std.cu*)@new(16));
+        fastcounts = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup70();
     }
 
@@ -822,7 +822,7 @@ internal unsafe partial class Module1
 
     internal static void bcm()
     {
-        fastoverranges = ConstructVector((std.cu*)@new(16));
+        fastoverranges = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup71();
     }
 
@@ -833,7 +833,7 @@ internal unsafe partial class Module1
 
     internal static void bco()
     {
-        fastdropouts = ConstructVector((std.cu*)@new(16));
+        fastdropouts = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup72();
     }
 
@@ -844,7 +844,7 @@ internal unsafe partial class Module1
 
     internal static void bcq()
     {
-        fastamplitudes = ConstructVector((std.cv*)@new(16));
+        fastamplitudes = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup73();
     }
 
@@ -855,7 +855,7 @@ internal unsafe partial class Module1
 
     internal static void bcs()
     {
-        fastenergies = ConstructVector((std.cv*)@new(16));
+        fastenergies = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup74();
     }
 
@@ -866,7 +866,7 @@ internal unsafe partial class Module1
 
     internal static void bcu()
     {
-        fastdurations = ConstructVector((std.cv*)@new(16));
+        fastdurations = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup75();
     }
 
@@ -877,7 +877,7 @@ internal unsafe partial class Module1
 
     internal static void bcw()
     {
-        fastrisetimes = ConstructVector((std.cv*)@new(16));
+        fastrisetimes = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup76();
     }
 
@@ -888,7 +888,7 @@ internal unsafe partial class Module1
 
     internal static void bcy()
     {
-        fastpeaks = ConstructVector((std.cv*)@new(16));
+        fastpeaks = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup77();
     }
 
@@ -899,7 +899,7 @@ internal unsafe partial class Module1
 
     internal static void bda()
     {
-        fastvalleys = ConstructVector((std.cv*)@new(16));
+        fastvalleys = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup78();
     }
 
@@ -910,7 +910,7 @@ internal unsafe partial class Module1
 
     internal static void bdc()
     {
-        fastmeans = ConstructVector((std.dw*)@new(16));
+        fastmeans = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup79();
     }
 
@@ -921,7 +921,7 @@ internal unsafe partial class Module1
 
     internal static void bde()
     {
-        fastdeviations = ConstructVector((std.dw*)@new(16));
+        fastdeviations = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup80();
     }
 
@@ -932,7 +932,7 @@ internal unsafe partial class Module1
 
     internal static void bdg()
     {
-        fastminimums = ConstructVector((std.dw*)@new(16));
+        fastminimums = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup81();
     }
 
@@ -943,7 +943,7 @@ internal unsafe partial class Module1
 
     internal static void bdi()
     {
-        fastmaximums = ConstructVector((std.dw*)@new(16));
+        fastmaximums = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup82();
     }
 
@@ -954,7 +954,7 @@ internal unsafe partial class Module1
 
     internal static void bdk()
     {
-        fastrms = ConstructVector((std.dw*)@new(16));
+        fastrms = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup83();
     }
 
@@ -965,7 +965,7 @@ internal unsafe partial class Module1
 
     internal static void bdm()
     {
-        fastdamage = ConstructVector((std.dw*)@new(16));
+        fastdamage = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup84();
     }
 
@@ -976,7 +976,7 @@ internal unsafe partial class Module1
 
     internal static void bdo()
     {
-        fasthealth = ConstructVector((std.dw*)@new(16));
+        fasthealth = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup85();
     }
 
@@ -987,7 +987,7 @@ internal unsafe partial class Module1
 
     internal static void bdq()
     {
-        fastthresholds = ConstructVector((std.dw*)@new(16));
+        fastthresholds = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup86();
     }
 
@@ -998,7 +998,7 @@ internal unsafe partial class Module1
 
     internal static void bds()
     {
-        fastgains = ConstructVector((std.dw*)@new(16));
+        fastgains = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup87();
     }
 
@@ -1009,7 +1009,7 @@ internal unsafe partial class Module1
 
     internal static void bdu()
     {
-        fasthistograms = ConstructVector((std.cx*)@new(16));
+        fasthistograms = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup88();
     }
 
@@ -1020,7 +1020,7 @@ internal unsafe partial class Module1
 
     internal static void bdw()
     {
-        fastspectra = ConstructVector((std.cx*)@new(16));
+        fastspectra = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup89();
     }
 
@@ -1031,7 +1031,7 @@ internal unsafe partial class Module1
 
     internal static void bdy()
     {
-        fastwaveforms = ConstructVector((std.cx*)@new(16));
+        fastwaveforms = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup90();
     }
 
@@ -1042,7 +1042,7 @@ internal unsafe partial class Module1
 
     internal static void bea()
     {
-        fastrainflow = ConstructVector((std.dx*)@new(16));
+        fastrainflow = ConstructVector((std.vector_vector_uint*)@new(16));
         RegisterStaticCleanup91();
     }
 
@@ -1053,7 +1053,7 @@ internal unsafe partial class Module1
 
     internal static void bec()
     {
-        fastcycles = ConstructVector((std.dx*)@new(16));
+        fastcycles = ConstructVector((std.vector_vector_uint*)@new(16));
         RegisterStaticCleanup92();
     }
 
@@ -1064,7 +1064,7 @@ internal unsafe partial class Module1
 
     internal static void bee()
     {
-        fastweibull = ConstructVector((std.dz*)@new(16));
+        fastweibull = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup93();
     }
 
@@ -1075,7 +1075,7 @@ internal unsafe partial class Module1
 
     internal static void beg()
     {
-        fastweibullfits = ConstructVector((std.dz*)@new(16));
+        fastweibullfits = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup94();
     }
 
@@ -1086,7 +1086,7 @@ internal unsafe partial class Module1
 
     internal static void bei()
     {
-        fastunits = ConstructVector((std.cw*)@new(16));
+        fastunits = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup95();
     }
 
@@ -1097,7 +1097,7 @@ internal unsafe partial class Module1
 
     internal static void bek()
     {
-        fastdescriptions = ConstructVector((std.cw*)@new(16));
+        fastdescriptions = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup96();
     }
 
@@ -1108,7 +1108,7 @@ internal unsafe partial class Module1
 
     internal static void ben()
     {
-        weibullstore = ConstructVector((std.dz*)@new(16));
+        weibullstore = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup97();
     }
 
@@ -1119,7 +1119,7 @@ internal unsafe partial class Module1
 
     internal static void bep()
     {
-        alarmlog = ConstructVector((std.cw*)@new(16));
+        alarmlog = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup98();
     }
 

@@ -11,20 +11,20 @@ namespace std
     internal struct _Container_base { }
     [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct logic_error { }
     [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct runtime_error { }
-    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct cj { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct cu { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct cv { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct cw { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct cx { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dw { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dx { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dy { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dz { }
-    [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct ea { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ec { }
-    internal struct ef { }
-    internal struct eh { }
-    internal struct el { }
+    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct basic_string { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_int { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_float { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_string { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_vector_float { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_double { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_vector_uint { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_uint { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_weibullstorage { }
+    [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct vector_bool { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct vector_statslogline { }
+    internal struct allocator_double { }
+    internal struct allocator_vector_float { }
+    internal struct allocator_vector_uint { }
     internal struct fa { }
     internal struct fb { }
     internal struct bx { }
@@ -56,14 +56,14 @@ namespace std
 
 internal unsafe partial class Module1
 {
-    internal static double* Allocate(std.ef* allocator, uint count)
+    internal static double* Allocate(std.allocator_double* allocator, uint count)
     {
         return (double*)@new(count * 8);
     }
 
-    internal static std.cv* Allocate(std.eh* allocator, uint count)
+    internal static std.vector_float* Allocate(std.allocator_vector_float* allocator, uint count)
     {
-        return (std.cv*)@new(count * 16);
+        return (std.vector_float*)@new(count * 16);
     }
 
     internal static void ThrowLengthError()
@@ -74,35 +74,35 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys the vector&lt;float&gt; elements in [first, last).
     /// </summary>
-    internal static void DestroyRange(uint first, int last, std.eh* allocator)
+    internal static void DestroyRange(uint first, int last, std.allocator_vector_float* allocator)
     {
         for (uint element = first; element != (uint)last; element += 16)
-            DestroyVector((std.cv*)element);
+            DestroyVector((std.vector_float*)element);
     }
 
     /// <summary>
     /// Destroys the vector&lt;unsigned int&gt; elements in [first, last).
     /// </summary>
-    internal static void DestroyRange(uint first, int last, std.el* allocator)
+    internal static void DestroyRange(uint first, int last, std.allocator_vector_uint* allocator)
     {
         for (uint element = first; element != (uint)last; element += 16)
             delete(*((int*)element + 1));
     }
 
-    internal static void TidyVector(std.dz* a)
+    internal static void TidyVector(std.vector_weibullstorage* a)
     {
         TidyVector((int*)a);
     }
 
-    internal static void TidyVector(std.cw* a)
+    internal static void TidyVector(std.vector_string* a)
     {
         uint first = (uint)(*((int*)a + 1));
         for (uint element = first; element != (uint)*((int*)a + 2); element += 28)
-            DestroyString((std.cj*)element);
+            DestroyString((std.basic_string*)element);
         TidyVector((int*)a);
     }
 
-    internal static void TidyVector(std.ec* a)
+    internal static void TidyVector(std.vector_statslogline* a)
     {
         TidyVector((int*)a);
     }
@@ -110,7 +110,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// vector&lt;float&gt; assignment: dest gets its own copy of source's elements.
     /// </summary>
-    internal static std.cv* AssignVector(std.cv* dest, std.cv* source)
+    internal static std.vector_float* AssignVector(std.vector_float* dest, std.vector_float* source)
     {
         if (dest != source)
         {
@@ -140,14 +140,14 @@ internal unsafe partial class Module1
         return iterator;
     }
 
-    internal static sbyte* CStr(std.cj* a)
+    internal static sbyte* CStr(std.basic_string* a)
     {
         if (*(uint*)((byte*)a + 24) >= 16)
             return (sbyte*)*(int*)((byte*)a + 4);
         return (sbyte*)((byte*)a + 4);
     }
 
-    internal static std.cj* ConstructString(std.cj* a, string text)
+    internal static std.basic_string* ConstructString(std.basic_string* a, string text)
     {
         byte[] bytes = Encoding.UTF8.GetBytes(text);
         byte* buffer = (byte*)a + 4;
@@ -166,7 +166,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static void DestroyString(std.cj* a)
+    internal static void DestroyString(std.basic_string* a)
     {
         if (*(uint*)((byte*)a + 24) >= 16)
             delete(*(int*)((byte*)a + 4));
@@ -175,7 +175,7 @@ internal unsafe partial class Module1
         *((byte*)a + 4) = 0;
     }
 
-    internal static string StringValue(std.cj* a)
+    internal static string StringValue(std.basic_string* a)
     {
         return Marshal.PtrToStringAnsi((IntPtr)CStr(a));
     }
