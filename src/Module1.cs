@@ -460,492 +460,492 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void RegisterStaticCleanup01()
     {
-        _atexit_m(&axd);
+        _atexit_m(&DestroyAeconfigfile);
     }
 
     internal static void RegisterStaticCleanup02()
     {
-        _atexit_m(&axf);
+        _atexit_m(&DestroyDamagesumfile);
     }
 
     internal static void RegisterStaticCleanup03()
     {
-        _atexit_m(&axh);
+        _atexit_m(&DestroyStatslogfile);
     }
 
     internal static void RegisterStaticCleanup04()
     {
-        _atexit_m(&axj);
+        _atexit_m(&DestroyGagelocationfile);
     }
 
     internal static void RegisterStaticCleanup05()
     {
-        _atexit_m(&axl);
+        _atexit_m(&DestroyIgortextfile);
     }
 
     internal static void RegisterStaticCleanup06()
     {
-        _atexit_m(&axn);
+        _atexit_m(&DestroySlowchannels);
     }
 
     internal static void RegisterStaticCleanup07()
     {
-        _atexit_m(&axp);
+        _atexit_m(&DestroyMediumchannels);
     }
 
     internal static void RegisterStaticCleanup08()
     {
-        _atexit_m(&axr);
+        _atexit_m(&DestroyFastchannels);
     }
 
     internal static void RegisterStaticCleanup09()
     {
-        _atexit_m(&axt);
+        _atexit_m(&DestroyDamagechannels);
     }
 
     internal static void RegisterStaticCleanup10()
     {
-        _atexit_m(&axv);
+        _atexit_m(&DestroyDamagevalues);
     }
 
     internal static void RegisterStaticCleanup11()
     {
-        _atexit_m(&axx);
+        _atexit_m(&DestroyStatslogchannels);
     }
 
     internal static void RegisterStaticCleanup12()
     {
-        _atexit_m(&axz);
+        _atexit_m(&DestroyStatslog);
     }
 
     internal static void RegisterStaticCleanup13()
     {
-        _atexit_m(&ayb);
+        _atexit_m(&DestroySlowhits);
     }
 
     internal static void RegisterStaticCleanup14()
     {
-        _atexit_m(&ayd);
+        _atexit_m(&DestroySlowcounts);
     }
 
     internal static void RegisterStaticCleanup15()
     {
-        _atexit_m(&ayf);
+        _atexit_m(&DestroySlowoverranges);
     }
 
     internal static void RegisterStaticCleanup16()
     {
-        _atexit_m(&ayh);
+        _atexit_m(&DestroySlowdropouts);
     }
 
     internal static void RegisterStaticCleanup17()
     {
-        _atexit_m(&ayj);
+        _atexit_m(&DestroySlowamplitudes);
     }
 
     internal static void RegisterStaticCleanup18()
     {
-        _atexit_m(&ayl);
+        _atexit_m(&DestroySlowenergies);
     }
 
     internal static void RegisterStaticCleanup19()
     {
-        _atexit_m(&ayn);
+        _atexit_m(&DestroySlowdurations);
     }
 
     internal static void RegisterStaticCleanup20()
     {
-        _atexit_m(&ayp);
+        _atexit_m(&DestroySlowrisetimes);
     }
 
     internal static void RegisterStaticCleanup21()
     {
-        _atexit_m(&ayr);
+        _atexit_m(&DestroySlowpeaks);
     }
 
     internal static void RegisterStaticCleanup22()
     {
-        _atexit_m(&ayt);
+        _atexit_m(&DestroySlowvalleys);
     }
 
     internal static void RegisterStaticCleanup23()
     {
-        _atexit_m(&ayv);
+        _atexit_m(&DestroySlowmeans);
     }
 
     internal static void RegisterStaticCleanup24()
     {
-        _atexit_m(&ayx);
+        _atexit_m(&DestroySlowdeviations);
     }
 
     internal static void RegisterStaticCleanup25()
     {
-        _atexit_m(&ayz);
+        _atexit_m(&DestroySlowminimums);
     }
 
     internal static void RegisterStaticCleanup26()
     {
-        _atexit_m(&azb);
+        _atexit_m(&DestroySlowmaximums);
     }
 
     internal static void RegisterStaticCleanup27()
     {
-        _atexit_m(&azd);
+        _atexit_m(&DestroySlowrms);
     }
 
     internal static void RegisterStaticCleanup28()
     {
-        _atexit_m(&azf);
+        _atexit_m(&DestroySlowdamage);
     }
 
     internal static void RegisterStaticCleanup29()
     {
-        _atexit_m(&azh);
+        _atexit_m(&DestroySlowhealth);
     }
 
     internal static void RegisterStaticCleanup30()
     {
-        _atexit_m(&azj);
+        _atexit_m(&DestroySlowthresholds);
     }
 
     internal static void RegisterStaticCleanup31()
     {
-        _atexit_m(&azl);
+        _atexit_m(&DestroySlowgains);
     }
 
     internal static void RegisterStaticCleanup32()
     {
-        _atexit_m(&azn);
+        _atexit_m(&DestroySlowhistograms);
     }
 
     internal static void RegisterStaticCleanup33()
     {
-        _atexit_m(&azp);
+        _atexit_m(&DestroySlowspectra);
     }
 
     internal static void RegisterStaticCleanup34()
     {
-        _atexit_m(&azr);
+        _atexit_m(&DestroySlowwaveforms);
     }
 
     internal static void RegisterStaticCleanup35()
     {
-        _atexit_m(&azt);
+        _atexit_m(&DestroySlowrainflow);
     }
 
     internal static void RegisterStaticCleanup36()
     {
-        _atexit_m(&azv);
+        _atexit_m(&DestroySlowcycles);
     }
 
     internal static void RegisterStaticCleanup37()
     {
-        _atexit_m(&azx);
+        _atexit_m(&DestroySlowweibull);
     }
 
     internal static void RegisterStaticCleanup38()
     {
-        _atexit_m(&azz);
+        _atexit_m(&DestroySlowweibullfits);
     }
 
     internal static void RegisterStaticCleanup39()
     {
-        _atexit_m(&bab);
+        _atexit_m(&DestroySlowunits);
     }
 
     internal static void RegisterStaticCleanup40()
     {
-        _atexit_m(&bad);
+        _atexit_m(&DestroySlowdescriptions);
     }
 
     internal static void RegisterStaticCleanup41()
     {
-        _atexit_m(&baf);
+        _atexit_m(&DestroyMediumhits);
     }
 
     internal static void RegisterStaticCleanup42()
     {
-        _atexit_m(&bah);
+        _atexit_m(&DestroyMediumcounts);
     }
 
     internal static void RegisterStaticCleanup43()
     {
-        _atexit_m(&baj);
+        _atexit_m(&DestroyMediumoverranges);
     }
 
     internal static void RegisterStaticCleanup44()
     {
-        _atexit_m(&bal);
+        _atexit_m(&DestroyMediumdropouts);
     }
 
     internal static void RegisterStaticCleanup45()
     {
-        _atexit_m(&ban);
+        _atexit_m(&DestroyMediumamplitudes);
     }
 
     internal static void RegisterStaticCleanup46()
     {
-        _atexit_m(&bap);
+        _atexit_m(&DestroyMediumenergies);
     }
 
     internal static void RegisterStaticCleanup47()
     {
-        _atexit_m(&bar);
+        _atexit_m(&DestroyMediumdurations);
     }
 
     internal static void RegisterStaticCleanup48()
     {
-        _atexit_m(&bat);
+        _atexit_m(&DestroyMediumrisetimes);
     }
 
     internal static void RegisterStaticCleanup49()
     {
-        _atexit_m(&bav);
+        _atexit_m(&DestroyMediumpeaks);
     }
 
     internal static void RegisterStaticCleanup50()
     {
-        _atexit_m(&bax);
+        _atexit_m(&DestroyMediumvalleys);
     }
 
     internal static void RegisterStaticCleanup51()
     {
-        _atexit_m(&baz);
+        _atexit_m(&DestroyMediummeans);
     }
 
     internal static void RegisterStaticCleanup52()
     {
-        _atexit_m(&bbb);
+        _atexit_m(&DestroyMediumdeviations);
     }
 
     internal static void RegisterStaticCleanup53()
     {
-        _atexit_m(&bbd);
+        _atexit_m(&DestroyMediumminimums);
     }
 
     internal static void RegisterStaticCleanup54()
     {
-        _atexit_m(&bbf);
+        _atexit_m(&DestroyMediummaximums);
     }
 
     internal static void RegisterStaticCleanup55()
     {
-        _atexit_m(&bbh);
+        _atexit_m(&DestroyMediumrms);
     }
 
     internal static void RegisterStaticCleanup56()
     {
-        _atexit_m(&bbj);
+        _atexit_m(&DestroyMediumdamage);
     }
 
     internal static void RegisterStaticCleanup57()
     {
-        _atexit_m(&bbl);
+        _atexit_m(&DestroyMediumhealth);
     }
 
     internal static void RegisterStaticCleanup58()
     {
-        _atexit_m(&bbn);
+        _atexit_m(&DestroyMediumthresholds);
     }
 
     internal static void RegisterStaticCleanup59()
     {
-        _atexit_m(&bbp);
+        _atexit_m(&DestroyMediumgains);
     }
 
     internal static void RegisterStaticCleanup60()
     {
-        _atexit_m(&bbr);
+        _atexit_m(&DestroyMediumhistograms);
     }
 
     internal static void RegisterStaticCleanup61()
     {
-        _atexit_m(&bbt);
+        _atexit_m(&DestroyMediumspectra);
     }
 
     internal static void RegisterStaticCleanup62()
     {
-        _atexit_m(&bbv);
+        _atexit_m(&DestroyMediumwaveforms);
     }
 
     internal static void RegisterStaticCleanup63()
     {
-        _atexit_m(&bbx);
+        _atexit_m(&DestroyMediumrainflow);
     }
 
     internal static void RegisterStaticCleanup64()
     {
-        _atexit_m(&bbz);
+        _atexit_m(&DestroyMediumcycles);
     }
 
     internal static void RegisterStaticCleanup65()
     {
-        _atexit_m(&bcb);
+        _atexit_m(&DestroyMediumweibull);
     }
 
     internal static void RegisterStaticCleanup66()
     {
-        _atexit_m(&bcd);
+        _atexit_m(&DestroyMediumweibullfits);
     }
 
     internal static void RegisterStaticCleanup67()
     {
-        _atexit_m(&bcf);
+        _atexit_m(&DestroyMediumunits);
     }
 
     internal static void RegisterStaticCleanup68()
     {
-        _atexit_m(&bch);
+        _atexit_m(&DestroyMediumdescriptions);
     }
 
     internal static void RegisterStaticCleanup69()
     {
-        _atexit_m(&bcj);
+        _atexit_m(&DestroyFasthits);
     }
 
     internal static void RegisterStaticCleanup70()
     {
-        _atexit_m(&bcl);
+        _atexit_m(&DestroyFastcounts);
     }
 
     internal static void RegisterStaticCleanup71()
     {
-        _atexit_m(&bcn);
+        _atexit_m(&DestroyFastoverranges);
     }
 
     internal static void RegisterStaticCleanup72()
     {
-        _atexit_m(&bcp);
+        _atexit_m(&DestroyFastdropouts);
     }
 
     internal static void RegisterStaticCleanup73()
     {
-        _atexit_m(&bcr);
+        _atexit_m(&DestroyFastamplitudes);
     }
 
     internal static void RegisterStaticCleanup74()
     {
-        _atexit_m(&bct);
+        _atexit_m(&DestroyFastenergies);
     }
 
     internal static void RegisterStaticCleanup75()
     {
-        _atexit_m(&bcv);
+        _atexit_m(&DestroyFastdurations);
     }
 
     internal static void RegisterStaticCleanup76()
     {
-        _atexit_m(&bcx);
+        _atexit_m(&DestroyFastrisetimes);
     }
 
     internal static void RegisterStaticCleanup77()
     {
-        _atexit_m(&bcz);
+        _atexit_m(&DestroyFastpeaks);
     }
 
     internal static void RegisterStaticCleanup78()
     {
-        _atexit_m(&bdb);
+        _atexit_m(&DestroyFastvalleys);
     }
 
     internal static void RegisterStaticCleanup79()
     {
-        _atexit_m(&bdd);
+        _atexit_m(&DestroyFastmeans);
     }
 
     internal static void RegisterStaticCleanup80()
     {
-        _atexit_m(&bdf);
+        _atexit_m(&DestroyFastdeviations);
     }
 
     internal static void RegisterStaticCleanup81()
     {
-        _atexit_m(&bdh);
+        _atexit_m(&DestroyFastminimums);
     }
 
     internal static void RegisterStaticCleanup82()
     {
-        _atexit_m(&bdj);
+        _atexit_m(&DestroyFastmaximums);
     }
 
     internal static void RegisterStaticCleanup83()
     {
-        _atexit_m(&bdl);
+        _atexit_m(&DestroyFastrms);
     }
 
     internal static void RegisterStaticCleanup84()
     {
-        _atexit_m(&bdn);
+        _atexit_m(&DestroyFastdamage);
     }
 
     internal static void RegisterStaticCleanup85()
     {
-        _atexit_m(&bdp);
+        _atexit_m(&DestroyFasthealth);
     }
 
     internal static void RegisterStaticCleanup86()
     {
-        _atexit_m(&bdr);
+        _atexit_m(&DestroyFastthresholds);
     }
 
     internal static void RegisterStaticCleanup87()
     {
-        _atexit_m(&bdt);
+        _atexit_m(&DestroyFastgains);
     }
 
     internal static void RegisterStaticCleanup88()
     {
-        _atexit_m(&bdv);
+        _atexit_m(&DestroyFasthistograms);
     }
 
     internal static void RegisterStaticCleanup89()
     {
-        _atexit_m(&bdx);
+        _atexit_m(&DestroyFastspectra);
     }
 
     internal static void RegisterStaticCleanup90()
     {
-        _atexit_m(&bdz);
+        _atexit_m(&DestroyFastwaveforms);
     }
 
     internal static void RegisterStaticCleanup91()
     {
-        _atexit_m(&beb);
+        _atexit_m(&DestroyFastrainflow);
     }
 
     internal static void RegisterStaticCleanup92()
     {
-        _atexit_m(&bed);
+        _atexit_m(&DestroyFastcycles);
     }
 
     internal static void RegisterStaticCleanup93()
     {
-        _atexit_m(&bef);
+        _atexit_m(&DestroyFastweibull);
     }
 
     internal static void RegisterStaticCleanup94()
     {
-        _atexit_m(&beh);
+        _atexit_m(&DestroyFastweibullfits);
     }
 
     internal static void RegisterStaticCleanup95()
     {
-        _atexit_m(&bej);
+        _atexit_m(&DestroyFastunits);
     }
 
     internal static void RegisterStaticCleanup96()
     {
-        _atexit_m(&bel);
+        _atexit_m(&DestroyFastdescriptions);
     }
 
     internal static void RegisterStaticCleanup97()
     {
-        _atexit_m(&beo);
+        _atexit_m(&DestroyWeibullstore);
     }
 
     internal static void RegisterStaticCleanup98()
     {
-        _atexit_m(&beq);
+        _atexit_m(&DestroyAlarmlog);
     }
 
     internal static void SlowButtonCallback(global::Fl_Round_Button* a, void* b)

@@ -38,1092 +38,1113 @@ internal unsafe partial class Module1
 
     internal static System.Action[] __xc_mp =
     {
-        axc, axe, axg, axi, axk, axm, axo, axq, axs, axu,
-        axw, axy, aya, ayc, aye, ayg, ayi, ayk, aym, ayo,
-        ayq, ays, ayu, ayw, ayy, aza, azc, aze, azg, azi,
-        azk, azm, azo, azq, azs, azu, azw, azy, baa, bac,
-        bae, bag, bai, bak, bam, bao, baq, bas, bau, baw,
-        bay, bba, bbc, bbe, bbg, bbi, bbk, bbm, bbo, bbq,
-        bbs, bbu, bbw, bby, bca, bcc, bce, bcg, bci, bck,
-        bcm, bco, bcq, bcs, bcu, bcw, bcy, bda, bdc, bde,
-        bdg, bdi, bdk, bdm, bdo, bdq, bds, bdu, bdw, bdy,
-        bea, bec, bee, beg, bei, bek, ben, bep,
+        InitializeAeconfigfile, InitializeDamagesumfile, InitializeStatslogfile,
+        InitializeGagelocationfile, InitializeIgortextfile, InitializeSlowchannels,
+        InitializeMediumchannels, InitializeFastchannels, InitializeDamagechannels,
+        InitializeDamagevalues, InitializeStatslogchannels, InitializeStatslog, InitializeSlowhits,
+        InitializeSlowcounts, InitializeSlowoverranges, InitializeSlowdropouts,
+        InitializeSlowamplitudes, InitializeSlowenergies, InitializeSlowdurations,
+        InitializeSlowrisetimes, InitializeSlowpeaks, InitializeSlowvalleys, InitializeSlowmeans,
+        InitializeSlowdeviations, InitializeSlowminimums, InitializeSlowmaximums, InitializeSlowrms,
+        InitializeSlowdamage, InitializeSlowhealth, InitializeSlowthresholds, InitializeSlowgains,
+        InitializeSlowhistograms, InitializeSlowspectra, InitializeSlowwaveforms,
+        InitializeSlowrainflow, InitializeSlowcycles, InitializeSlowweibull,
+        InitializeSlowweibullfits, InitializeSlowunits, InitializeSlowdescriptions,
+        InitializeMediumhits, InitializeMediumcounts, InitializeMediumoverranges,
+        InitializeMediumdropouts, InitializeMediumamplitudes, InitializeMediumenergies,
+        InitializeMediumdurations, InitializeMediumrisetimes, InitializeMediumpeaks,
+        InitializeMediumvalleys, InitializeMediummeans, InitializeMediumdeviations,
+        InitializeMediumminimums, InitializeMediummaximums, InitializeMediumrms,
+        InitializeMediumdamage, InitializeMediumhealth, InitializeMediumthresholds,
+        InitializeMediumgains, InitializeMediumhistograms, InitializeMediumspectra,
+        InitializeMediumwaveforms, InitializeMediumrainflow, InitializeMediumcycles,
+        InitializeMediumweibull, InitializeMediumweibullfits, InitializeMediumunits,
+        InitializeMediumdescriptions, InitializeFasthits, InitializeFastcounts,
+        InitializeFastoverranges, InitializeFastdropouts, InitializeFastamplitudes,
+        InitializeFastenergies, InitializeFastdurations, InitializeFastrisetimes,
+        InitializeFastpeaks, InitializeFastvalleys, InitializeFastmeans, InitializeFastdeviations,
+        InitializeFastminimums, InitializeFastmaximums, InitializeFastrms, InitializeFastdamage,
+        InitializeFasthealth, InitializeFastthresholds, InitializeFastgains,
+        InitializeFasthistograms, InitializeFastspectra, InitializeFastwaveforms,
+        InitializeFastrainflow, InitializeFastcycles, InitializeFastweibull,
+        InitializeFastweibullfits, InitializeFastunits, InitializeFastdescriptions,
+        InitializeWeibullstore, InitializeAlarmlog,
     };
 
-    internal static void axc()
+    internal static void InitializeAeconfigfile()
     {
         aeconfigfile = ConstructString((std.basic_string*)@new(28), "aeconfig.csv");
         RegisterStaticCleanup01();
     }
 
-    internal static void axd()
+    internal static void DestroyAeconfigfile()
     {
         DestroyString(aeconfigfile);
     }
 
-    internal static void axe()
+    internal static void InitializeDamagesumfile()
     {
         damagesumfile = ConstructString((std.basic_string*)@new(28), "damagesum.csv");
         RegisterStaticCleanup02();
     }
 
-    internal static void axf()
+    internal static void DestroyDamagesumfile()
     {
         DestroyString(damagesumfile);
     }
 
-    internal static void axg()
+    internal static void InitializeStatslogfile()
     {
         statslogfile = ConstructString((std.basic_string*)@new(28), "statslog.csv");
         RegisterStaticCleanup03();
     }
 
-    internal static void axh()
+    internal static void DestroyStatslogfile()
     {
         DestroyString(statslogfile);
     }
 
-    internal static void axi()
+    internal static void InitializeGagelocationfile()
     {
         gagelocationfile = ConstructString((std.basic_string*)@new(28), "gagelocation.png");
         RegisterStaticCleanup04();
     }
 
-    internal static void axj()
+    internal static void DestroyGagelocationfile()
     {
         DestroyString(gagelocationfile);
     }
 
-    internal static void axk()
+    internal static void InitializeIgortextfile()
     {
         igortextfile = ConstructString((std.basic_string*)@new(28), "monitor.itx");
         RegisterStaticCleanup05();
     }
 
-    internal static void axl()
+    internal static void DestroyIgortextfile()
     {
         DestroyString(igortextfile);
     }
 
-    internal static void axm()
+    internal static void InitializeSlowchannels()
     {
         slowchannels = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup06();
     }
 
-    internal static void axn()
+    internal static void DestroySlowchannels()
     {
         DestroyVector(slowchannels);
     }
 
-    internal static void axo()
+    internal static void InitializeMediumchannels()
     {
         mediumchannels = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup07();
     }
 
-    internal static void axp()
+    internal static void DestroyMediumchannels()
     {
         DestroyVector(mediumchannels);
     }
 
-    internal static void axq()
+    internal static void InitializeFastchannels()
     {
         fastchannels = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup08();
     }
 
-    internal static void axr()
+    internal static void DestroyFastchannels()
     {
         DestroyVector(fastchannels);
     }
 
-    internal static void axs()
+    internal static void InitializeDamagechannels()
     {
         damagechannels = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup09();
     }
 
-    internal static void axt()
+    internal static void DestroyDamagechannels()
     {
         DestroyVector(damagechannels);
     }
 
-    internal static void axu()
+    internal static void InitializeDamagevalues()
     {
         damagevalues = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup10();
     }
 
-    internal static void axv()
+    internal static void DestroyDamagevalues()
     {
         DestroyVector(damagevalues);
     }
 
-    internal static void axw()
+    internal static void InitializeStatslogchannels()
     {
         statslogchannels = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup11();
     }
 
-    internal static void axx()
+    internal static void DestroyStatslogchannels()
     {
         DestroyVector(statslogchannels);
     }
 
-    internal static void axy()
+    internal static void InitializeStatslog()
     {
         statslog = ConstructVector((std.vector_statslogline*)@new(16));
         RegisterStaticCleanup12();
     }
 
-    internal static void axz()
+    internal static void DestroyStatslog()
     {
         DestroyVector(statslog);
     }
 
-    internal static void aya()
+    internal static void InitializeSlowhits()
     {
         slowhits = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup13();
     }
 
-    internal static void ayb()
+    internal static void DestroySlowhits()
     {
         DestroyVector(slowhits);
     }
 
-    internal static void ayc()
+    internal static void InitializeSlowcounts()
     {
         slowcounts = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup14();
     }
 
-    internal static void ayd()
+    internal static void DestroySlowcounts()
     {
         DestroyVector(slowcounts);
     }
 
-    internal static void aye()
+    internal static void InitializeSlowoverranges()
     {
         slowoverranges = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup15();
     }
 
-    internal static void ayf()
+    internal static void DestroySlowoverranges()
     {
         DestroyVector(slowoverranges);
     }
 
-    internal static void ayg()
+    internal static void InitializeSlowdropouts()
     {
         slowdropouts = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup16();
     }
 
-    internal static void ayh()
+    internal static void DestroySlowdropouts()
     {
         DestroyVector(slowdropouts);
     }
 
-    internal static void ayi()
+    internal static void InitializeSlowamplitudes()
     {
         slowamplitudes = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup17();
     }
 
-    internal static void ayj()
+    internal static void DestroySlowamplitudes()
     {
         DestroyVector(slowamplitudes);
     }
 
-    internal static void ayk()
+    internal static void InitializeSlowenergies()
     {
         slowenergies = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup18();
     }
 
-    internal static void ayl()
+    internal static void DestroySlowenergies()
     {
         DestroyVector(slowenergies);
     }
 
-    internal static void aym()
+    internal static void InitializeSlowdurations()
     {
         slowdurations = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup19();
     }
 
-    internal static void ayn()
+    internal static void DestroySlowdurations()
     {
         DestroyVector(slowdurations);
     }
 
-    internal static void ayo()
+    internal static void InitializeSlowrisetimes()
     {
         slowrisetimes = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup20();
     }
 
-    internal static void ayp()
+    internal static void DestroySlowrisetimes()
     {
         DestroyVector(slowrisetimes);
     }
 
-    internal static void ayq()
+    internal static void InitializeSlowpeaks()
     {
         slowpeaks = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup21();
     }
 
-    internal static void ayr()
+    internal static void DestroySlowpeaks()
     {
         DestroyVector(slowpeaks);
     }
 
-    internal static void ays()
+    internal static void InitializeSlowvalleys()
     {
         slowvalleys = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup22();
     }
 
-    internal static void ayt()
+    internal static void DestroySlowvalleys()
     {
         DestroyVector(slowvalleys);
     }
 
-    internal static void ayu()
+    internal static void InitializeSlowmeans()
     {
         slowmeans = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup23();
     }
 
-    internal static void ayv()
+    internal static void DestroySlowmeans()
     {
         DestroyVector(slowmeans);
     }
 
-    internal static void ayw()
+    internal static void InitializeSlowdeviations()
     {
         slowdeviations = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup24();
     }
 
-    internal static void ayx()
+    internal static void DestroySlowdeviations()
     {
         DestroyVector(slowdeviations);
     }
 
-    internal static void ayy()
+    internal static void InitializeSlowminimums()
     {
         slowminimums = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup25();
     }
 
-    internal static void ayz()
+    internal static void DestroySlowminimums()
     {
         DestroyVector(slowminimums);
     }
 
-    internal static void aza()
+    internal static void InitializeSlowmaximums()
     {
         slowmaximums = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup26();
     }
 
-    internal static void azb()
+    internal static void DestroySlowmaximums()
     {
         DestroyVector(slowmaximums);
     }
 
-    internal static void azc()
+    internal static void InitializeSlowrms()
     {
         slowrms = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup27();
     }
 
-    internal static void azd()
+    internal static void DestroySlowrms()
     {
         DestroyVector(slowrms);
     }
 
-    internal static void aze()
+    internal static void InitializeSlowdamage()
     {
         slowdamage = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup28();
     }
 
-    internal static void azf()
+    internal static void DestroySlowdamage()
     {
         DestroyVector(slowdamage);
     }
 
-    internal static void azg()
+    internal static void InitializeSlowhealth()
     {
         slowhealth = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup29();
     }
 
-    internal static void azh()
+    internal static void DestroySlowhealth()
     {
         DestroyVector(slowhealth);
     }
 
-    internal static void azi()
+    internal static void InitializeSlowthresholds()
     {
         slowthresholds = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup30();
     }
 
-    internal static void azj()
+    internal static void DestroySlowthresholds()
     {
         DestroyVector(slowthresholds);
     }
 
-    internal static void azk()
+    internal static void InitializeSlowgains()
     {
         slowgains = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup31();
     }
 
-    internal static void azl()
+    internal static void DestroySlowgains()
     {
         DestroyVector(slowgains);
     }
 
-    internal static void azm()
+    internal static void InitializeSlowhistograms()
     {
         slowhistograms = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup32();
     }
 
-    internal static void azn()
+    internal static void DestroySlowhistograms()
     {
         DestroyVector(slowhistograms);
     }
 
-    internal static void azo()
+    internal static void InitializeSlowspectra()
     {
         slowspectra = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup33();
     }
 
-    internal static void azp()
+    internal static void DestroySlowspectra()
     {
         DestroyVector(slowspectra);
     }
 
-    internal static void azq()
+    internal static void InitializeSlowwaveforms()
     {
         slowwaveforms = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup34();
     }
 
-    internal static void azr()
+    internal static void DestroySlowwaveforms()
     {
         DestroyVector(slowwaveforms);
     }
 
-    internal static void azs()
+    internal static void InitializeSlowrainflow()
     {
         slowrainflow = ConstructVector((std.vector_vector_uint*)@new(16));
         RegisterStaticCleanup35();
     }
 
-    internal static void azt()
+    internal static void DestroySlowrainflow()
     {
         DestroyVector(slowrainflow);
     }
 
-    internal static void azu()
+    internal static void InitializeSlowcycles()
     {
         slowcycles = ConstructVector((std.vector_vector_uint*)@new(16));
         RegisterStaticCleanup36();
     }
 
-    internal static void azv()
+    internal static void DestroySlowcycles()
     {
         DestroyVector(slowcycles);
     }
 
-    internal static void azw()
+    internal static void InitializeSlowweibull()
     {
         slowweibull = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup37();
     }
 
-    internal static void azx()
+    internal static void DestroySlowweibull()
     {
         DestroyVector(slowweibull);
     }
 
-    internal static void azy()
+    internal static void InitializeSlowweibullfits()
     {
         slowweibullfits = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup38();
     }
 
-    internal static void azz()
+    internal static void DestroySlowweibullfits()
     {
         DestroyVector(slowweibullfits);
     }
 
-    internal static void baa()
+    internal static void InitializeSlowunits()
     {
         slowunits = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup39();
     }
 
-    internal static void bab()
+    internal static void DestroySlowunits()
     {
         DestroyVector(slowunits);
     }
 
-    internal static void bac()
+    internal static void InitializeSlowdescriptions()
     {
         slowdescriptions = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup40();
     }
 
-    internal static void bad()
+    internal static void DestroySlowdescriptions()
     {
         DestroyVector(slowdescriptions);
     }
 
-    internal static void bae()
+    internal static void InitializeMediumhits()
     {
         mediumhits = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup41();
     }
 
-    internal static void baf()
+    internal static void DestroyMediumhits()
     {
         DestroyVector(mediumhits);
     }
 
-    internal static void bag()
+    internal static void InitializeMediumcounts()
     {
         mediumcounts = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup42();
     }
 
-    internal static void bah()
+    internal static void DestroyMediumcounts()
     {
         DestroyVector(mediumcounts);
     }
 
-    internal static void bai()
+    internal static void InitializeMediumoverranges()
     {
         mediumoverranges = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup43();
     }
 
-    internal static void baj()
+    internal static void DestroyMediumoverranges()
     {
         DestroyVector(mediumoverranges);
     }
 
-    internal static void bak()
+    internal static void InitializeMediumdropouts()
     {
         mediumdropouts = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup44();
     }
 
-    internal static void bal()
+    internal static void DestroyMediumdropouts()
     {
         DestroyVector(mediumdropouts);
     }
 
-    internal static void bam()
+    internal static void InitializeMediumamplitudes()
     {
         mediumamplitudes = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup45();
     }
 
-    internal static void ban()
+    internal static void DestroyMediumamplitudes()
     {
         DestroyVector(mediumamplitudes);
     }
 
-    internal static void bao()
+    internal static void InitializeMediumenergies()
     {
         mediumenergies = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup46();
     }
 
-    internal static void bap()
+    internal static void DestroyMediumenergies()
     {
         DestroyVector(mediumenergies);
     }
 
-    internal static void baq()
+    internal static void InitializeMediumdurations()
     {
         mediumdurations = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup47();
     }
 
-    internal static void bar()
+    internal static void DestroyMediumdurations()
     {
         DestroyVector(mediumdurations);
     }
 
-    internal static void bas()
+    internal static void InitializeMediumrisetimes()
     {
         mediumrisetimes = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup48();
     }
 
-    internal static void bat()
+    internal static void DestroyMediumrisetimes()
     {
         DestroyVector(mediumrisetimes);
     }
 
-    internal static void bau()
+    internal static void InitializeMediumpeaks()
     {
         mediumpeaks = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup49();
     }
 
-    internal static void bav()
+    internal static void DestroyMediumpeaks()
     {
         DestroyVector(mediumpeaks);
     }
 
-    internal static void baw()
+    internal static void InitializeMediumvalleys()
     {
         mediumvalleys = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup50();
     }
 
-    internal static void bax()
+    internal static void DestroyMediumvalleys()
     {
         DestroyVector(mediumvalleys);
     }
 
-    internal static void bay()
+    internal static void InitializeMediummeans()
     {
         mediummeans = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup51();
     }
 
-    internal static void baz()
+    internal static void DestroyMediummeans()
     {
         DestroyVector(mediummeans);
     }
 
-    internal static void bba()
+    internal static void InitializeMediumdeviations()
     {
         mediumdeviations = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup52();
     }
 
-    internal static void bbb()
+    internal static void DestroyMediumdeviations()
     {
         DestroyVector(mediumdeviations);
     }
 
-    internal static void bbc()
+    internal static void InitializeMediumminimums()
     {
         mediumminimums = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup53();
     }
 
-    internal static void bbd()
+    internal static void DestroyMediumminimums()
     {
         DestroyVector(mediumminimums);
     }
 
-    internal static void bbe()
+    internal static void InitializeMediummaximums()
     {
         mediummaximums = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup54();
     }
 
-    internal static void bbf()
+    internal static void DestroyMediummaximums()
     {
         DestroyVector(mediummaximums);
     }
 
-    internal static void bbg()
+    internal static void InitializeMediumrms()
     {
         mediumrms = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup55();
     }
 
-    internal static void bbh()
+    internal static void DestroyMediumrms()
     {
         DestroyVector(mediumrms);
     }
 
-    internal static void bbi()
+    internal static void InitializeMediumdamage()
     {
         mediumdamage = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup56();
     }
 
-    internal static void bbj()
+    internal static void DestroyMediumdamage()
     {
         DestroyVector(mediumdamage);
     }
 
-    internal static void bbk()
+    internal static void InitializeMediumhealth()
     {
         mediumhealth = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup57();
     }
 
-    internal static void bbl()
+    internal static void DestroyMediumhealth()
     {
         DestroyVector(mediumhealth);
     }
 
-    internal static void bbm()
+    internal static void InitializeMediumthresholds()
     {
         mediumthresholds = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup58();
     }
 
-    internal static void bbn()
+    internal static void DestroyMediumthresholds()
     {
         DestroyVector(mediumthresholds);
     }
 
-    internal static void bbo()
+    internal static void InitializeMediumgains()
     {
         mediumgains = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup59();
     }
 
-    internal static void bbp()
+    internal static void DestroyMediumgains()
     {
         DestroyVector(mediumgains);
     }
 
-    internal static void bbq()
+    internal static void InitializeMediumhistograms()
     {
         mediumhistograms = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup60();
     }
 
-    internal static void bbr()
+    internal static void DestroyMediumhistograms()
     {
         DestroyVector(mediumhistograms);
     }
 
-    internal static void bbs()
+    internal static void InitializeMediumspectra()
     {
         mediumspectra = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup61();
     }
 
-    internal static void bbt()
+    internal static void DestroyMediumspectra()
     {
         DestroyVector(mediumspectra);
     }
 
-    internal static void bbu()
+    internal static void InitializeMediumwaveforms()
     {
         mediumwaveforms = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup62();
     }
 
-    internal static void bbv()
+    internal static void DestroyMediumwaveforms()
     {
         DestroyVector(mediumwaveforms);
     }
 
-    internal static void bbw()
+    internal static void InitializeMediumrainflow()
     {
         mediumrainflow = ConstructVector((std.vector_vector_uint*)@new(16));
         RegisterStaticCleanup63();
     }
 
-    internal static void bbx()
+    internal static void DestroyMediumrainflow()
     {
         DestroyVector(mediumrainflow);
     }
 
-    internal static void bby()
+    internal static void InitializeMediumcycles()
     {
         mediumcycles = ConstructVector((std.vector_vector_uint*)@new(16));
         RegisterStaticCleanup64();
     }
 
-    internal static void bbz()
+    internal static void DestroyMediumcycles()
     {
         DestroyVector(mediumcycles);
     }
 
-    internal static void bca()
+    internal static void InitializeMediumweibull()
     {
         mediumweibull = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup65();
     }
 
-    internal static void bcb()
+    internal static void DestroyMediumweibull()
     {
         DestroyVector(mediumweibull);
     }
 
-    internal static void bcc()
+    internal static void InitializeMediumweibullfits()
     {
         mediumweibullfits = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup66();
     }
 
-    internal static void bcd()
+    internal static void DestroyMediumweibullfits()
     {
         DestroyVector(mediumweibullfits);
     }
 
-    internal static void bce()
+    internal static void InitializeMediumunits()
     {
         mediumunits = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup67();
     }
 
-    internal static void bcf()
+    internal static void DestroyMediumunits()
     {
         DestroyVector(mediumunits);
     }
 
-    internal static void bcg()
+    internal static void InitializeMediumdescriptions()
     {
         mediumdescriptions = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup68();
     }
 
-    internal static void bch()
+    internal static void DestroyMediumdescriptions()
     {
         DestroyVector(mediumdescriptions);
     }
 
-    internal static void bci()
+    internal static void InitializeFasthits()
     {
         fasthits = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup69();
     }
 
-    internal static void bcj()
+    internal static void DestroyFasthits()
     {
         DestroyVector(fasthits);
     }
 
-    internal static void bck()
+    internal static void InitializeFastcounts()
     {
         fastcounts = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup70();
     }
 
-    internal static void bcl()
+    internal static void DestroyFastcounts()
     {
         DestroyVector(fastcounts);
     }
 
-    internal static void bcm()
+    internal static void InitializeFastoverranges()
     {
         fastoverranges = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup71();
     }
 
-    internal static void bcn()
+    internal static void DestroyFastoverranges()
     {
         DestroyVector(fastoverranges);
     }
 
-    internal static void bco()
+    internal static void InitializeFastdropouts()
     {
         fastdropouts = ConstructVector((std.vector_int*)@new(16));
         RegisterStaticCleanup72();
     }
 
-    internal static void bcp()
+    internal static void DestroyFastdropouts()
     {
         DestroyVector(fastdropouts);
     }
 
-    internal static void bcq()
+    internal static void InitializeFastamplitudes()
     {
         fastamplitudes = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup73();
     }
 
-    internal static void bcr()
+    internal static void DestroyFastamplitudes()
     {
         DestroyVector(fastamplitudes);
     }
 
-    internal static void bcs()
+    internal static void InitializeFastenergies()
     {
         fastenergies = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup74();
     }
 
-    internal static void bct()
+    internal static void DestroyFastenergies()
     {
         DestroyVector(fastenergies);
     }
 
-    internal static void bcu()
+    internal static void InitializeFastdurations()
     {
         fastdurations = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup75();
     }
 
-    internal static void bcv()
+    internal static void DestroyFastdurations()
     {
         DestroyVector(fastdurations);
     }
 
-    internal static void bcw()
+    internal static void InitializeFastrisetimes()
     {
         fastrisetimes = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup76();
     }
 
-    internal static void bcx()
+    internal static void DestroyFastrisetimes()
     {
         DestroyVector(fastrisetimes);
     }
 
-    internal static void bcy()
+    internal static void InitializeFastpeaks()
     {
         fastpeaks = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup77();
     }
 
-    internal static void bcz()
+    internal static void DestroyFastpeaks()
     {
         DestroyVector(fastpeaks);
     }
 
-    internal static void bda()
+    internal static void InitializeFastvalleys()
     {
         fastvalleys = ConstructVector((std.vector_float*)@new(16));
         RegisterStaticCleanup78();
     }
 
-    internal static void bdb()
+    internal static void DestroyFastvalleys()
     {
         DestroyVector(fastvalleys);
     }
 
-    internal static void bdc()
+    internal static void InitializeFastmeans()
     {
         fastmeans = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup79();
     }
 
-    internal static void bdd()
+    internal static void DestroyFastmeans()
     {
         DestroyVector(fastmeans);
     }
 
-    internal static void bde()
+    internal static void InitializeFastdeviations()
     {
         fastdeviations = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup80();
     }
 
-    internal static void bdf()
+    internal static void DestroyFastdeviations()
     {
         DestroyVector(fastdeviations);
     }
 
-    internal static void bdg()
+    internal static void InitializeFastminimums()
     {
         fastminimums = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup81();
     }
 
-    internal static void bdh()
+    internal static void DestroyFastminimums()
     {
         DestroyVector(fastminimums);
     }
 
-    internal static void bdi()
+    internal static void InitializeFastmaximums()
     {
         fastmaximums = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup82();
     }
 
-    internal static void bdj()
+    internal static void DestroyFastmaximums()
     {
         DestroyVector(fastmaximums);
     }
 
-    internal static void bdk()
+    internal static void InitializeFastrms()
     {
         fastrms = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup83();
     }
 
-    internal static void bdl()
+    internal static void DestroyFastrms()
     {
         DestroyVector(fastrms);
     }
 
-    internal static void bdm()
+    internal static void InitializeFastdamage()
     {
         fastdamage = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup84();
     }
 
-    internal static void bdn()
+    internal static void DestroyFastdamage()
     {
         DestroyVector(fastdamage);
     }
 
-    internal static void bdo()
+    internal static void InitializeFasthealth()
     {
         fasthealth = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup85();
     }
 
-    internal static void bdp()
+    internal static void DestroyFasthealth()
     {
         DestroyVector(fasthealth);
     }
 
-    internal static void bdq()
+    internal static void InitializeFastthresholds()
     {
         fastthresholds = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup86();
     }
 
-    internal static void bdr()
+    internal static void DestroyFastthresholds()
     {
         DestroyVector(fastthresholds);
     }
 
-    internal static void bds()
+    internal static void InitializeFastgains()
     {
         fastgains = ConstructVector((std.vector_double*)@new(16));
         RegisterStaticCleanup87();
     }
 
-    internal static void bdt()
+    internal static void DestroyFastgains()
     {
         DestroyVector(fastgains);
     }
 
-    internal static void bdu()
+    internal static void InitializeFasthistograms()
     {
         fasthistograms = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup88();
     }
 
-    internal static void bdv()
+    internal static void DestroyFasthistograms()
     {
         DestroyVector(fasthistograms);
     }
 
-    internal static void bdw()
+    internal static void InitializeFastspectra()
     {
         fastspectra = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup89();
     }
 
-    internal static void bdx()
+    internal static void DestroyFastspectra()
     {
         DestroyVector(fastspectra);
     }
 
-    internal static void bdy()
+    internal static void InitializeFastwaveforms()
     {
         fastwaveforms = ConstructVector((std.vector_vector_float*)@new(16));
         RegisterStaticCleanup90();
     }
 
-    internal static void bdz()
+    internal static void DestroyFastwaveforms()
     {
         DestroyVector(fastwaveforms);
     }
 
-    internal static void bea()
+    internal static void InitializeFastrainflow()
     {
         fastrainflow = ConstructVector((std.vector_vector_uint*)@new(16));
         RegisterStaticCleanup91();
     }
 
-    internal static void beb()
+    internal static void DestroyFastrainflow()
     {
         DestroyVector(fastrainflow);
     }
 
-    internal static void bec()
+    internal static void InitializeFastcycles()
     {
         fastcycles = ConstructVector((std.vector_vector_uint*)@new(16));
         RegisterStaticCleanup92();
     }
 
-    internal static void bed()
+    internal static void DestroyFastcycles()
     {
         DestroyVector(fastcycles);
     }
 
-    internal static void bee()
+    internal static void InitializeFastweibull()
     {
         fastweibull = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup93();
     }
 
-    internal static void bef()
+    internal static void DestroyFastweibull()
     {
         DestroyVector(fastweibull);
     }
 
-    internal static void beg()
+    internal static void InitializeFastweibullfits()
     {
         fastweibullfits = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup94();
     }
 
-    internal static void beh()
+    internal static void DestroyFastweibullfits()
     {
         DestroyVector(fastweibullfits);
     }
 
-    internal static void bei()
+    internal static void InitializeFastunits()
     {
         fastunits = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup95();
     }
 
-    internal static void bej()
+    internal static void DestroyFastunits()
     {
         DestroyVector(fastunits);
     }
 
-    internal static void bek()
+    internal static void InitializeFastdescriptions()
     {
         fastdescriptions = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup96();
     }
 
-    internal static void bel()
+    internal static void DestroyFastdescriptions()
     {
         DestroyVector(fastdescriptions);
     }
 
-    internal static void ben()
+    internal static void InitializeWeibullstore()
     {
         weibullstore = ConstructVector((std.vector_weibullstorage*)@new(16));
         RegisterStaticCleanup97();
     }
 
-    internal static void beo()
+    internal static void DestroyWeibullstore()
     {
         DestroyVector(weibullstore);
     }
 
-    internal static void bep()
+    internal static void InitializeAlarmlog()
     {
         alarmlog = ConstructVector((std.vector_string*)@new(16));
         RegisterStaticCleanup98();
     }
 
-    internal static void beq()
+    internal static void DestroyAlarmlog()
     {
         DestroyVector(alarmlog);
     }
