@@ -26,7 +26,7 @@ internal partial class Module1
 	/// <summary>
 	/// Builds an iterator at the vector's word at +8. The word at +4 must not lie above it.
 	/// </summary>
-	internal static unsafe std.cd* VectorEnd(std.vector_string* vector, std.cd* iterator)
+	internal static unsafe std.vector_string_iterator* VectorEnd(std.vector_string* vector, std.vector_string_iterator* iterator)
 	{
 		// Iterator layout used throughout: word 0 is the owning container, word 1 the position.
 		var last = (std.basic_string*)(*(int*)((byte*)vector + 8));
@@ -180,7 +180,7 @@ internal partial class Module1
 	/// The position may equal the container's end word (one past the last element) but must not
 	/// pass it. A null container is rejected.
 	/// </summary>
-	internal static unsafe std.fj* ConstructIterator(std.fj* iterator, statslogline* ptr, std._Container_base* container)
+	internal static unsafe std.vector_statslogline_const_iterator* ConstructIterator(std.vector_statslogline_const_iterator* iterator, statslogline* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -191,7 +191,7 @@ internal partial class Module1
 		*(int*)((byte*)iterator + 4) = (int)ptr;
 		return iterator;
 	}
-	internal static unsafe int IteratorDifference(std.fj* iterator, std.fj* right)
+	internal static unsafe int IteratorDifference(std.vector_statslogline_const_iterator* iterator, std.vector_statslogline_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -203,7 +203,7 @@ internal partial class Module1
 		return (*(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4)) / 980;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorNotEqual(std.fj* iterator, std.fj* right)
+	internal static unsafe bool IteratorNotEqual(std.vector_statslogline_const_iterator* iterator, std.vector_statslogline_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -212,7 +212,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.fk* ConstructIterator(std.fk* iterator, int* ptr, std._Container_base* container)
+	internal static unsafe std.vector_int_const_iterator* ConstructIterator(std.vector_int_const_iterator* iterator, int* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -223,7 +223,7 @@ internal partial class Module1
 		*(int*)((byte*)iterator + 4) = (int)ptr;
 		return iterator;
 	}
-	internal static unsafe int IteratorDifference(std.fk* iterator, std.fk* right)
+	internal static unsafe int IteratorDifference(std.vector_int_const_iterator* iterator, std.vector_int_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -233,7 +233,7 @@ internal partial class Module1
 		return *(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorNotEqual(std.fk* iterator, std.fk* right)
+	internal static unsafe bool IteratorNotEqual(std.vector_int_const_iterator* iterator, std.vector_int_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -242,7 +242,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.bx* ConstructIterator(std.bx* iterator, double* ptr, std._Container_base* container)
+	internal static unsafe std.vector_double_iterator* ConstructIterator(std.vector_double_iterator* iterator, double* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -254,7 +254,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorNotEqual(std.fy* iterator, std.fy* right)
+	internal static unsafe bool IteratorNotEqual(std.vector_double_const_iterator* iterator, std.vector_double_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -263,7 +263,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.bz* ConstructIterator(std.bz* iterator, std.vector_float* ptr, std._Container_base* container)
+	internal static unsafe std.vector_vector_float_iterator* ConstructIterator(std.vector_vector_float_iterator* iterator, std.vector_float* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -275,7 +275,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorNotEqual(std.fz* iterator, std.fz* right)
+	internal static unsafe bool IteratorNotEqual(std.vector_vector_float_const_iterator* iterator, std.vector_vector_float_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -471,7 +471,7 @@ internal partial class Module1
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorEqual(std.fj* iterator, std.fj* right)
+	internal static unsafe bool IteratorEqual(std.vector_statslogline_const_iterator* iterator, std.vector_statslogline_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -481,7 +481,7 @@ internal partial class Module1
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorEqual(std.fk* iterator, std.fk* right)
+	internal static unsafe bool IteratorEqual(std.vector_int_const_iterator* iterator, std.vector_int_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -490,7 +490,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.fy* ConstructIterator(std.fy* iterator, double* ptr, std._Container_base* container)
+	internal static unsafe std.vector_double_const_iterator* ConstructIterator(std.vector_double_const_iterator* iterator, double* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -502,7 +502,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorEqual(std.fy* iterator, std.fy* right)
+	internal static unsafe bool IteratorEqual(std.vector_double_const_iterator* iterator, std.vector_double_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -511,7 +511,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.fz* ConstructIterator(std.fz* iterator, std.vector_float* ptr, std._Container_base* container)
+	internal static unsafe std.vector_vector_float_const_iterator* ConstructIterator(std.vector_vector_float_const_iterator* iterator, std.vector_float* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -523,7 +523,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorEqual(std.fz* iterator, std.fz* right)
+	internal static unsafe bool IteratorEqual(std.vector_vector_float_const_iterator* iterator, std.vector_vector_float_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -548,7 +548,7 @@ internal partial class Module1
 	{
 		return (*(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2) * 32 - *(int*)((byte*)right + 8) + *(int*)((byte*)iterator + 8);
 	}
-	internal static unsafe std.cb* ConstructIterator(std.cb* iterator, std.vector_uint* ptr, std._Container_base* container)
+	internal static unsafe std.vector_vector_uint_iterator* ConstructIterator(std.vector_vector_uint_iterator* iterator, std.vector_uint* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -560,7 +560,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorNotEqual(std.ga* iterator, std.ga* right)
+	internal static unsafe bool IteratorNotEqual(std.vector_vector_uint_const_iterator* iterator, std.vector_vector_uint_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -569,7 +569,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.cc* ConstructIterator(std.cc* iterator, weibullstorage* ptr, std._Container_base* container)
+	internal static unsafe std.vector_weibullstorage_iterator* ConstructIterator(std.vector_weibullstorage_iterator* iterator, weibullstorage* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -581,7 +581,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorNotEqual(std.gb* iterator, std.gb* right)
+	internal static unsafe bool IteratorNotEqual(std.vector_weibullstorage_const_iterator* iterator, std.vector_weibullstorage_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -590,7 +590,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) != *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.cd* ConstructIterator(std.cd* iterator, std.basic_string* ptr, std._Container_base* container)
+	internal static unsafe std.vector_string_iterator* ConstructIterator(std.vector_string_iterator* iterator, std.basic_string* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -602,7 +602,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorNotEqual(std.gc* iterator, std.gc* right)
+	internal static unsafe bool IteratorNotEqual(std.vector_string_const_iterator* iterator, std.vector_string_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -643,7 +643,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.ga* ConstructIterator(std.ga* iterator, std.vector_uint* ptr, std._Container_base* container)
+	internal static unsafe std.vector_vector_uint_const_iterator* ConstructIterator(std.vector_vector_uint_const_iterator* iterator, std.vector_uint* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -655,7 +655,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorEqual(std.ga* iterator, std.ga* right)
+	internal static unsafe bool IteratorEqual(std.vector_vector_uint_const_iterator* iterator, std.vector_vector_uint_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -664,7 +664,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.gb* ConstructIterator(std.gb* iterator, weibullstorage* ptr, std._Container_base* container)
+	internal static unsafe std.vector_weibullstorage_const_iterator* ConstructIterator(std.vector_weibullstorage_const_iterator* iterator, weibullstorage* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -676,7 +676,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorEqual(std.gb* iterator, std.gb* right)
+	internal static unsafe bool IteratorEqual(std.vector_weibullstorage_const_iterator* iterator, std.vector_weibullstorage_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)
@@ -685,7 +685,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.gc* ConstructIterator(std.gc* iterator, std.basic_string* ptr, std._Container_base* container)
+	internal static unsafe std.vector_string_const_iterator* ConstructIterator(std.vector_string_const_iterator* iterator, std.basic_string* ptr, std._Container_base* container)
 	{
 		*(int*)iterator = 0;
 		if (container == null || (uint)(*(int*)((byte*)container + 4)) > (uint)ptr || (uint)ptr > (uint)(*(int*)((byte*)container + 8)))
@@ -697,7 +697,7 @@ internal partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorEqual(std.gc* iterator, std.gc* right)
+	internal static unsafe bool IteratorEqual(std.vector_string_const_iterator* iterator, std.vector_string_const_iterator* right)
 	{
 		var num = *(int*)iterator;
 		if (num == 0 || num != *(int*)right)

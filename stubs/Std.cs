@@ -27,26 +27,26 @@ namespace std
     internal struct allocator_vector_uint { }
     internal struct fa { }
     internal struct fb { }
-    internal struct bx { }
-    internal struct bz { }
+    internal struct vector_double_iterator { }
+    internal struct vector_vector_float_iterator { }
     internal struct ca { }
-    internal struct cb { }
-    internal struct cc { }
-    internal struct cd { }
+    internal struct vector_vector_uint_iterator { }
+    internal struct vector_weibullstorage_iterator { }
+    internal struct vector_string_iterator { }
     internal struct ce { }
     internal struct eb { }
     internal struct et { }
     internal struct ew { }
     internal struct fh { }
-    internal struct fj { }
-    internal struct fk { }
+    internal struct vector_statslogline_const_iterator { }
+    internal struct vector_int_const_iterator { }
     internal struct fw { }
     internal struct fx { }
-    internal struct fy { }
-    internal struct fz { }
-    internal struct ga { }
-    internal struct gb { }
-    internal struct gc { }
+    internal struct vector_double_const_iterator { }
+    internal struct vector_vector_float_const_iterator { }
+    internal struct vector_vector_uint_const_iterator { }
+    internal struct vector_weibullstorage_const_iterator { }
+    internal struct vector_string_const_iterator { }
     internal struct ge { }
     internal struct gf { }
     internal struct gg { }
