@@ -211,14 +211,14 @@ internal unsafe partial class Module1
         return -1;
     }
 
-    private static global::std.basic_string* first(global::std.vector_string* a)
+    private static global::std.basic_string* first(global::std.vector_string* vector)
     {
-        return (global::std.basic_string*)*((int*)a + 1);
+        return (global::std.basic_string*)*((int*)vector + 1);
     }
 
-    private static global::std.basic_string* end(global::std.vector_string* a)
+    private static global::std.basic_string* end(global::std.vector_string* vector)
     {
-        return (global::std.basic_string*)*((int*)a + 2);
+        return (global::std.basic_string*)*((int*)vector + 2);
     }
 
     private static void setscrollrange(global::Fl_Scrollbar* scrollbar, void* browser)

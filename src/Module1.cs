@@ -102,16 +102,16 @@ internal unsafe partial class Module1
         PerAppDomainProgress = global::CrtImplementationDetails.Progress.State.Undetermined;
     }
 
-    internal static void InitializeDefaultAppDomain(global::CrtImplementationDetails.LanguageSupport* a)
+    internal static void InitializeDefaultAppDomain(global::CrtImplementationDetails.LanguageSupport* support)
     {
-        AssignRoot((global::gcroot*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        AssignRoot((global::gcroot*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultDomain();
     }
 
     [DebuggerStepThrough]
-    internal static void RegisterModuleUninitializer(global::CrtImplementationDetails.LanguageSupport* a)
+    internal static void RegisterModuleUninitializer(global::CrtImplementationDetails.LanguageSupport* support)
     {
-        AssignRoot((global::gcroot*)a, "The C++ module failed to load during registration for the unload events.\n");
+        AssignRoot((global::gcroot*)support, "The C++ module failed to load during registration for the unload events.\n");
         AddUnloadHandler(DomainUnload);
     }
 
@@ -160,7 +160,7 @@ internal unsafe partial class Module1
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [DebuggerStepThrough]
-    internal static void Cleanup(global::CrtImplementationDetails.LanguageSupport* a, global::System.Exception innerException)
+    internal static void Cleanup(global::CrtImplementationDetails.LanguageSupport* support, global::System.Exception innerException)
     {
         try
         {
@@ -184,7 +184,7 @@ internal unsafe partial class Module1
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [DebuggerStepThrough]
-    internal static void Initialize(global::CrtImplementationDetails.LanguageSupport* a)
+    internal static void Initialize(global::CrtImplementationDetails.LanguageSupport* support)
     {
         bool counted = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
@@ -193,7 +193,7 @@ internal unsafe partial class Module1
             // The string held in the root handle names the stage in progress. If InitializeModule throws, the
             // catch blocks read it back with GetRootTarget and pass it to ThrowModuleLoadException, so a stage that
             // should report its own message must reassign it first.
-            AssignRoot((global::gcroot*)a, "The C++ module failed to load.\n");
+            AssignRoot((global::gcroot*)support, "The C++ module failed to load.\n");
             // The increment of InitializationCount sits in the finally of an empty try after
             // PrepareConstrainedRegions, so a thread abort cannot cut it short. counted records
             // that the increment happened, so the catch blocks decrement only a count that was
@@ -208,67 +208,67 @@ internal unsafe partial class Module1
                 counted = true;
             }
 
-            InitializeModule(a);
+            InitializeModule(support);
         }
         catch (global::System.Exception exception)
         {
             if (counted)
-                Cleanup(a, exception);
-            ThrowModuleLoadException(GetRootTarget((global::gcroot*)a), exception);
+                Cleanup(support, exception);
+            ThrowModuleLoadException(GetRootTarget((global::gcroot*)support), exception);
         }
         catch
         {
             if (counted)
-                Cleanup(a, null);
-            ThrowModuleLoadException(GetRootTarget((global::gcroot*)a), null);
+                Cleanup(support, null);
+            ThrowModuleLoadException(GetRootTarget((global::gcroot*)support), null);
         }
     }
 
-    internal static global::CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(global::CrtImplementationDetails.LanguageSupport* a)
+    internal static global::CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(global::CrtImplementationDetails.LanguageSupport* support)
     {
-        ConstructRoot((global::gcroot*)a);
-        return a;
+        ConstructRoot((global::gcroot*)support);
+        return support;
     }
 
-    internal static void DestroyLanguageSupport(global::CrtImplementationDetails.LanguageSupport* a)
+    internal static void DestroyLanguageSupport(global::CrtImplementationDetails.LanguageSupport* support)
     {
-        DestroyRoot((global::gcroot*)a);
+        DestroyRoot((global::gcroot*)support);
     }
 
     [DebuggerStepThrough]
-    internal static global::gcroot* ConstructRoot(global::gcroot* a)
+    internal static global::gcroot* ConstructRoot(global::gcroot* root)
     {
         // The handle starts with no target and is stored in the first 4 bytes of the native
         // object, which assumes 32-bit pointers. AssignRoot, GetRootTarget and DestroyRoot all
         // read it back from there.
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
-        *((int*)(void*)a) = (int)(handle).ToPointer();
-        return a;
+        *((int*)(void*)root) = (int)(handle).ToPointer();
+        return root;
     }
 
     [DebuggerStepThrough]
-    internal static void DestroyRoot(global::gcroot* a)
+    internal static void DestroyRoot(global::gcroot* root)
     {
         // The slot must hold a handle made by ConstructRoot. After Free the slot is zeroed, so no
         // freed handle value remains in it.
-        IntPtr pointer = new IntPtr(*((int*)(void*)a));
+        IntPtr pointer = new IntPtr(*((int*)(void*)root));
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
-        *((int*)(void*)a) = 0;
+        *((int*)(void*)root) = 0;
     }
 
     [DebuggerStepThrough]
-    internal static global::gcroot* AssignRoot(global::gcroot* a, string t)
+    internal static global::gcroot* AssignRoot(global::gcroot* root, string text)
     {
-        IntPtr pointer = new IntPtr(*((int*)(void*)a));
+        IntPtr pointer = new IntPtr(*((int*)(void*)root));
         GCHandle handle = (GCHandle)pointer;
-        handle.Target = t;
-        return a;
+        handle.Target = text;
+        return root;
     }
 
-    internal static string GetRootTarget(global::gcroot* a)
+    internal static string GetRootTarget(global::gcroot* root)
     {
-        IntPtr pointer = new IntPtr(*((int*)(void*)a));
+        IntPtr pointer = new IntPtr(*((int*)(void*)root));
         GCHandle handle = (GCHandle)pointer;
         return (string)handle.Target;
     }
@@ -326,17 +326,17 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static void ConstructHandle(global::CrtImplementationDetails.Handle* a, object value)
+    internal static void ConstructHandle(global::CrtImplementationDetails.Handle* handle, object value)
     {
-        *((int*)(void*)a) = 0;
-        SetHandle(a, value);
+        *((int*)(void*)handle) = 0;
+        SetHandle(handle, value);
     }
 
     [DebuggerStepThrough]
-    internal static ValueType GetHandle(global::CrtImplementationDetails.Handle* a)
+    internal static ValueType GetHandle(global::CrtImplementationDetails.Handle* handle)
     {
         // A zero slot means no handle was stored, and null is returned instead of a GCHandle.
-        uint stored = (uint)(*((int*)(void*)a));
+        uint stored = (uint)(*((int*)(void*)handle));
         if (stored != 0)
         {
             IntPtr pointer = new IntPtr(stored);
@@ -367,92 +367,92 @@ internal unsafe partial class Module1
     /// Each setter and getter below writes or reads a fixed byte offset in the native FLTK object.
     /// The offsets must match the layout of the FLTK build that is linked.
     /// </summary>
-    internal static void SetWidgetType(global::Fl_Widget* a, byte t)
+    internal static void SetWidgetType(global::Fl_Widget* widget, byte type)
     {
-        *((byte*)(void*)(IntPtr)a + 56) = t;
+        *((byte*)(void*)(IntPtr)widget + 56) = type;
     }
 
-    internal static void SetWidgetWhen(global::Fl_Widget* b, byte a)
+    internal static void SetWidgetWhen(global::Fl_Widget* widget, byte when)
     {
-        *((byte*)(void*)(IntPtr)b + 59) = a;
+        *((byte*)(void*)(IntPtr)widget + 59) = when;
     }
 
-    internal static void SetWidgetBox(global::Fl_Widget* b, global::Fl_Boxtype a)
+    internal static void SetWidgetBox(global::Fl_Widget* widget, global::Fl_Boxtype box)
     {
-        *((sbyte*)(void*)(IntPtr)b + 58) = (sbyte)a;
+        *((sbyte*)(void*)(IntPtr)widget + 58) = (sbyte)box;
     }
 
-    internal static void SetLabelType(global::Fl_Widget* b, byte a)
+    internal static void SetLabelType(global::Fl_Widget* widget, byte type)
     {
-        *((byte*)(void*)(IntPtr)b + 38) = a;
+        *((byte*)(void*)(IntPtr)widget + 38) = type;
     }
 
-    internal static void SetValuatorMaximum(global::Fl_Valuator* b, double a)
+    internal static void SetValuatorMaximum(global::Fl_Valuator* valuator, double maximum)
     {
-        *(double*)((nint)b + 96) = a;
+        *(double*)((nint)valuator + 96) = maximum;
     }
 
-    internal static double GetValuatorValue(global::Fl_Valuator* a)
+    internal static double GetValuatorValue(global::Fl_Valuator* valuator)
     {
-        return *(double*)((nint)a + 72);
+        return *(double*)((nint)valuator + 72);
     }
 
-    internal static void DestroyBox(global::Fl_Box* a)
+    internal static void DestroyBox(global::Fl_Box* box)
     {
-        DestroyWidget((global::Fl_Widget*)a);
+        DestroyWidget((global::Fl_Widget*)box);
     }
 
-    internal static sbyte* GetInputValue(global::Fl_Input_* a)
+    internal static sbyte* GetInputValue(global::Fl_Input_* input)
     {
         // The word at offset 68 is read as a 32-bit pointer to the input's text.
-        return (sbyte*)*(int*)((nint)a + 68);
+        return (sbyte*)*(int*)((nint)input + 68);
     }
 
-    internal static void SetInputType(global::Fl_Input_* a, byte s)
+    internal static void SetInputType(global::Fl_Input_* input, byte type)
     {
-        *((byte*)(void*)(IntPtr)a + 110) = s;
+        *((byte*)(void*)(IntPtr)input + 110) = type;
     }
 
-    internal static void DestroyInput(global::Fl_Input* a)
+    internal static void DestroyInput(global::Fl_Input* input)
     {
-        DestroyInputBase((global::Fl_Input_*)a);
+        DestroyInputBase((global::Fl_Input_*)input);
     }
 
-    internal static void DestroyOutput(global::Fl_Output* a)
+    internal static void DestroyOutput(global::Fl_Output* output)
     {
-        DestroyInputBase((global::Fl_Input_*)a);
+        DestroyInputBase((global::Fl_Input_*)output);
     }
 
-    internal static void SetButtonDownBox(global::Fl_Button* a, global::Fl_Boxtype b)
+    internal static void SetButtonDownBox(global::Fl_Button* button, global::Fl_Boxtype box)
     {
-        *((sbyte*)(void*)(IntPtr)a + 74) = (sbyte)b;
+        *((sbyte*)(void*)(IntPtr)button + 74) = (sbyte)box;
     }
 
-    internal static int GetScrollbarValue(global::Fl_Scrollbar* a)
+    internal static int GetScrollbarValue(global::Fl_Scrollbar* scrollbar)
     {
-        return (int)(*(double*)((nint)a + 72));
+        return (int)(*(double*)((nint)scrollbar + 72));
     }
 
-    internal static void SetBrowserHasScrollbar(global::Fl_Browser_* a, byte s)
+    internal static void SetBrowserHasScrollbar(global::Fl_Browser_* browser, byte mode)
     {
-        *((byte*)(void*)(IntPtr)a + 114) = s;
+        *((byte*)(void*)(IntPtr)browser + 114) = mode;
     }
 
-    internal static global::std._Iterator_base* ConstructIteratorBase(global::std._Iterator_base* a)
+    internal static global::std._Iterator_base* ConstructIteratorBase(global::std._Iterator_base* iterator)
     {
-        *((int*)(void*)a) = 0;
-        return a;
+        *((int*)(void*)iterator) = 0;
+        return iterator;
     }
 
-    internal static sbyte* LogicErrorWhat(global::std.logic_error* a)
+    internal static sbyte* LogicErrorWhat(global::std.logic_error* error)
     {
         // Both logic_error and runtime_error keep their message in the member at byte offset 12.
-        return CStr((global::std.basic_string*)((IntPtr)a + 12));
+        return CStr((global::std.basic_string*)((IntPtr)error + 12));
     }
 
-    internal static sbyte* RuntimeErrorWhat(global::std.runtime_error* a)
+    internal static sbyte* RuntimeErrorWhat(global::std.runtime_error* error)
     {
-        return CStr((global::std.basic_string*)((IntPtr)a + 12));
+        return CStr((global::std.basic_string*)((IntPtr)error + 12));
     }
 
     /// <summary>
@@ -948,22 +948,22 @@ internal unsafe partial class Module1
         _atexit_m(&DestroyAlarmlog);
     }
 
-    internal static void SlowButtonCallback(global::Fl_Round_Button* a, void* b)
+    internal static void SlowButtonCallback(global::Fl_Round_Button* widget, void* data)
     {
         slowbutton();
     }
 
-    internal static void MediumButtonCallback(global::Fl_Round_Button* a, void* b)
+    internal static void MediumButtonCallback(global::Fl_Round_Button* widget, void* data)
     {
         medbutton();
     }
 
-    internal static void FastButtonCallback(global::Fl_Round_Button* a, void* b)
+    internal static void FastButtonCallback(global::Fl_Round_Button* widget, void* data)
     {
         fastbutton();
     }
 
-    internal static void DamageReloadCallback(global::Fl_Button* a, void* b)
+    internal static void DamageReloadCallback(global::Fl_Button* widget, void* data)
     {
         // The same reloadtimerhandler value is passed to RemoveTimeout before the three loads and to AddTimeout after them. All
         // three reload callbacks repeat this sequence and should be kept alike.
@@ -975,7 +975,7 @@ internal unsafe partial class Module1
         AddTimeout(60d, timer, 0);
     }
 
-    internal static void DamageScrollbarCallback(global::Fl_Scrollbar* a, void* b)
+    internal static void DamageScrollbarCallback(global::Fl_Scrollbar* widget, void* data)
     {
         // The browser scrolls to the scrollbar value read at byte offset 72, truncated toward
         // zero. GetScrollbarValue and GetValuatorValue use the same offset, so a layout change
@@ -983,7 +983,7 @@ internal unsafe partial class Module1
         SetBrowserPosition((global::Fl_Browser_*)channelbrowser, (int)(*(double*)((nint)damagescrollbar + 72)));
     }
 
-    internal static void HealthReloadCallback(global::Fl_Button* a, void* b)
+    internal static void HealthReloadCallback(global::Fl_Button* widget, void* data)
     {
         int timer = reloadtimerhandler;
         RemoveTimeout(timer, 0);
@@ -993,12 +993,12 @@ internal unsafe partial class Module1
         AddTimeout(60d, timer, 0);
     }
 
-    internal static void HealthScrollbarCallback(global::Fl_Scrollbar* a, void* b)
+    internal static void HealthScrollbarCallback(global::Fl_Scrollbar* widget, void* data)
     {
         SetBrowserPosition((global::Fl_Browser_*)channelhealth100hzbrowser, (int)(*(double*)((nint)healthscrollbar + 72)));
     }
 
-    internal static void ChannelReloadCallback(global::Fl_Button* a, void* b)
+    internal static void ChannelReloadCallback(global::Fl_Button* widget, void* data)
     {
         int timer = reloadtimerhandler;
         RemoveTimeout(timer, 0);
@@ -1008,22 +1008,22 @@ internal unsafe partial class Module1
         AddTimeout(60d, timer, 0);
     }
 
-    internal static void GageLocationButtonCallback(global::Fl_Button* a, void* b)
+    internal static void GageLocationButtonCallback(global::Fl_Button* widget, void* data)
     {
         displaygagelocationdrawing();
     }
 
-    internal static void CheckAllChannelsCallback(global::Fl_Button* a, void* b)
+    internal static void CheckAllChannelsCallback(global::Fl_Button* widget, void* data)
     {
         CheckAll(channelcheckbrowser);
     }
 
-    internal static void CheckNoChannelsCallback(global::Fl_Button* a, void* b)
+    internal static void CheckNoChannelsCallback(global::Fl_Button* widget, void* data)
     {
         CheckNone(channelcheckbrowser);
     }
 
-    internal static void ChannelScrollbarCallback(global::Fl_Scrollbar* a, void* b)
+    internal static void ChannelScrollbarCallback(global::Fl_Scrollbar* widget, void* data)
     {
         SetBrowserPosition((global::Fl_Browser_*)channelcheckbrowser, (int)(*(double*)((nint)channelscrollbar + 72)));
     }
@@ -1031,17 +1031,17 @@ internal unsafe partial class Module1
     /// <summary>
     /// The argument 0, 1 or 2 passed to calligor is the only difference between the three buttons.
     /// </summary>
-    internal static void Igor0ButtonCallback(global::Fl_Button* a, void* b)
+    internal static void Igor0ButtonCallback(global::Fl_Button* widget, void* data)
     {
         calligor(0);
     }
 
-    internal static void Igor1ButtonCallback(global::Fl_Button* a, void* b)
+    internal static void Igor1ButtonCallback(global::Fl_Button* widget, void* data)
     {
         calligor(1);
     }
 
-    internal static void Igor2ButtonCallback(global::Fl_Button* a, void* b)
+    internal static void Igor2ButtonCallback(global::Fl_Button* widget, void* data)
     {
         calligor(2);
     }
@@ -1050,71 +1050,71 @@ internal unsafe partial class Module1
     /// Word 0 is left untouched. Only words 1 to 3 (first, last and end of capacity) are zeroed,
     /// giving the empty state that DestroyVector and VectorSize test for.
     /// </summary>
-    internal static global::std.vector_double* ConstructVector(global::std.vector_double* a)
+    internal static global::std.vector_double* ConstructVector(global::std.vector_double* vector)
     {
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
-        return a;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
+        return vector;
     }
 
-    internal static void DestroyVector(global::std.vector_double* a)
+    internal static void DestroyVector(global::std.vector_double* vector)
     {
         // These elements get no per-element teardown, so the block is freed directly. The three
         // pointer words are then zeroed, so a repeated destroy sees an empty vector.
-        uint first = (uint)(*((int*)(void*)a + 1));
+        uint first = (uint)(*((int*)(void*)vector + 1));
         if (first != 0)
             delete(first);
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
     }
 
-    internal static global::std.vector_vector_float* ConstructVector(global::std.vector_vector_float* a)
+    internal static global::std.vector_vector_float* ConstructVector(global::std.vector_vector_float* vector)
     {
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
-        return a;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
+        return vector;
     }
 
-    internal static void DestroyVector(global::std.vector_vector_float* a)
+    internal static void DestroyVector(global::std.vector_vector_float* vector)
     {
-        uint first = (uint)(*((int*)(void*)a + 1));
+        uint first = (uint)(*((int*)(void*)vector + 1));
         if (first != 0)
         {
             // DestroyRange destroys the elements in [first, last) before the block is freed. Reversing the
             // two would run element teardown on freed memory.
-            DestroyRange(first, *((int*)(void*)a + 2), (global::std.allocator_vector_float*)a);
-            delete(*((int*)(void*)a + 1));
+            DestroyRange(first, *((int*)(void*)vector + 2), (global::std.allocator_vector_float*)vector);
+            delete(*((int*)(void*)vector + 1));
         }
 
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
     }
 
-    internal static global::std.vector_float* ConstructVector(global::std.vector_float* a)
+    internal static global::std.vector_float* ConstructVector(global::std.vector_float* vector)
     {
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
-        return a;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
+        return vector;
     }
 
-    internal static void DestroyVector(global::std.vector_float* a)
+    internal static void DestroyVector(global::std.vector_float* vector)
     {
-        uint first = (uint)(*((int*)(void*)a + 1));
+        uint first = (uint)(*((int*)(void*)vector + 1));
         if (first != 0)
             delete(first);
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
     }
 
-    internal static uint VectorSize(global::std.vector_float* a)
+    internal static uint VectorSize(global::std.vector_float* vector)
     {
-        uint first = (uint)(*((int*)(void*)a + 1));
+        uint first = (uint)(*((int*)(void*)vector + 1));
         int size;
         // Subtraction binds tighter than the shift, so the size is (last - first) / 4. For
         // example, first 0x1000 and last 0x1010 give 4 elements. A vector whose first word is zero
@@ -1122,137 +1122,137 @@ internal unsafe partial class Module1
         if (first == 0)
             size = 0;
         else
-            size = *((int*)(void*)a + 2) - (int)first >> 2;
+            size = *((int*)(void*)vector + 2) - (int)first >> 2;
         return (uint)size;
     }
 
-    internal static global::std.vector_vector_uint* ConstructVector(global::std.vector_vector_uint* a)
+    internal static global::std.vector_vector_uint* ConstructVector(global::std.vector_vector_uint* vector)
     {
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
-        return a;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
+        return vector;
     }
 
-    internal static void DestroyVector(global::std.vector_vector_uint* a)
+    internal static void DestroyVector(global::std.vector_vector_uint* vector)
     {
-        uint first = (uint)(*((int*)(void*)a + 1));
+        uint first = (uint)(*((int*)(void*)vector + 1));
         if (first != 0)
         {
             // This follows the same order as the std.vector_vector_float case: DestroyRange tears down [first, last) before
             // the block is freed.
-            DestroyRange(first, *((int*)(void*)a + 2), (global::std.allocator_vector_uint*)a);
-            delete(*((int*)(void*)a + 1));
+            DestroyRange(first, *((int*)(void*)vector + 2), (global::std.allocator_vector_uint*)vector);
+            delete(*((int*)(void*)vector + 1));
         }
 
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
     }
 
-    internal static global::std.vector_weibullstorage* ConstructVector(global::std.vector_weibullstorage* a)
+    internal static global::std.vector_weibullstorage* ConstructVector(global::std.vector_weibullstorage* vector)
     {
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
-        return a;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
+        return vector;
     }
 
-    internal static void DestroyVector(global::std.vector_weibullstorage* a)
+    internal static void DestroyVector(global::std.vector_weibullstorage* vector)
     {
-        TidyVector(a);
+        TidyVector(vector);
     }
 
-    internal static global::std.vector_string* ConstructVector(global::std.vector_string* a)
+    internal static global::std.vector_string* ConstructVector(global::std.vector_string* vector)
     {
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
-        return a;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
+        return vector;
     }
 
-    internal static void DestroyVector(global::std.vector_string* a)
+    internal static void DestroyVector(global::std.vector_string* vector)
     {
-        TidyVector(a);
+        TidyVector(vector);
     }
 
-    internal static global::std.vector_int* ConstructVector(global::std.vector_int* a)
+    internal static global::std.vector_int* ConstructVector(global::std.vector_int* vector)
     {
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
-        return a;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
+        return vector;
     }
 
-    internal static void DestroyVector(global::std.vector_int* a)
+    internal static void DestroyVector(global::std.vector_int* vector)
     {
-        uint first = (uint)(*((int*)(void*)a + 1));
+        uint first = (uint)(*((int*)(void*)vector + 1));
         if (first != 0)
             delete(first);
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
     }
 
-    internal static global::std.vector_bool* ConstructVector(global::std.vector_bool* a)
+    internal static global::std.vector_bool* ConstructVector(global::std.vector_bool* vector)
     {
-        *((int*)(void*)a) = 0;
+        *((int*)(void*)vector) = 0;
         // Word 0 of std.vector_bool is zeroed, and the std.vector_uint at byte offset 4 gets its own three pointer
         // words zeroed.
-        global::std.vector_uint* inner = (global::std.vector_uint*)((IntPtr)a + 4);
+        global::std.vector_uint* inner = (global::std.vector_uint*)((IntPtr)vector + 4);
         *((int*)(void*)inner + 1) = 0;
         *((int*)(void*)inner + 2) = 0;
         *((int*)(void*)inner + 3) = 0;
-        return a;
+        return vector;
     }
 
-    internal static global::std.vector_statslogline* ConstructVector(global::std.vector_statslogline* a)
+    internal static global::std.vector_statslogline* ConstructVector(global::std.vector_statslogline* vector)
     {
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
-        return a;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
+        return vector;
     }
 
-    internal static void DestroyVector(global::std.vector_statslogline* a)
+    internal static void DestroyVector(global::std.vector_statslogline* vector)
     {
-        TidyVector(a);
+        TidyVector(vector);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static global::std.et* CopyIterator(global::std.et* a, global::std.et* b)
+    internal static global::std.et* CopyIterator(global::std.et* iterator, global::std.et* right)
     {
-        *((int*)(void*)a) = 0;
-        *((int*)(void*)a + 1) = *((int*)(void*)b + 1);
-        *((int*)(void*)a + 2) = *((int*)(void*)b + 2);
+        *((int*)(void*)iterator) = 0;
+        *((int*)(void*)iterator + 1) = *((int*)(void*)right + 1);
+        *((int*)(void*)iterator + 2) = *((int*)(void*)right + 2);
         // The container word is read after the two position words are copied. A zero container is
         // passed to _invalid_parameter_noinfo before it is stored.
-        uint container = (uint)(*((int*)(void*)b));
+        uint container = (uint)(*((int*)(void*)right));
         if (container == 0)
             _invalid_parameter_noinfo();
-        *((int*)(void*)a) = (int)container;
-        return a;
+        *((int*)(void*)iterator) = (int)container;
+        return iterator;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static global::std.ew* CopyIterator(global::std.ew* a, global::std.ew* b)
+    internal static global::std.ew* CopyIterator(global::std.ew* iterator, global::std.ew* right)
     {
-        *((int*)(void*)a) = 0;
-        *((int*)(void*)a + 1) = *((int*)(void*)b + 1);
-        *((int*)(void*)a + 2) = *((int*)(void*)b + 2);
-        uint container = (uint)(*((int*)(void*)b));
+        *((int*)(void*)iterator) = 0;
+        *((int*)(void*)iterator + 1) = *((int*)(void*)right + 1);
+        *((int*)(void*)iterator + 2) = *((int*)(void*)right + 2);
+        uint container = (uint)(*((int*)(void*)right));
         if (container == 0)
             _invalid_parameter_noinfo();
-        *((int*)(void*)a) = (int)container;
-        return a;
+        *((int*)(void*)iterator) = (int)container;
+        return iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ReserveVector(global::std.vector_double* a, uint _Capacity)
+    internal static bool ReserveVector(global::std.vector_double* vector, uint _Capacity)
     {
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
         // The three pointer words are cleared first, so a zero capacity returns false and leaves
         // the vector empty.
         if (_Capacity == 0)
@@ -1263,10 +1263,10 @@ internal unsafe partial class Module1
             ThrowLengthError();
         // first and last both point at the new storage, and the end-of-capacity word is first +
         // Capacity * 8; for example, 10 doubles end 80 bytes past first.
-        double* storage = Allocate((global::std.allocator_double*)a, _Capacity);
-        *((int*)(void*)a + 1) = (int)storage;
-        *((int*)(void*)a + 2) = (int)storage;
-        *((int*)(void*)a + 3) = (int)((int)_Capacity * 8 + (nint)storage);
+        double* storage = Allocate((global::std.allocator_double*)vector, _Capacity);
+        *((int*)(void*)vector + 1) = (int)storage;
+        *((int*)(void*)vector + 2) = (int)storage;
+        *((int*)(void*)vector + 3) = (int)((int)_Capacity * 8 + (nint)storage);
         return true;
     }
 
@@ -1274,82 +1274,82 @@ internal unsafe partial class Module1
     /// This matches DestroyVector for std.vector_double: the storage is freed and all three pointer words are
     /// zeroed.
     /// </summary>
-    internal static void TidyVector(global::std.vector_double* a)
+    internal static void TidyVector(global::std.vector_double* vector)
     {
-        uint first = (uint)(*((int*)(void*)a + 1));
+        uint first = (uint)(*((int*)(void*)vector + 1));
         if (first != 0)
             delete(first);
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
     }
 
     /// <summary>
     /// The allocator constructors and copies do no work and return the target unchanged, so these
     /// allocators hold no state.
     /// </summary>
-    internal static global::std.fa* ConstructAllocator(global::std.fa* a, global::std.allocator_double* _Al)
+    internal static global::std.fa* ConstructAllocator(global::std.fa* allocator, global::std.allocator_double* _Al)
     {
-        return a;
+        return allocator;
     }
 
-    internal static global::std.allocator_double* ConstructAllocator(global::std.allocator_double* a)
+    internal static global::std.allocator_double* ConstructAllocator(global::std.allocator_double* allocator)
     {
-        return a;
+        return allocator;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static global::std.allocator_double* CopyAllocator(global::std.allocator_double* a, global::std.allocator_double* b)
+    internal static global::std.allocator_double* CopyAllocator(global::std.allocator_double* allocator, global::std.allocator_double* right)
     {
-        return a;
+        return allocator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ReserveVector(global::std.vector_vector_float* a, uint _Capacity)
+    internal static bool ReserveVector(global::std.vector_vector_float* vector, uint _Capacity)
     {
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
         if (_Capacity == 0)
             return false;
         // Elements here are 16 bytes, so the cap of 268435455 keeps Capacity * 16 within 32 bits:
         // 268435455 * 16 = 4294967280.
         if (268435455u < _Capacity)
             ThrowLengthError();
-        global::std.vector_float* storage = Allocate((global::std.allocator_vector_float*)a, _Capacity);
-        *((int*)(void*)a + 1) = (int)storage;
-        *((int*)(void*)a + 2) = (int)storage;
-        *((int*)(void*)a + 3) = (int)((int)_Capacity * 16 + (nint)storage);
+        global::std.vector_float* storage = Allocate((global::std.allocator_vector_float*)vector, _Capacity);
+        *((int*)(void*)vector + 1) = (int)storage;
+        *((int*)(void*)vector + 2) = (int)storage;
+        *((int*)(void*)vector + 3) = (int)((int)_Capacity * 16 + (nint)storage);
         return true;
     }
 
-    internal static void TidyVector(global::std.vector_vector_float* a)
+    internal static void TidyVector(global::std.vector_vector_float* vector)
     {
-        uint first = (uint)(*((int*)(void*)a + 1));
+        uint first = (uint)(*((int*)(void*)vector + 1));
         if (first != 0)
         {
-            DestroyRange(first, *((int*)(void*)a + 2), (global::std.allocator_vector_float*)a);
-            delete(*((int*)(void*)a + 1));
+            DestroyRange(first, *((int*)(void*)vector + 2), (global::std.allocator_vector_float*)vector);
+            delete(*((int*)(void*)vector + 1));
         }
 
-        *((int*)(void*)a + 1) = 0;
-        *((int*)(void*)a + 2) = 0;
-        *((int*)(void*)a + 3) = 0;
+        *((int*)(void*)vector + 1) = 0;
+        *((int*)(void*)vector + 2) = 0;
+        *((int*)(void*)vector + 3) = 0;
     }
 
-    internal static global::std.fb* ConstructAllocator(global::std.fb* a, global::std.allocator_vector_float* _Al)
+    internal static global::std.fb* ConstructAllocator(global::std.fb* allocator, global::std.allocator_vector_float* _Al)
     {
-        return a;
+        return allocator;
     }
 
-    internal static global::std.allocator_vector_float* ConstructAllocator(global::std.allocator_vector_float* a)
+    internal static global::std.allocator_vector_float* ConstructAllocator(global::std.allocator_vector_float* allocator)
     {
-        return a;
+        return allocator;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static global::std.allocator_vector_float* CopyAllocator(global::std.allocator_vector_float* a, global::std.allocator_vector_float* b)
+    internal static global::std.allocator_vector_float* CopyAllocator(global::std.allocator_vector_float* allocator, global::std.allocator_vector_float* right)
     {
-        return a;
+        return allocator;
     }
 }

@@ -37,10 +37,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int reloadtimerhandler = typeof(Module1).GetMethod(nameof(reloadtimer), BindingFlags.NonPublic | BindingFlags.Static).MetadataToken;
 
-    internal static statslogline* AssignStatsLogLine(statslogline* a, statslogline* b)
+    internal static statslogline* AssignStatsLogLine(statslogline* line, statslogline* source)
     {
-        *a = *b;
-        return a;
+        *line = *source;
+        return line;
     }
 
     internal static int main()
@@ -105,17 +105,17 @@ internal unsafe partial class Module1
         return window;
     }
 
-    private static void SetRadioButton(global::Fl_Round_Button* o, delegate*<global::Fl_Round_Button*, void*, void> callback)
+    private static void SetRadioButton(global::Fl_Round_Button* button, delegate*<global::Fl_Round_Button*, void*, void> callback)
     {
-        SetWidgetType((global::Fl_Widget*)o, 102);
-        SetButtonDownBox((global::Fl_Button*)o, global::Fl_Boxtype.FL_ROUND_DOWN_BOX);
-        SetCallback(o, callback);
+        SetWidgetType((global::Fl_Widget*)button, 102);
+        SetButtonDownBox((global::Fl_Button*)button, global::Fl_Boxtype.FL_ROUND_DOWN_BOX);
+        SetCallback(button, callback);
     }
 
-    private static void SetScrollbar(global::Fl_Scrollbar* o, delegate*<global::Fl_Scrollbar*, void*, void> callback)
+    private static void SetScrollbar(global::Fl_Scrollbar* scrollbar, delegate*<global::Fl_Scrollbar*, void*, void> callback)
     {
-        SetWidgetType((global::Fl_Widget*)o, 0);
-        SetValuatorMaximum((global::Fl_Valuator*)o, 0);
-        SetCallback(o, callback);
+        SetWidgetType((global::Fl_Widget*)scrollbar, 0);
+        SetValuatorMaximum((global::Fl_Valuator*)scrollbar, 0);
+        SetCallback(scrollbar, callback);
     }
 }

@@ -92,9 +92,9 @@ internal unsafe partial class Module1
         return (T*)record;
     }
 
-    internal static void SetCallback(global::Fl_Button* a, delegate*<global::Fl_Button*, void*, void> callback) => SetCallback(a, (void*)callback);
-    internal static void SetCallback(global::Fl_Round_Button* a, delegate*<global::Fl_Round_Button*, void*, void> callback) => SetCallback(a, (void*)callback);
-    internal static void SetCallback(global::Fl_Scrollbar* a, delegate*<global::Fl_Scrollbar*, void*, void> callback) => SetCallback(a, (void*)callback);
+    internal static void SetCallback(global::Fl_Button* widget, delegate*<global::Fl_Button*, void*, void> callback) => SetCallback(widget, (void*)callback);
+    internal static void SetCallback(global::Fl_Round_Button* widget, delegate*<global::Fl_Round_Button*, void*, void> callback) => SetCallback(widget, (void*)callback);
+    internal static void SetCallback(global::Fl_Scrollbar* widget, delegate*<global::Fl_Scrollbar*, void*, void> callback) => SetCallback(widget, (void*)callback);
 
     private static void SetCallback(void* widget, void* callback)
     {
@@ -102,9 +102,9 @@ internal unsafe partial class Module1
         fl_callback(widget);
     }
 
-    internal static void SetButtonValue(global::Fl_Button* a, byte value)
+    internal static void SetButtonValue(global::Fl_Button* button, byte value)
     {
-        *((byte*)a + 72) = value;
+        *((byte*)button + 72) = value;
     }
 
     internal static void Redraw(void* widget) => fl_redraw(widget);
@@ -118,11 +118,11 @@ internal unsafe partial class Module1
     internal static bool BrowserChecked(global::Fl_Check_Browser* browser, int line) => fl_checked(browser, line) != 0;
     internal static int BrowserScrollRange(void* browser) => fl_scroll_range(browser);
 
-    internal static void SetBrowserPosition(global::Fl_Browser_* a, int position) => fl_position(a, position);
-    internal static void CheckAll(global::Fl_Check_Browser* a) => fl_check_all(a);
-    internal static void CheckNone(global::Fl_Check_Browser* a) => fl_check_none(a);
+    internal static void SetBrowserPosition(global::Fl_Browser_* browser, int position) => fl_position(browser, position);
+    internal static void CheckAll(global::Fl_Check_Browser* browser) => fl_check_all(browser);
+    internal static void CheckNone(global::Fl_Check_Browser* browser) => fl_check_none(browser);
     internal static void RemoveTimeout(int timer, int data) => fl_remove_timeout(timer, data);
     internal static void AddTimeout(double seconds, int timer, int data) => fl_add_timeout(seconds, timer, data);
-    internal static void DestroyWidget(global::Fl_Widget* a) => fl_delete(a);
-    internal static void DestroyInputBase(global::Fl_Input_* a) => fl_delete(a);
+    internal static void DestroyWidget(global::Fl_Widget* widget) => fl_delete(widget);
+    internal static void DestroyInputBase(global::Fl_Input_* input) => fl_delete(input);
 }

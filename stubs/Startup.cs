@@ -115,16 +115,16 @@ internal unsafe partial class Module1
         DoNothing(null);
     }
 
-    internal static void InitializeModule(global::CrtImplementationDetails.LanguageSupport* a)
+    internal static void InitializeModule(global::CrtImplementationDetails.LanguageSupport* support)
     {
         IsDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
         if (IsDefaultDomain)
-            InitializeDefaultAppDomain(a);
+            InitializeDefaultAppDomain(support);
         VtablesProgress = global::CrtImplementationDetails.Progress.State.Finished;
         if (NeedsInitialization())
         {
             Entered = true;
-            AssignRoot((global::gcroot*)a, "The C++ module failed to load during native initialization.\n");
+            AssignRoot((global::gcroot*)support, "The C++ module failed to load during native initialization.\n");
             NativeProgress = global::CrtImplementationDetails.Progress.State.Started;
             __native_startup_state = __enative_startup_state.initializing;
             _initatexit_m();
@@ -132,7 +132,7 @@ internal unsafe partial class Module1
             NativeInitialized = NativeInitializedFromCctor = true;
             NativeProgress = global::CrtImplementationDetails.Progress.State.Finished;
 
-            AssignRoot((global::gcroot*)a, "The C++ module failed to load during process initialization.\n");
+            AssignRoot((global::gcroot*)support, "The C++ module failed to load during process initialization.\n");
             PerProcessProgress = global::CrtImplementationDetails.Progress.State.Started;
             _initatexit_app_domain();
             foreach (Action initializer in __xc_mp)
@@ -141,11 +141,11 @@ internal unsafe partial class Module1
             PerProcessProgress = global::CrtImplementationDetails.Progress.State.Finished;
         }
 
-        AssignRoot((global::gcroot*)a, "The C++ module failed to load during appdomain initialization.\n");
+        AssignRoot((global::gcroot*)support, "The C++ module failed to load during appdomain initialization.\n");
         PerAppDomainProgress = global::CrtImplementationDetails.Progress.State.Started;
         RegisterAppDomainExit();
         PerAppDomainProgress = global::CrtImplementationDetails.Progress.State.Finished;
-        RegisterModuleUninitializer(a);
+        RegisterModuleUninitializer(support);
         Initialized = 1;
     }
 
@@ -182,9 +182,9 @@ internal unsafe partial class Module1
         ResetPerAppDomainProgress();
     }
 
-    internal static void SetHandle(global::CrtImplementationDetails.Handle* a, object value)
+    internal static void SetHandle(global::CrtImplementationDetails.Handle* handle, object value)
     {
-        *(int*)a = (int)GCHandle.ToIntPtr(GCHandle.Alloc(value));
+        *(int*)handle = (int)GCHandle.ToIntPtr(GCHandle.Alloc(value));
     }
 
     internal static void ThrowModuleLoadException(string message, Exception innerException)

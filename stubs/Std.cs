@@ -89,22 +89,22 @@ internal unsafe partial class Module1
             delete(*((int*)element + 1));
     }
 
-    internal static void TidyVector(std.vector_weibullstorage* a)
+    internal static void TidyVector(std.vector_weibullstorage* vector)
     {
-        TidyVector((int*)a);
+        TidyVector((int*)vector);
     }
 
-    internal static void TidyVector(std.vector_string* a)
+    internal static void TidyVector(std.vector_string* vector)
     {
-        uint first = (uint)(*((int*)a + 1));
-        for (uint element = first; element != (uint)*((int*)a + 2); element += 28)
+        uint first = (uint)(*((int*)vector + 1));
+        for (uint element = first; element != (uint)*((int*)vector + 2); element += 28)
             DestroyString((std.basic_string*)element);
-        TidyVector((int*)a);
+        TidyVector((int*)vector);
     }
 
-    internal static void TidyVector(std.vector_statslogline* a)
+    internal static void TidyVector(std.vector_statslogline* vector)
     {
-        TidyVector((int*)a);
+        TidyVector((int*)vector);
     }
 
     /// <summary>
@@ -140,44 +140,44 @@ internal unsafe partial class Module1
         return iterator;
     }
 
-    internal static sbyte* CStr(std.basic_string* a)
+    internal static sbyte* CStr(std.basic_string* str)
     {
-        if (*(uint*)((byte*)a + 24) >= 16)
-            return (sbyte*)*(int*)((byte*)a + 4);
-        return (sbyte*)((byte*)a + 4);
+        if (*(uint*)((byte*)str + 24) >= 16)
+            return (sbyte*)*(int*)((byte*)str + 4);
+        return (sbyte*)((byte*)str + 4);
     }
 
-    internal static std.basic_string* ConstructString(std.basic_string* a, string text)
+    internal static std.basic_string* ConstructString(std.basic_string* str, string text)
     {
         byte[] bytes = Encoding.UTF8.GetBytes(text);
-        byte* buffer = (byte*)a + 4;
-        *(int*)a = 0;
-        *(int*)((byte*)a + 24) = 15;
+        byte* buffer = (byte*)str + 4;
+        *(int*)str = 0;
+        *(int*)((byte*)str + 24) = 15;
         if (bytes.Length >= 16)
         {
             buffer = (byte*)@new((uint)bytes.Length + 1);
-            *(int*)((byte*)a + 4) = (int)buffer;
-            *(int*)((byte*)a + 24) = bytes.Length;
+            *(int*)((byte*)str + 4) = (int)buffer;
+            *(int*)((byte*)str + 24) = bytes.Length;
         }
 
         Marshal.Copy(bytes, 0, (IntPtr)buffer, bytes.Length);
         buffer[bytes.Length] = 0;
-        *(int*)((byte*)a + 20) = bytes.Length;
-        return a;
+        *(int*)((byte*)str + 20) = bytes.Length;
+        return str;
     }
 
-    internal static void DestroyString(std.basic_string* a)
+    internal static void DestroyString(std.basic_string* str)
     {
-        if (*(uint*)((byte*)a + 24) >= 16)
-            delete(*(int*)((byte*)a + 4));
-        *(int*)((byte*)a + 20) = 0;
-        *(int*)((byte*)a + 24) = 15;
-        *((byte*)a + 4) = 0;
+        if (*(uint*)((byte*)str + 24) >= 16)
+            delete(*(int*)((byte*)str + 4));
+        *(int*)((byte*)str + 20) = 0;
+        *(int*)((byte*)str + 24) = 15;
+        *((byte*)str + 4) = 0;
     }
 
-    internal static string StringValue(std.basic_string* a)
+    internal static string StringValue(std.basic_string* str)
     {
-        return Marshal.PtrToStringAnsi((IntPtr)CStr(a));
+        return Marshal.PtrToStringAnsi((IntPtr)CStr(str));
     }
 
     /// <summary>
@@ -204,9 +204,9 @@ internal unsafe partial class Module1
         return (void*)(words[2] - elementSize);
     }
 
-    private static void TidyVector(int* a)
+    private static void TidyVector(int* words)
     {
-        delete(a[1]);
-        a[1] = a[2] = a[3] = 0;
+        delete(words[1]);
+        words[1] = words[2] = words[3] = 0;
     }
 }
