@@ -45,17 +45,17 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint VectorCapacity(std.vector_int* vector)
 	{
-		var num = *(int*)((byte*)vector + 4);
+		var first = *(int*)((byte*)vector + 4);
 		uint result;
 		// A null start pointer means no storage, so the result is 0 rather than a difference taken
 		// from null.
-		if (num == 0)
+		if (first == 0)
 		{
 			result = 0u;
 		}
 		else
 		{
-			result = (uint)(*(int*)((byte*)vector + 12) - num >> 2);
+			result = (uint)(*(int*)((byte*)vector + 12) - first >> 2);
 		}
 		return result;
 	}
@@ -66,11 +66,11 @@ internal partial class Module1
 	internal static unsafe int* UninitializedFill(std.vector_int* vector, int* ptr, uint count, int* value)
 	{
 		int* current = ptr;
-		uint num = count;
-		while (num > 0u)
+		uint remaining = count;
+		while (remaining > 0u)
 		{
 			*current = *value;
-			num -= 1u;
+			remaining -= 1u;
 			current = (int*)((byte*)current + 4);
 		}
 		// count * 4 is unsigned and wraps for counts above 0x3FFFFFFF.
@@ -78,26 +78,26 @@ internal partial class Module1
 	}
 	internal static unsafe uint VectorCapacity(std.vector_uint* vector)
 	{
-		var num = *(int*)((byte*)vector + 4);
+		var first = *(int*)((byte*)vector + 4);
 		uint result;
-		if (num == 0)
+		if (first == 0)
 		{
 			result = 0u;
 		}
 		else
 		{
-			result = (uint)(*(int*)((byte*)vector + 12) - num >> 2);
+			result = (uint)(*(int*)((byte*)vector + 12) - first >> 2);
 		}
 		return result;
 	}
 	internal static unsafe uint* UninitializedFill(std.vector_uint* vector, uint* ptr, uint count, uint* value)
 	{
 		uint* current = ptr;
-		uint num = count;
-		while (num > 0u)
+		uint remaining = count;
+		while (remaining > 0u)
 		{
 			*(int*)current = *(int*)value;
-			num -= 1u;
+			remaining -= 1u;
 			current = (uint*)((byte*)current + 4);
 		}
 		return (uint*)((byte*)ptr + (int)(count * 4u));
@@ -108,10 +108,10 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int IteratorDifference(std.ca* iterator, std.ca* right)
 	{
-		var num = *(int*)iterator;
+		var owner = *(int*)iterator;
 		// Both iterators must share the same non-null owner before their positions mean anything
 		// to each other.
-		if (num == 0 || num != *(int*)right)
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -120,8 +120,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorNotEqual(std.ca* iterator, std.ca* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -149,7 +149,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint BitIndex(std.fh* iterator)
 	{
-		var num = (uint)(*(int*)((byte*)iterator + 8));
+		var bit = (uint)(*(int*)((byte*)iterator + 8));
 		// The owner pointer plus 4 is read as the word vector holding the bits.
 		var vector = (std.vector_uint*)(*(int*)iterator + 4);
 		var first = (uint*)(*(int*)((byte*)vector + 4));
@@ -157,22 +157,22 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		return (uint)((*(int*)((byte*)iterator + 4) - (int)first >> 2) * 32 + (int)num);
+		return (uint)((*(int*)((byte*)iterator + 4) - (int)first >> 2) * 32 + (int)bit);
 	}
 	/// <summary>
 	/// Record size here is 980 bytes, so a span of 1960 bytes gives 2.
 	/// </summary>
 	internal static unsafe uint VectorCapacity(std.vector_statslogline* vector)
 	{
-		var num = *(int*)((byte*)vector + 4);
+		var first = *(int*)((byte*)vector + 4);
 		uint result;
-		if (num == 0)
+		if (first == 0)
 		{
 			result = 0u;
 		}
 		else
 		{
-			result = (uint)((*(int*)((byte*)vector + 12) - num) / 980);
+			result = (uint)((*(int*)((byte*)vector + 12) - first) / 980);
 		}
 		return result;
 	}
@@ -193,8 +193,8 @@ internal partial class Module1
 	}
 	internal static unsafe int IteratorDifference(std.vector_statslogline_const_iterator* iterator, std.vector_statslogline_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -205,8 +205,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorNotEqual(std.vector_statslogline_const_iterator* iterator, std.vector_statslogline_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -225,8 +225,8 @@ internal partial class Module1
 	}
 	internal static unsafe int IteratorDifference(std.vector_int_const_iterator* iterator, std.vector_int_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -235,8 +235,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorNotEqual(std.vector_int_const_iterator* iterator, std.vector_int_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -256,8 +256,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorNotEqual(std.vector_double_const_iterator* iterator, std.vector_double_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -277,8 +277,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorNotEqual(std.vector_vector_float_const_iterator* iterator, std.vector_vector_float_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -327,87 +327,87 @@ internal partial class Module1
 	}
 	internal static unsafe uint VectorCapacity(std.vector_double* vector)
 	{
-		var num = *(int*)((byte*)vector + 4);
+		var first = *(int*)((byte*)vector + 4);
 		uint result;
-		if (num == 0)
+		if (first == 0)
 		{
 			result = 0u;
 		}
 		else
 		{
 			// 8-byte elements, measured to the word at +12 as for std.vector_int.
-			result = (uint)(*(int*)((byte*)vector + 12) - num >> 3);
+			result = (uint)(*(int*)((byte*)vector + 12) - first >> 3);
 		}
 		return result;
 	}
 	internal static unsafe double* UninitializedFill(std.vector_double* vector, double* ptr, uint count, double* value)
 	{
 		double* current = ptr;
-		uint num = count;
-		while (num > 0u)
+		uint remaining = count;
+		while (remaining > 0u)
 		{
 			*current = *value;
-			num -= 1u;
+			remaining -= 1u;
 			current = (double*)((byte*)current + 8);
 		}
 		return (double*)((byte*)ptr + (int)(count * 8u));
 	}
 	internal static unsafe uint VectorCapacity(std.vector_vector_float* vector)
 	{
-		var num = *(int*)((byte*)vector + 4);
+		var first = *(int*)((byte*)vector + 4);
 		uint result;
-		if (num == 0)
+		if (first == 0)
 		{
 			result = 0u;
 		}
 		else
 		{
 			// 16-byte elements.
-			result = (uint)(*(int*)((byte*)vector + 12) - num >> 4);
+			result = (uint)(*(int*)((byte*)vector + 12) - first >> 4);
 		}
 		return result;
 	}
 	internal static unsafe uint VectorCapacity(std.vector_vector_uint* vector)
 	{
-		var num = *(int*)((byte*)vector + 4);
+		var first = *(int*)((byte*)vector + 4);
 		uint result;
-		if (num == 0)
+		if (first == 0)
 		{
 			result = 0u;
 		}
 		else
 		{
-			result = (uint)(*(int*)((byte*)vector + 12) - num >> 4);
+			result = (uint)(*(int*)((byte*)vector + 12) - first >> 4);
 		}
 		return result;
 	}
 	internal static unsafe uint VectorCapacity(std.vector_weibullstorage* vector)
 	{
-		var num = *(int*)((byte*)vector + 4);
+		var first = *(int*)((byte*)vector + 4);
 		uint result;
-		if (num == 0)
+		if (first == 0)
 		{
 			result = 0u;
 		}
 		else
 		{
 			// 176-byte elements.
-			result = (uint)((*(int*)((byte*)vector + 12) - num) / 176);
+			result = (uint)((*(int*)((byte*)vector + 12) - first) / 176);
 		}
 		return result;
 	}
 	internal static unsafe uint VectorCapacity(std.vector_string* vector)
 	{
-		var num = *(int*)((byte*)vector + 4);
+		var first = *(int*)((byte*)vector + 4);
 		uint result;
-		if (num == 0)
+		if (first == 0)
 		{
 			result = 0u;
 		}
 		else
 		{
 			// 28-byte elements.
-			result = (uint)((*(int*)((byte*)vector + 12) - num) / 28);
+			result = (uint)((*(int*)((byte*)vector + 12) - first) / 28);
 		}
 		return result;
 	}
@@ -430,8 +430,8 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint* VectorAt(std.vector_uint* vector, uint pos)
 	{
-		var num = *(int*)((byte*)vector + 4);
-		if (num == 0 || pos >= (uint)(*(int*)((byte*)vector + 8) - num >> 2))
+		var first = *(int*)((byte*)vector + 4);
+		if (first == 0 || pos >= (uint)(*(int*)((byte*)vector + 8) - first >> 2))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -440,8 +440,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorEqual(std.ca* iterator, std.ca* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -463,8 +463,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorNotEqual(std.ce* iterator, std.ce* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -473,8 +473,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorEqual(std.vector_statslogline_const_iterator* iterator, std.vector_statslogline_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -483,8 +483,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorEqual(std.vector_int_const_iterator* iterator, std.vector_int_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -504,8 +504,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorEqual(std.vector_double_const_iterator* iterator, std.vector_double_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -525,8 +525,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorEqual(std.vector_vector_float_const_iterator* iterator, std.vector_vector_float_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -562,8 +562,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorNotEqual(std.vector_vector_uint_const_iterator* iterator, std.vector_vector_uint_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -583,8 +583,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorNotEqual(std.vector_weibullstorage_const_iterator* iterator, std.vector_weibullstorage_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -604,8 +604,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorNotEqual(std.vector_string_const_iterator* iterator, std.vector_string_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -636,8 +636,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorEqual(std.ce* iterator, std.ce* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -657,8 +657,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorEqual(std.vector_vector_uint_const_iterator* iterator, std.vector_vector_uint_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -678,8 +678,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorEqual(std.vector_weibullstorage_const_iterator* iterator, std.vector_weibullstorage_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -699,8 +699,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IteratorEqual(std.vector_string_const_iterator* iterator, std.vector_string_const_iterator* right)
 	{
-		var num = *(int*)iterator;
-		if (num == 0 || num != *(int*)right)
+		var owner = *(int*)iterator;
+		if (owner == 0 || owner != *(int*)right)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -727,10 +727,10 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe float* CopyRange(float* first, float* last, float* dest)
 	{
-		var num = (int)(((byte*)last - (byte*)first) >> 2);
-		int byteCount = num * 4;
+		var count = (int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = count * 4;
 		var result = (float*)((byte*)dest + byteCount);
-		if (num > 0)
+		if (count > 0)
 		{
 			memmove_s(dest, (uint)byteCount, first, (uint)byteCount);
 		}
@@ -738,10 +738,10 @@ internal partial class Module1
 	}
 	internal static unsafe float* UninitializedCopy(std.vector_float* vector, float* first, float* last, float* ptr)
 	{
-		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
-		int byteCount = (int)num * 4;
+		var count = (uint)(int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = (int)count * 4;
 		var result = (float*)((byte*)ptr + byteCount);
-		if (num > 0u)
+		if (count > 0u)
 		{
 			memmove_s(ptr, (uint)byteCount, first, (uint)byteCount);
 		}
@@ -749,10 +749,10 @@ internal partial class Module1
 	}
 	internal static unsafe double* CopyRange(double* first, double* last, double* dest)
 	{
-		var num = (int)(((byte*)last - (byte*)first) >> 3);
-		int byteCount = num * 8;
+		var count = (int)(((byte*)last - (byte*)first) >> 3);
+		int byteCount = count * 8;
 		var result = (double*)((byte*)dest + byteCount);
-		if (num > 0)
+		if (count > 0)
 		{
 			memmove_s(dest, (uint)byteCount, first, (uint)byteCount);
 		}
@@ -781,10 +781,10 @@ internal partial class Module1
 	}
 	internal static unsafe float* UninitializedMove(std.vector_float* vector, float* first, float* last, float* ptr)
 	{
-		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
-		int byteCount = (int)num * 4;
+		var count = (uint)(int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = (int)count * 4;
 		var result = (float*)((byte*)ptr + byteCount);
-		if (num > 0u)
+		if (count > 0u)
 		{
 			memmove_s(ptr, (uint)byteCount, first, (uint)byteCount);
 		}
@@ -808,10 +808,10 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe float* CopyBackward(float* first, float* last, float* dest)
 	{
-		var num = (int)(((byte*)last - (byte*)first) >> 2);
-		int byteCount = num * 4;
+		var count = (int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = count * 4;
 		var start = (float*)((byte*)dest - byteCount);
-		if (num > 0)
+		if (count > 0)
 		{
 			memmove_s(start, (uint)byteCount, first, (uint)byteCount);
 		}
@@ -819,10 +819,10 @@ internal partial class Module1
 	}
 	internal static unsafe int* CopyRange(int* first, int* last, int* dest)
 	{
-		var num = (int)(((byte*)last - (byte*)first) >> 2);
-		int byteCount = num * 4;
+		var count = (int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = count * 4;
 		var result = (int*)((byte*)dest + byteCount);
-		if (num > 0)
+		if (count > 0)
 		{
 			memmove_s(dest, (uint)byteCount, first, (uint)byteCount);
 		}
@@ -830,10 +830,10 @@ internal partial class Module1
 	}
 	internal static unsafe int* UninitializedCopy(std.vector_int* vector, int* first, int* last, int* ptr)
 	{
-		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
-		int byteCount = (int)num * 4;
+		var count = (uint)(int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = (int)count * 4;
 		var result = (int*)((byte*)ptr + byteCount);
-		if (num > 0u)
+		if (count > 0u)
 		{
 			memmove_s(ptr, (uint)byteCount, first, (uint)byteCount);
 		}
@@ -853,10 +853,10 @@ internal partial class Module1
 	}
 	internal static unsafe int* CopyBackward(int* first, int* last, int* dest)
 	{
-		var num = (int)(((byte*)last - (byte*)first) >> 2);
-		int byteCount = num * 4;
+		var count = (int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = count * 4;
 		var start = (int*)((byte*)dest - byteCount);
-		if (num > 0)
+		if (count > 0)
 		{
 			memmove_s(start, (uint)byteCount, first, (uint)byteCount);
 		}
@@ -864,10 +864,10 @@ internal partial class Module1
 	}
 	internal static unsafe uint* UninitializedCopy(std.vector_uint* vector, uint* first, uint* last, uint* ptr)
 	{
-		var num = (uint)(int)(((byte*)last - (byte*)first) >> 2);
-		int byteCount = (int)num * 4;
+		var count = (uint)(int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = (int)count * 4;
 		var result = (uint*)((byte*)ptr + byteCount);
-		if (num > 0u)
+		if (count > 0u)
 		{
 			memmove_s(ptr, (uint)byteCount, first, (uint)byteCount);
 		}
@@ -887,10 +887,10 @@ internal partial class Module1
 	}
 	internal static unsafe uint* CopyBackward(uint* first, uint* last, uint* dest)
 	{
-		var num = (int)(((byte*)last - (byte*)first) >> 2);
-		int byteCount = num * 4;
+		var count = (int)(((byte*)last - (byte*)first) >> 2);
+		int byteCount = count * 4;
 		var start = (uint*)((byte*)dest - byteCount);
-		if (num > 0)
+		if (count > 0)
 		{
 			memmove_s(start, (uint)byteCount, first, (uint)byteCount);
 		}
@@ -952,10 +952,10 @@ internal partial class Module1
 	}
 	internal static unsafe double* UninitializedCopy(std.vector_double* vector, double* first, double* last, double* ptr)
 	{
-		var num = (uint)(int)(((byte*)last - (byte*)first) >> 3);
-		int byteCount = (int)num * 8;
+		var count = (uint)(int)(((byte*)last - (byte*)first) >> 3);
+		int byteCount = (int)count * 8;
 		var result = (double*)((byte*)ptr + byteCount);
-		if (num > 0u)
+		if (count > 0u)
 		{
 			memmove_s(ptr, (uint)byteCount, first, (uint)byteCount);
 		}
