@@ -10,7 +10,7 @@ internal unsafe partial class Module1
     {
         // uint.MaxValue marks that no reason is recorded; any other value means a DllMain call is
         // in progress.
-        if (__native_dllmain_reason != 4294967295u)
+        if (__native_dllmain_reason != uint.MaxValue)
             return true;
         return false;
     }
@@ -30,7 +30,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsInVcclrit()
     {
-        if (__native_vcclrit_reason != 4294967295u)
+        if (__native_vcclrit_reason != uint.MaxValue)
             return true;
         return false;
     }
@@ -242,7 +242,7 @@ internal unsafe partial class Module1
         // object, which assumes 32-bit pointers. AssignRoot, GetRootTarget and DestroyRoot all
         // read it back from there.
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
-        *((int*)(void*)root) = (int)(handle).ToPointer();
+        *((int*)root) = (int)handle.ToPointer();
         return root;
     }
 
@@ -251,16 +251,16 @@ internal unsafe partial class Module1
     {
         // The slot must hold a handle made by ConstructRoot. After Free the slot is zeroed, so no
         // freed handle value remains in it.
-        IntPtr pointer = new IntPtr(*((int*)(void*)root));
+        IntPtr pointer = new IntPtr(*((int*)root));
         GCHandle handle = (GCHandle)pointer;
         handle.Free();
-        *((int*)(void*)root) = 0;
+        *((int*)root) = 0;
     }
 
     [DebuggerStepThrough]
     internal static global::gcroot* AssignRoot(global::gcroot* root, string text)
     {
-        IntPtr pointer = new IntPtr(*((int*)(void*)root));
+        IntPtr pointer = new IntPtr(*((int*)root));
         GCHandle handle = (GCHandle)pointer;
         handle.Target = text;
         return root;
@@ -268,7 +268,7 @@ internal unsafe partial class Module1
 
     internal static string GetRootTarget(global::gcroot* root)
     {
-        IntPtr pointer = new IntPtr(*((int*)(void*)root));
+        IntPtr pointer = new IntPtr(*((int*)root));
         GCHandle handle = (GCHandle)pointer;
         return (string)handle.Target;
     }
@@ -292,14 +292,13 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static int _initatexit_m()
     {
-        bool allocated = AllocateGlobalLock();
         int result = 0;
-        if (allocated == true)
+        if (AllocateGlobalLock())
         {
             // 128 bytes hold 32 four-byte function pointers, matching the 32 stored in __exit_list_size. Begin
             // and end start equal, so the list starts empty.
             IntPtr memory = Marshal.AllocHGlobal(128);
-            __onexitbegin_m = (delegate*<void>*)(memory).ToPointer();
+            __onexitbegin_m = (delegate*<void>*)memory.ToPointer();
             __onexitend_m = __onexitbegin_m;
             __exit_list_size = 32u;
             result = 1;
@@ -311,13 +310,12 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static int _initatexit_app_domain()
     {
-        bool allocated = AllocateGlobalLock();
-        if (allocated == true)
+        if (AllocateGlobalLock())
         {
             // This uses the same layout as _initatexit_m: 32 four-byte entries in 128 bytes, with
             // begin equal to end for an empty list.
             IntPtr memory = Marshal.AllocHGlobal(128);
-            __onexitbegin_app_domain = (delegate*<void>*)(memory).ToPointer();
+            __onexitbegin_app_domain = (delegate*<void>*)memory.ToPointer();
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32u;
         }
@@ -328,7 +326,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static void ConstructHandle(global::CrtImplementationDetails.Handle* handle, object value)
     {
-        *((int*)(void*)handle) = 0;
+        *((int*)handle) = 0;
         SetHandle(handle, value);
     }
 
@@ -336,7 +334,7 @@ internal unsafe partial class Module1
     internal static ValueType GetHandle(global::CrtImplementationDetails.Handle* handle)
     {
         // A zero slot means no handle was stored, and null is returned instead of a GCHandle.
-        uint stored = (uint)(*((int*)(void*)handle));
+        uint stored = (uint)(*((int*)handle));
         if (stored != 0)
         {
             IntPtr pointer = new IntPtr(stored);
@@ -360,7 +358,7 @@ internal unsafe partial class Module1
         // method's native entry point.
         RuntimeMethodHandle method = module.ResolveMethodHandle((int)(void*)methodToken);
         IntPtr function = method.GetFunctionPointer();
-        return (delegate*<void*>)(function).ToPointer();
+        return (delegate*<void*>)function.ToPointer();
     }
 
     /// <summary>
@@ -369,22 +367,22 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void SetWidgetType(global::Fl_Widget* widget, byte type)
     {
-        *((byte*)(void*)(IntPtr)widget + 56) = type;
+        *((byte*)widget + 56) = type;
     }
 
     internal static void SetWidgetWhen(global::Fl_Widget* widget, byte when)
     {
-        *((byte*)(void*)(IntPtr)widget + 59) = when;
+        *((byte*)widget + 59) = when;
     }
 
     internal static void SetWidgetBox(global::Fl_Widget* widget, global::Fl_Boxtype box)
     {
-        *((sbyte*)(void*)(IntPtr)widget + 58) = (sbyte)box;
+        *((sbyte*)widget + 58) = (sbyte)box;
     }
 
     internal static void SetLabelType(global::Fl_Widget* widget, byte type)
     {
-        *((byte*)(void*)(IntPtr)widget + 38) = type;
+        *((byte*)widget + 38) = type;
     }
 
     internal static void SetValuatorMaximum(global::Fl_Valuator* valuator, double maximum)
@@ -410,7 +408,7 @@ internal unsafe partial class Module1
 
     internal static void SetInputType(global::Fl_Input_* input, byte type)
     {
-        *((byte*)(void*)(IntPtr)input + 110) = type;
+        *((byte*)input + 110) = type;
     }
 
     internal static void DestroyInput(global::Fl_Input* input)
@@ -425,7 +423,7 @@ internal unsafe partial class Module1
 
     internal static void SetButtonDownBox(global::Fl_Button* button, global::Fl_Boxtype box)
     {
-        *((sbyte*)(void*)(IntPtr)button + 74) = (sbyte)box;
+        *((sbyte*)button + 74) = (sbyte)box;
     }
 
     internal static int GetScrollbarValue(global::Fl_Scrollbar* scrollbar)
@@ -435,12 +433,12 @@ internal unsafe partial class Module1
 
     internal static void SetBrowserHasScrollbar(global::Fl_Browser_* browser, byte mode)
     {
-        *((byte*)(void*)(IntPtr)browser + 114) = mode;
+        *((byte*)browser + 114) = mode;
     }
 
     internal static global::std._Iterator_base* ConstructIteratorBase(global::std._Iterator_base* iterator)
     {
-        *((int*)(void*)iterator) = 0;
+        *((int*)iterator) = 0;
         return iterator;
     }
 
@@ -1052,9 +1050,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static global::std.vector_double* ConstructVector(global::std.vector_double* vector)
     {
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
         return vector;
     }
 
@@ -1062,59 +1060,59 @@ internal unsafe partial class Module1
     {
         // These elements get no per-element teardown, so the block is freed directly. The three
         // pointer words are then zeroed, so a repeated destroy sees an empty vector.
-        uint first = (uint)(*((int*)(void*)vector + 1));
+        uint first = (uint)(*((int*)vector + 1));
         if (first != 0)
             delete(first);
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
     }
 
     internal static global::std.vector_vector_float* ConstructVector(global::std.vector_vector_float* vector)
     {
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
         return vector;
     }
 
     internal static void DestroyVector(global::std.vector_vector_float* vector)
     {
-        uint first = (uint)(*((int*)(void*)vector + 1));
+        uint first = (uint)(*((int*)vector + 1));
         if (first != 0)
         {
             // DestroyRange destroys the elements in [first, last) before the block is freed. Reversing the
             // two would run element teardown on freed memory.
-            DestroyRange(first, *((int*)(void*)vector + 2), (global::std.allocator_vector_float*)vector);
-            delete(*((int*)(void*)vector + 1));
+            DestroyRange(first, *((int*)vector + 2), (global::std.allocator_vector_float*)vector);
+            delete(*((int*)vector + 1));
         }
 
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
     }
 
     internal static global::std.vector_float* ConstructVector(global::std.vector_float* vector)
     {
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
         return vector;
     }
 
     internal static void DestroyVector(global::std.vector_float* vector)
     {
-        uint first = (uint)(*((int*)(void*)vector + 1));
+        uint first = (uint)(*((int*)vector + 1));
         if (first != 0)
             delete(first);
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
     }
 
     internal static uint VectorSize(global::std.vector_float* vector)
     {
-        uint first = (uint)(*((int*)(void*)vector + 1));
+        uint first = (uint)(*((int*)vector + 1));
         int size;
         // Subtraction binds tighter than the shift, so the size is (last - first) / 4. For
         // example, first 0x1000 and last 0x1010 give 4 elements. A vector whose first word is zero
@@ -1122,39 +1120,39 @@ internal unsafe partial class Module1
         if (first == 0)
             size = 0;
         else
-            size = *((int*)(void*)vector + 2) - (int)first >> 2;
+            size = *((int*)vector + 2) - (int)first >> 2;
         return (uint)size;
     }
 
     internal static global::std.vector_vector_uint* ConstructVector(global::std.vector_vector_uint* vector)
     {
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
         return vector;
     }
 
     internal static void DestroyVector(global::std.vector_vector_uint* vector)
     {
-        uint first = (uint)(*((int*)(void*)vector + 1));
+        uint first = (uint)(*((int*)vector + 1));
         if (first != 0)
         {
             // This follows the same order as the std.vector_vector_float case: DestroyRange tears down [first, last) before
             // the block is freed.
-            DestroyRange(first, *((int*)(void*)vector + 2), (global::std.allocator_vector_uint*)vector);
-            delete(*((int*)(void*)vector + 1));
+            DestroyRange(first, *((int*)vector + 2), (global::std.allocator_vector_uint*)vector);
+            delete(*((int*)vector + 1));
         }
 
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
     }
 
     internal static global::std.vector_weibullstorage* ConstructVector(global::std.vector_weibullstorage* vector)
     {
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
         return vector;
     }
 
@@ -1165,9 +1163,9 @@ internal unsafe partial class Module1
 
     internal static global::std.vector_string* ConstructVector(global::std.vector_string* vector)
     {
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
         return vector;
     }
 
@@ -1178,39 +1176,39 @@ internal unsafe partial class Module1
 
     internal static global::std.vector_int* ConstructVector(global::std.vector_int* vector)
     {
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
         return vector;
     }
 
     internal static void DestroyVector(global::std.vector_int* vector)
     {
-        uint first = (uint)(*((int*)(void*)vector + 1));
+        uint first = (uint)(*((int*)vector + 1));
         if (first != 0)
             delete(first);
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
     }
 
     internal static global::std.vector_bool* ConstructVector(global::std.vector_bool* vector)
     {
-        *((int*)(void*)vector) = 0;
+        *((int*)vector) = 0;
         // Word 0 of std.vector_bool is zeroed, and the std.vector_uint at byte offset 4 gets its own three pointer
         // words zeroed.
         global::std.vector_uint* inner = (global::std.vector_uint*)((IntPtr)vector + 4);
-        *((int*)(void*)inner + 1) = 0;
-        *((int*)(void*)inner + 2) = 0;
-        *((int*)(void*)inner + 3) = 0;
+        *((int*)inner + 1) = 0;
+        *((int*)inner + 2) = 0;
+        *((int*)inner + 3) = 0;
         return vector;
     }
 
     internal static global::std.vector_statslogline* ConstructVector(global::std.vector_statslogline* vector)
     {
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
         return vector;
     }
 
@@ -1222,37 +1220,37 @@ internal unsafe partial class Module1
     [System.Runtime.CompilerServices.SpecialName]
     internal static global::std.et* CopyIterator(global::std.et* iterator, global::std.et* right)
     {
-        *((int*)(void*)iterator) = 0;
-        *((int*)(void*)iterator + 1) = *((int*)(void*)right + 1);
-        *((int*)(void*)iterator + 2) = *((int*)(void*)right + 2);
+        *((int*)iterator) = 0;
+        *((int*)iterator + 1) = *((int*)right + 1);
+        *((int*)iterator + 2) = *((int*)right + 2);
         // The container word is read after the two position words are copied. A zero container is
         // passed to _invalid_parameter_noinfo before it is stored.
-        uint container = (uint)(*((int*)(void*)right));
+        uint container = (uint)(*((int*)right));
         if (container == 0)
             _invalid_parameter_noinfo();
-        *((int*)(void*)iterator) = (int)container;
+        *((int*)iterator) = (int)container;
         return iterator;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static global::std.ew* CopyIterator(global::std.ew* iterator, global::std.ew* right)
     {
-        *((int*)(void*)iterator) = 0;
-        *((int*)(void*)iterator + 1) = *((int*)(void*)right + 1);
-        *((int*)(void*)iterator + 2) = *((int*)(void*)right + 2);
-        uint container = (uint)(*((int*)(void*)right));
+        *((int*)iterator) = 0;
+        *((int*)iterator + 1) = *((int*)right + 1);
+        *((int*)iterator + 2) = *((int*)right + 2);
+        uint container = (uint)(*((int*)right));
         if (container == 0)
             _invalid_parameter_noinfo();
-        *((int*)(void*)iterator) = (int)container;
+        *((int*)iterator) = (int)container;
         return iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool ReserveVector(global::std.vector_double* vector, uint _Capacity)
     {
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
         // The three pointer words are cleared first, so a zero capacity returns false and leaves
         // the vector empty.
         if (_Capacity == 0)
@@ -1264,9 +1262,9 @@ internal unsafe partial class Module1
         // first and last both point at the new storage, and the end-of-capacity word is first +
         // Capacity * 8; for example, 10 doubles end 80 bytes past first.
         double* storage = Allocate((global::std.allocator_double*)vector, _Capacity);
-        *((int*)(void*)vector + 1) = (int)storage;
-        *((int*)(void*)vector + 2) = (int)storage;
-        *((int*)(void*)vector + 3) = (int)((int)_Capacity * 8 + (nint)storage);
+        *((int*)vector + 1) = (int)storage;
+        *((int*)vector + 2) = (int)storage;
+        *((int*)vector + 3) = (int)((int)_Capacity * 8 + (nint)storage);
         return true;
     }
 
@@ -1276,12 +1274,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void TidyVector(global::std.vector_double* vector)
     {
-        uint first = (uint)(*((int*)(void*)vector + 1));
+        uint first = (uint)(*((int*)vector + 1));
         if (first != 0)
             delete(first);
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
     }
 
     /// <summary>
@@ -1307,9 +1305,9 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool ReserveVector(global::std.vector_vector_float* vector, uint _Capacity)
     {
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
         if (_Capacity == 0)
             return false;
         // Elements here are 16 bytes, so the cap of 268435455 keeps Capacity * 16 within 32 bits:
@@ -1317,24 +1315,24 @@ internal unsafe partial class Module1
         if (268435455u < _Capacity)
             ThrowLengthError();
         global::std.vector_float* storage = Allocate((global::std.allocator_vector_float*)vector, _Capacity);
-        *((int*)(void*)vector + 1) = (int)storage;
-        *((int*)(void*)vector + 2) = (int)storage;
-        *((int*)(void*)vector + 3) = (int)((int)_Capacity * 16 + (nint)storage);
+        *((int*)vector + 1) = (int)storage;
+        *((int*)vector + 2) = (int)storage;
+        *((int*)vector + 3) = (int)((int)_Capacity * 16 + (nint)storage);
         return true;
     }
 
     internal static void TidyVector(global::std.vector_vector_float* vector)
     {
-        uint first = (uint)(*((int*)(void*)vector + 1));
+        uint first = (uint)(*((int*)vector + 1));
         if (first != 0)
         {
-            DestroyRange(first, *((int*)(void*)vector + 2), (global::std.allocator_vector_float*)vector);
-            delete(*((int*)(void*)vector + 1));
+            DestroyRange(first, *((int*)vector + 2), (global::std.allocator_vector_float*)vector);
+            delete(*((int*)vector + 1));
         }
 
-        *((int*)(void*)vector + 1) = 0;
-        *((int*)(void*)vector + 2) = 0;
-        *((int*)(void*)vector + 3) = 0;
+        *((int*)vector + 1) = 0;
+        *((int*)vector + 2) = 0;
+        *((int*)vector + 3) = 0;
     }
 
     internal static global::std.fb* ConstructAllocator(global::std.fb* allocator, global::std.allocator_vector_float* _Al)
