@@ -287,7 +287,7 @@ internal partial class Module1
 	/// <summary>
 	/// A fresh bit iterator always starts at bit 0 of the given word.
 	/// </summary>
-	internal static unsafe std.et* ConstructIterator(std.et* iterator, uint* ptr, std.vector_bool* boolVector)
+	internal static unsafe std.vector_bool_iterator* ConstructIterator(std.vector_bool_iterator* iterator, uint* ptr, std.vector_bool* boolVector)
 	{
 		*(int*)iterator = 0;
 		*(int*)((byte*)iterator + 4) = (int)ptr;
@@ -299,16 +299,16 @@ internal partial class Module1
 		*(int*)iterator = (int)boolVector;
 		return iterator;
 	}
-	internal static unsafe std.et* AdvanceIterator(std.et* iterator, int offset)
+	internal static unsafe std.vector_bool_iterator* AdvanceIterator(std.vector_bool_iterator* iterator, int offset)
 	{
-		AdvanceIterator((std.ew*)iterator, offset);
+		AdvanceIterator((std.vector_bool_const_iterator*)iterator, offset);
 		return iterator;
 	}
 	/// <summary>
 	/// Distance in bits, with no owner check. Example: word 2 bit 3 minus word 0 bit 30 is 2*32 -
 	/// 30 + 3 = 37.
 	/// </summary>
-	internal static unsafe int IteratorDifference(std.et* iterator, std.ew* right)
+	internal static unsafe int IteratorDifference(std.vector_bool_iterator* iterator, std.vector_bool_const_iterator* right)
 	{
 		return (*(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2) * 32 - *(int*)((byte*)right + 8) + *(int*)((byte*)iterator + 8);
 	}
@@ -532,7 +532,7 @@ internal partial class Module1
 		}
 		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)right + 4);
 	}
-	internal static unsafe std.ew* ConstructIterator(std.ew* iterator, uint* ptr, std.vector_bool* boolVector)
+	internal static unsafe std.vector_bool_const_iterator* ConstructIterator(std.vector_bool_const_iterator* iterator, uint* ptr, std.vector_bool* boolVector)
 	{
 		*(int*)iterator = 0;
 		*(int*)((byte*)iterator + 4) = (int)ptr;
@@ -544,7 +544,7 @@ internal partial class Module1
 		*(int*)iterator = (int)boolVector;
 		return iterator;
 	}
-	internal static unsafe int IteratorDifference(std.ew* iterator, std.ew* right)
+	internal static unsafe int IteratorDifference(std.vector_bool_const_iterator* iterator, std.vector_bool_const_iterator* right)
 	{
 		return (*(int*)((byte*)iterator + 4) - *(int*)((byte*)right + 4) >> 2) * 32 - *(int*)((byte*)right + 8) + *(int*)((byte*)iterator + 8);
 	}

@@ -1218,7 +1218,7 @@ internal unsafe partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static global::std.et* CopyIterator(global::std.et* iterator, global::std.et* right)
+    internal static global::std.vector_bool_iterator* CopyIterator(global::std.vector_bool_iterator* iterator, global::std.vector_bool_iterator* right)
     {
         *((int*)iterator) = 0;
         *((int*)iterator + 1) = *((int*)right + 1);
@@ -1233,7 +1233,7 @@ internal unsafe partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static global::std.ew* CopyIterator(global::std.ew* iterator, global::std.ew* right)
+    internal static global::std.vector_bool_const_iterator* CopyIterator(global::std.vector_bool_const_iterator* iterator, global::std.vector_bool_const_iterator* right)
     {
         *((int*)iterator) = 0;
         *((int*)iterator + 1) = *((int*)right + 1);

@@ -35,8 +35,8 @@ namespace std
     internal struct vector_string_iterator { }
     internal struct ce { }
     internal struct eb { }
-    internal struct et { }
-    internal struct ew { }
+    internal struct vector_bool_iterator { }
+    internal struct vector_bool_const_iterator { }
     internal struct fh { }
     internal struct vector_statslogline_const_iterator { }
     internal struct vector_int_const_iterator { }
@@ -132,7 +132,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Bit iterator +=: the bit index moves by offset, carrying whole words into the word pointer.
     /// </summary>
-    internal static std.ew* AdvanceIterator(std.ew* iterator, int offset)
+    internal static std.vector_bool_const_iterator* AdvanceIterator(std.vector_bool_const_iterator* iterator, int offset)
     {
         int bit = *((int*)iterator + 2) + offset;
         *((int*)iterator + 1) += (bit >> 5) * 4;
