@@ -17,37 +17,36 @@
 #include <stdint.h>
 #include <string.h>
 
-typedef unsigned char uchar8;
 static void (*dispatch_callback)(void *record);
 static void (*dispatch_timeout)(int token, int data);
 
-static Fl_Widget *W(void *record) { return *(Fl_Widget **)record; }
-static double &D(void *record, int offset) { return *(double *)((uchar8 *)record + offset); }
-static uchar8 &B(void *record, int offset) { return ((uchar8 *)record)[offset]; }
+static Fl_Widget *widget_of(void *record) { return *(Fl_Widget **)record; }
+static double &double_at(void *record, int offset) { return *(double *)((uchar *)record + offset); }
+static uchar &byte_at(void *record, int offset) { return ((uchar *)record)[offset]; }
 
 // Fl_Browser_'s item heights and box are protected; this view reads them.
 struct BrowserView : Fl_Browser_ {
     int scroll_range() { int X, Y, Ww, H; bbox(X, Y, Ww, H); return full_height() > H ? full_height() - H : 0; }
 };
 
-static void pull(void *r)
+static void pull(void *record)
 {
-    Fl_Widget *w = W(r);
-    B(r, 38) = w->labeltype(); B(r, 56) = w->type(); B(r, 58) = w->box(); B(r, 59) = w->when();
-    if (Fl_Valuator *v = dynamic_cast<Fl_Valuator *>(w)) { D(r, 72) = v->value(); D(r, 88) = v->minimum(); D(r, 96) = v->maximum(); }
-    if (Fl_Button *b = dynamic_cast<Fl_Button *>(w)) { B(r, 72) = b->value(); B(r, 74) = b->down_box(); }
-    if (Fl_Browser_ *b = dynamic_cast<Fl_Browser_ *>(w)) B(r, 114) = b->has_scrollbar();
-    if (Fl_Input_ *i = dynamic_cast<Fl_Input_ *>(w)) B(r, 110) = i->input_type();
+    Fl_Widget *w = widget_of(record);
+    byte_at(record, 38) = w->labeltype(); byte_at(record, 56) = w->type(); byte_at(record, 58) = w->box(); byte_at(record, 59) = w->when();
+    if (Fl_Valuator *v = dynamic_cast<Fl_Valuator *>(w)) { double_at(record, 72) = v->value(); double_at(record, 88) = v->minimum(); double_at(record, 96) = v->maximum(); }
+    if (Fl_Button *b = dynamic_cast<Fl_Button *>(w)) { byte_at(record, 72) = b->value(); byte_at(record, 74) = b->down_box(); }
+    if (Fl_Browser_ *b = dynamic_cast<Fl_Browser_ *>(w)) byte_at(record, 114) = b->has_scrollbar();
+    if (Fl_Input_ *i = dynamic_cast<Fl_Input_ *>(w)) byte_at(record, 110) = i->input_type();
 }
 
-static void push(void *r)
+static void push(void *record)
 {
-    Fl_Widget *w = W(r);
-    w->labeltype((Fl_Labeltype)B(r, 38)); w->type(B(r, 56)); w->box((Fl_Boxtype)B(r, 58)); w->when(B(r, 59));
-    if (Fl_Valuator *v = dynamic_cast<Fl_Valuator *>(w)) { v->bounds(D(r, 88), D(r, 96)); v->value(D(r, 72)); }
-    if (Fl_Button *b = dynamic_cast<Fl_Button *>(w)) { b->value(B(r, 72)); b->down_box((Fl_Boxtype)B(r, 74)); }
-    if (Fl_Browser_ *b = dynamic_cast<Fl_Browser_ *>(w)) b->has_scrollbar(B(r, 114));
-    if (Fl_Input_ *i = dynamic_cast<Fl_Input_ *>(w)) i->input_type(B(r, 110));
+    Fl_Widget *w = widget_of(record);
+    w->labeltype((Fl_Labeltype)byte_at(record, 38)); w->type(byte_at(record, 56)); w->box((Fl_Boxtype)byte_at(record, 58)); w->when(byte_at(record, 59));
+    if (Fl_Valuator *v = dynamic_cast<Fl_Valuator *>(w)) { v->bounds(double_at(record, 88), double_at(record, 96)); v->value(double_at(record, 72)); }
+    if (Fl_Button *b = dynamic_cast<Fl_Button *>(w)) { b->value(byte_at(record, 72)); b->down_box((Fl_Boxtype)byte_at(record, 74)); }
+    if (Fl_Browser_ *b = dynamic_cast<Fl_Browser_ *>(w)) b->has_scrollbar(byte_at(record, 114));
+    if (Fl_Input_ *i = dynamic_cast<Fl_Input_ *>(w)) i->input_type(byte_at(record, 110));
     w->redraw();
 }
 
@@ -58,10 +57,10 @@ static void push_all(Fl_Widget *w)
         for (int i = 0; i < g->children(); i++) push_all(g->child(i));
 }
 
-static void callback(Fl_Widget *w, void *r)
+static void callback(Fl_Widget *w, void *record)
 {
-    if (Fl_Valuator *v = dynamic_cast<Fl_Valuator *>(w)) D(r, 72) = v->value();
-    dispatch_callback(r);
+    if (Fl_Valuator *v = dynamic_cast<Fl_Valuator *>(w)) double_at(record, 72) = v->value();
+    dispatch_callback(record);
 }
 
 static void timeout(void *packed)
@@ -74,7 +73,7 @@ static void *pack(int token, int data) { return (void *)(((uintptr_t)(uint32_t)t
 extern "C" {
 void fl_dispatchers(void (*c)(void *), void (*t)(int, int)) { dispatch_callback = c; dispatch_timeout = t; }
 
-void fl_new(void *r, const char *kind, int x, int y, int w, int h, const char *label)
+void fl_new(void *record, const char *kind, int x, int y, int w, int h, const char *label)
 {
     Fl_Widget *o;
     if (!strcmp(kind, "Fl_Double_Window")) o = new Fl_Double_Window(x, y, w, h);
@@ -87,65 +86,65 @@ void fl_new(void *r, const char *kind, int x, int y, int w, int h, const char *l
     else if (!strcmp(kind, "Fl_Round_Button")) o = new Fl_Round_Button(x, y, w, h);
     else if (!strcmp(kind, "Fl_Button")) o = new Fl_Button(x, y, w, h);
     else o = new Fl_Box(x, y, w, h);
-    memset(r, 0, 128);
-    *(Fl_Widget **)r = o;
+    memset(record, 0, 128);
+    *(Fl_Widget **)record = o;
     o->copy_label(label);
-    o->user_data(r);
-    pull(r);
+    o->user_data(record);
+    pull(record);
 }
 
-void fl_callback(void *r) { W(r)->callback(callback, r); }
-void fl_do_callback(void *r) { W(r)->do_callback(); }
-void fl_delete(void *r) { delete W(r); *(Fl_Widget **)r = 0; }
-void fl_redraw(void *r) { push(r); }
-void fl_end(void *r) { W(r)->as_group()->end(); }
-void fl_show(void *r) { push_all(W(r)); W(r)->show(); }
-int fl_shown(void *r) { return W(r)->visible(); }
+void fl_callback(void *record) { widget_of(record)->callback(callback, record); }
+void fl_do_callback(void *record) { widget_of(record)->do_callback(); }
+void fl_delete(void *record) { delete widget_of(record); *(Fl_Widget **)record = 0; }
+void fl_redraw(void *record) { push(record); }
+void fl_end(void *record) { widget_of(record)->as_group()->end(); }
+void fl_show(void *record) { push_all(widget_of(record)); widget_of(record)->show(); }
+int fl_shown(void *record) { return widget_of(record)->visible(); }
 int fl_run() { return Fl::run(); }
-void fl_image(void *r, const char *file) { W(r)->image(new Fl_PNG_Image(file)); }
+void fl_image(void *record, const char *file) { widget_of(record)->image(new Fl_PNG_Image(file)); }
 
-void fl_add(void *r, const char *text, int checked)
+void fl_add(void *record, const char *text, int checked)
 {
-    if (Fl_Check_Browser *c = dynamic_cast<Fl_Check_Browser *>(W(r))) c->add(text, checked);
-    else ((Fl_Browser *)W(r))->add(text);
+    if (Fl_Check_Browser *c = dynamic_cast<Fl_Check_Browser *>(widget_of(record))) c->add(text, checked);
+    else ((Fl_Browser *)widget_of(record))->add(text);
 }
 
-void fl_clear(void *r)
+void fl_clear(void *record)
 {
-    if (Fl_Check_Browser *c = dynamic_cast<Fl_Check_Browser *>(W(r))) c->clear();
-    else ((Fl_Browser *)W(r))->clear();
+    if (Fl_Check_Browser *c = dynamic_cast<Fl_Check_Browser *>(widget_of(record))) c->clear();
+    else ((Fl_Browser *)widget_of(record))->clear();
 }
 
-int fl_size(void *r)
+int fl_size(void *record)
 {
-    if (Fl_Check_Browser *c = dynamic_cast<Fl_Check_Browser *>(W(r))) return c->nitems();
-    return ((Fl_Browser *)W(r))->size();
+    if (Fl_Check_Browser *c = dynamic_cast<Fl_Check_Browser *>(widget_of(record))) return c->nitems();
+    return ((Fl_Browser *)widget_of(record))->size();
 }
 
-const char *fl_text(void *r, int line)
+const char *fl_text(void *record, int line)
 {
-    if (Fl_Check_Browser *c = dynamic_cast<Fl_Check_Browser *>(W(r))) return c->text(line);
-    return ((Fl_Browser *)W(r))->text(line);
+    if (Fl_Check_Browser *c = dynamic_cast<Fl_Check_Browser *>(widget_of(record))) return c->text(line);
+    return ((Fl_Browser *)widget_of(record))->text(line);
 }
 
-void *fl_parent(void *r) { return W(r)->parent()->user_data(); }
+void *fl_parent(void *record) { return widget_of(record)->parent()->user_data(); }
 
-void *fl_find(void *r, const char *label)
+void *fl_find(void *record, const char *label)
 {
-    Fl_Widget *w = W(r);
-    if (w->label() && !strcmp(w->label(), label)) return r;
+    Fl_Widget *w = widget_of(record);
+    if (w->label() && !strcmp(w->label(), label)) return record;
     if (Fl_Group *g = w->as_group())
         for (int i = 0; i < g->children(); i++)
             if (void *found = g->child(i)->user_data() ? fl_find(g->child(i)->user_data(), label) : 0) return found;
     return 0;
 }
 
-int fl_checked(void *r, int line) { return ((Fl_Check_Browser *)W(r))->checked(line); }
-void fl_check_all(void *r) { ((Fl_Check_Browser *)W(r))->check_all(); }
-void fl_check_none(void *r) { ((Fl_Check_Browser *)W(r))->check_none(); }
-void fl_position(void *r, int position) { ((Fl_Browser_ *)W(r))->position(position); }
-int fl_get_position(void *r) { return ((Fl_Browser_ *)W(r))->position(); }
-int fl_scroll_range(void *r) { return static_cast<BrowserView *>((Fl_Browser_ *)W(r))->scroll_range(); }
+int fl_checked(void *record, int line) { return ((Fl_Check_Browser *)widget_of(record))->checked(line); }
+void fl_check_all(void *record) { ((Fl_Check_Browser *)widget_of(record))->check_all(); }
+void fl_check_none(void *record) { ((Fl_Check_Browser *)widget_of(record))->check_none(); }
+void fl_position(void *record, int position) { ((Fl_Browser_ *)widget_of(record))->position(position); }
+int fl_get_position(void *record) { return ((Fl_Browser_ *)widget_of(record))->position(); }
+int fl_scroll_range(void *record) { return static_cast<BrowserView *>((Fl_Browser_ *)widget_of(record))->scroll_range(); }
 void fl_add_timeout(double t, int token, int data) { Fl::add_timeout(t, timeout, pack(token, data)); }
 void fl_remove_timeout(int token, int data) { Fl::remove_timeout(timeout, pack(token, data)); }
 int fl_has_timeout(int token, int data) { return Fl::has_timeout(timeout, pack(token, data)); }
