@@ -96,7 +96,7 @@ internal partial class Module1
 		uint remaining = count;
 		while (remaining > 0u)
 		{
-			*(int*)current = *(int*)value;
+			*current = *value;
 			remaining -= 1u;
 			current = (uint*)((byte*)current + 4);
 		}
@@ -738,7 +738,7 @@ internal partial class Module1
 	}
 	internal static unsafe float* UninitializedCopy(std.vector_float* vector, float* first, float* last, float* ptr)
 	{
-		var count = (uint)(int)(((byte*)last - (byte*)first) >> 2);
+		var count = (uint)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = (int)count * 4;
 		var result = (float*)((byte*)ptr + byteCount);
 		if (count > 0u)
@@ -781,7 +781,7 @@ internal partial class Module1
 	}
 	internal static unsafe float* UninitializedMove(std.vector_float* vector, float* first, float* last, float* ptr)
 	{
-		var count = (uint)(int)(((byte*)last - (byte*)first) >> 2);
+		var count = (uint)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = (int)count * 4;
 		var result = (float*)((byte*)ptr + byteCount);
 		if (count > 0u)
@@ -830,7 +830,7 @@ internal partial class Module1
 	}
 	internal static unsafe int* UninitializedCopy(std.vector_int* vector, int* first, int* last, int* ptr)
 	{
-		var count = (uint)(int)(((byte*)last - (byte*)first) >> 2);
+		var count = (uint)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = (int)count * 4;
 		var result = (int*)((byte*)ptr + byteCount);
 		if (count > 0u)
@@ -864,7 +864,7 @@ internal partial class Module1
 	}
 	internal static unsafe uint* UninitializedCopy(std.vector_uint* vector, uint* first, uint* last, uint* ptr)
 	{
-		var count = (uint)(int)(((byte*)last - (byte*)first) >> 2);
+		var count = (uint)(((byte*)last - (byte*)first) >> 2);
 		int byteCount = (int)count * 4;
 		var result = (uint*)((byte*)ptr + byteCount);
 		if (count > 0u)
@@ -880,7 +880,7 @@ internal partial class Module1
 		{
 			do
 			{
-				*(int*)current = *(int*)value;
+				*current = *value;
 				current = (uint*)((byte*)current + 4);
 			} while (current != last);
 		}
@@ -952,7 +952,7 @@ internal partial class Module1
 	}
 	internal static unsafe double* UninitializedCopy(std.vector_double* vector, double* first, double* last, double* ptr)
 	{
-		var count = (uint)(int)(((byte*)last - (byte*)first) >> 3);
+		var count = (uint)(((byte*)last - (byte*)first) >> 3);
 		int byteCount = (int)count * 8;
 		var result = (double*)((byte*)ptr + byteCount);
 		if (count > 0u)
