@@ -56,8 +56,9 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsInitialization()
     {
-        // Initialization is needed when HasPerProcessWork holds and PerProcessInitialized is clear, or when HasNativeWork holds, NativeInitialized is clear
-        // and native startup is still uninitialized.
+        // Initialization is needed when HasPerProcessWork holds and PerProcessInitialized is clear,
+        // or when HasNativeWork holds, NativeInitialized is clear and native startup is still
+        // uninitialized.
         return (HasPerProcessWork() && !PerProcessInitialized) || (HasNativeWork() && !NativeInitialized && __native_startup_state == __enative_startup_state.uninitialized);
     }
 
@@ -125,8 +126,9 @@ internal unsafe partial class Module1
         _exit_callback();
 
         PerProcessInitialized = false;
-        // _cexit runs only when NativeInitializedFromCctor is set. The startup state is reset together with it, so a later
-        // NeedsInitialization check sees the native side as uninitialized again.
+        // _cexit runs only when NativeInitializedFromCctor is set. The startup state is reset
+        // together with it, so a later NeedsInitialization check sees the native side as
+        // uninitialized again.
         if (NativeInitializedFromCctor)
         {
             _cexit();
@@ -143,14 +145,15 @@ internal unsafe partial class Module1
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     internal static void DomainUnload(object source, global::System.EventArgs arguments)
     {
-        // Initialized must be nonzero before anything is torn down. The Exchange on Uninitialized lets only the first
-        // caller through, so a second unload event runs the exit callback and decrements InitializationCount only
-        // once.
+        // Initialized must be nonzero before anything is torn down. The Exchange on Uninitialized
+        // lets only the first caller through, so a second unload event runs the exit callback and
+        // decrements InitializationCount only once.
         if (Initialized != 0)
             if (Interlocked.Exchange(ref Uninitialized, 1) == 0)
             {
                 // The decrement comes before _app_exit_callback, so isLast reflects the count at
-                // that moment. UninitializeModule runs only when this was the last counted initialization.
+                // that moment. UninitializeModule runs only when this was the last counted
+                // initialization.
                 bool isLast = Interlocked.Decrement(ref InitializationCount) == 0;
                 _app_exit_callback();
                 if (isLast)
@@ -164,9 +167,9 @@ internal unsafe partial class Module1
     {
         try
         {
-            // This repeats DomainUnload's teardown without the Uninitialized guard. An exception from the
-            // teardown goes to ThrowNestedModuleLoadException together with the exception that caused the cleanup, so neither
-            // is lost.
+            // This repeats DomainUnload's teardown without the Uninitialized guard. An exception
+            // from the teardown goes to ThrowNestedModuleLoadException together with the exception
+            // that caused the cleanup, so neither is lost.
             bool isLast = Interlocked.Decrement(ref InitializationCount) == 0;
             UninitializeAppDomain();
             if (isLast)
@@ -190,9 +193,10 @@ internal unsafe partial class Module1
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            // The string held in the root handle names the stage in progress. If InitializeModule throws, the
-            // catch blocks read it back with GetRootTarget and pass it to ThrowModuleLoadException, so a stage that
-            // should report its own message must reassign it first.
+            // The string held in the root handle names the stage in progress. If InitializeModule
+            // throws, the catch blocks read it back with GetRootTarget and pass it to
+            // ThrowModuleLoadException, so a stage that should report its own message must reassign
+            // it first.
             AssignRoot((global::gcroot*)support, "The C++ module failed to load.\n");
             // The increment of InitializationCount sits in the finally of an empty try after
             // PrepareConstrainedRegions, so a thread abort cannot cut it short. counted records
@@ -282,8 +286,8 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool AllocateGlobalLock()
     {
-        // CreateGlobalLock is called only when HasGlobalLock reports no lock. HasGlobalLock is then asked again, so the result
-        // shows whether the attempt worked.
+        // CreateGlobalLock is called only when HasGlobalLock reports no lock. HasGlobalLock is then
+        // asked again, so the result shows whether the attempt worked.
         if (!HasGlobalLock())
             CreateGlobalLock();
         return HasGlobalLock();
@@ -295,8 +299,8 @@ internal unsafe partial class Module1
         int result = 0;
         if (AllocateGlobalLock())
         {
-            // 128 bytes hold 32 four-byte function pointers, matching the 32 stored in __exit_list_size. Begin
-            // and end start equal, so the list starts empty.
+            // 128 bytes hold 32 four-byte function pointers, matching the 32 stored in
+            // __exit_list_size. Begin and end start equal, so the list starts empty.
             IntPtr memory = Marshal.AllocHGlobal(128);
             __onexitbegin_m = (delegate*<void>*)memory.ToPointer();
             __onexitend_m = __onexitbegin_m;
@@ -963,8 +967,9 @@ internal unsafe partial class Module1
 
     internal static void DamageReloadCallback(global::Fl_Button* widget, void* data)
     {
-        // The same reloadtimerhandler value is passed to RemoveTimeout before the three loads and to AddTimeout after them. All
-        // three reload callbacks repeat this sequence and should be kept alike.
+        // The same reloadtimerhandler value is passed to RemoveTimeout before the three loads and
+        // to AddTimeout after them. All three reload callbacks repeat this sequence and should be
+        // kept alike.
         int timer = reloadtimerhandler;
         RemoveTimeout(timer, 0);
         loadaeconfigcsv();
@@ -1081,8 +1086,8 @@ internal unsafe partial class Module1
         uint first = (uint)(*((int*)vector + 1));
         if (first != 0)
         {
-            // DestroyRange destroys the elements in [first, last) before the block is freed. Reversing the
-            // two would run element teardown on freed memory.
+            // DestroyRange destroys the elements in [first, last) before the block is freed.
+            // Reversing the two would run element teardown on freed memory.
             DestroyRange(first, *((int*)vector + 2), (global::std.allocator_vector_float*)vector);
             delete(*((int*)vector + 1));
         }
@@ -1137,8 +1142,8 @@ internal unsafe partial class Module1
         uint first = (uint)(*((int*)vector + 1));
         if (first != 0)
         {
-            // This follows the same order as the std.vector_vector_float case: DestroyRange tears down [first, last) before
-            // the block is freed.
+            // This follows the same order as the std.vector_vector_float case: DestroyRange tears
+            // down [first, last) before the block is freed.
             DestroyRange(first, *((int*)vector + 2), (global::std.allocator_vector_uint*)vector);
             delete(*((int*)vector + 1));
         }
@@ -1195,8 +1200,8 @@ internal unsafe partial class Module1
     internal static global::std.vector_bool* ConstructVector(global::std.vector_bool* vector)
     {
         *((int*)vector) = 0;
-        // Word 0 of std.vector_bool is zeroed, and the std.vector_uint at byte offset 4 gets its own three pointer
-        // words zeroed.
+        // Word 0 of std.vector_bool is zeroed, and the std.vector_uint at byte offset 4 gets its
+        // own three pointer words zeroed.
         global::std.vector_uint* inner = (global::std.vector_uint*)((IntPtr)vector + 4);
         *((int*)inner + 1) = 0;
         *((int*)inner + 2) = 0;
@@ -1269,8 +1274,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// This matches DestroyVector for std.vector_double: the storage is freed and all three pointer words are
-    /// zeroed.
+    /// This matches DestroyVector for std.vector_double: the storage is freed and all three pointer
+    /// words are zeroed.
     /// </summary>
     internal static void TidyVector(global::std.vector_double* vector)
     {

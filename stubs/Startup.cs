@@ -1,6 +1,6 @@
-// Stand-in for the C++/CLI module startup that the program is linked with: the LanguageSupport record,
-// the module's state, the init sequence that the first commit's Initialize runs (InitializeModule), the exit tables,
-// the unload hooks and the exe's entry point.
+// Stand-in for the C++/CLI module startup that the program is linked with: the LanguageSupport
+// record, the module's state, the init sequence that the first commit's Initialize runs
+// (InitializeModule), the exit tables, the unload hooks and the exe's entry point.
 using System;
 using System.Runtime.InteropServices;
 
@@ -72,8 +72,8 @@ internal unsafe partial class Module1
     internal static global::CrtImplementationDetails.Progress.State PerProcessProgress;
     internal static global::CrtImplementationDetails.Progress.State PerAppDomainProgress;
     internal static uint __exit_list_size;
-    // The exit tables' begin and end. Mono's JIT cannot take a pointer to a function pointer, so they
-    // are kept as void*; each entry is a delegate*<void>.
+    // The exit tables' begin and end. Mono's JIT cannot take a pointer to a function pointer, so
+    // they are kept as void*; each entry is a delegate*<void>.
     internal static void* __onexitend_m;
     internal static void* __onexitbegin_m;
     internal static uint __exit_list_size_app_domain;
